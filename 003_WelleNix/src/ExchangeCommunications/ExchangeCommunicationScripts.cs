@@ -1,4 +1,5 @@
 using System;
+using WelleNix.PowerShellObjects;
 using System.Collections.Generic;
 using System.Management.Automation;
 using System.Management.Automation.Runspaces;

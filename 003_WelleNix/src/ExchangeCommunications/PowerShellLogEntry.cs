@@ -1,4 +1,5 @@
 using System;
+using WelleNix.PowerShellObjects;
 
 namespace WelleNix.ExchangeCommunications{
     public class PowerShellLogEntry{

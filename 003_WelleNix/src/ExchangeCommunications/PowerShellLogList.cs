@@ -1,4 +1,5 @@
 using System;
+using WelleNix.PowerShellObjects;
 using System.Collections.Generic;
 
 namespace WelleNix.ExchangeCommunications
