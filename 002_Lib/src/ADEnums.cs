@@ -33,6 +33,8 @@ namespace Lib
         public const string OUSubOUwithNestedGroupswithMembership = "OU + SubOU include Nested Groups include Membership";
     }
 
+    public enum ADSearchProfile { anr }
+
     /// <summary>
     /// Flag bits combined with OR in a groupType value; the uint base lets the security bit
     /// 0x80000000 fit, which a signed int would hold only as a negative number.

@@ -14,7 +14,7 @@ namespace Lib
         /// <summary>
         /// raised when the saved state changes
         /// </summary>
-        public event EventHandler SavedEvent;
+        public event System.EventHandler SavedEvent;
 
         private string rootOu = "";
 
@@ -43,14 +43,12 @@ namespace Lib
         {
             try
             {
-                // All three values are set in one try block. If the domain cannot be reached, the
-                // two directories stay empty too, and save and load then use the path
-                // "\config.xml".
+                // CommonAppDataPath ends in the version folder; cutting at the last separator puts
+                // the logs and config one level above it. They are set before the domain is asked,
+                // so they hold even when it cannot be reached.
+                statusDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + @"\log files";
+                configDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + @"\Config";
                 rootOu = Domain.GetCurrentDomain().GetDirectoryEntry().Properties["distinguishedName"].Value.ToString();
-                // CommonAppDataPath ends in the version folder; cutting at the last backslash puts
-                // the logs and config one level above it.
-                statusDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf(@"\")) + @"\log files";
-                configDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf(@"\")) + @"\Config";
             }
             catch (Exception ex)
             {

@@ -836,7 +836,7 @@ namespace Lib
                     // Falls back to a "log files" folder next to the last segment of
                     // CommonAppDataPath. For example, C:\ProgramData\Co\App\1.0 gives
                     // C:\ProgramData\Co\App\log files.
-                    sReturn = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\")) + "\\log files";
+                    sReturn = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\log files";
                 }
                 return sReturn;
             }
@@ -866,7 +866,7 @@ namespace Lib
                             {
                                 // Same fallback as the getter, so assigning the default path to an
                                 // empty node does not mark the config unsaved.
-                                strPropertyOld = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\")) + "\\log files";
+                                strPropertyOld = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\log files";
                             }
                         }
                         catch (System.Exception)

@@ -38,10 +38,18 @@ namespace Lib
 
             }
         }
+        [ThreadStatic] private static bool initializing;
         /// <summary>
-        /// Schreibe Header von Logfile
+        /// Schreibe Header von Logfile; a Config that fails while the logger starts logs through
+        /// Log, which must not start the logger again.
         /// </summary>
         public static void LoggerInit(string policyName)
+        {
+            if (initializing) { return; }
+            initializing = true;
+            try { LoggerInitOnce(policyName); } finally { initializing = false; }
+        }
+        private static void LoggerInitOnce(string policyName)
         {
             if (Logging == true)
             {
@@ -71,7 +79,7 @@ namespace Lib
                     }
                     catch
                     {
-                        logfolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\")) + "\\log files";
+                        logfolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\log files";
                     }
                     //Create Folder if not exists
                     if (!Directory.Exists(logfolder))
@@ -537,6 +545,6 @@ namespace Lib
         /// <summary>
         /// The full Path of Log File Folder
         /// </summary>
-        public static string logfolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\")) + "\\log files";
+        public static string logfolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + "\\log files";
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using WelleNix;
-using WelleNix.ActiveDirectoryCommunications;
 using System.DirectoryServices;
 using System.DirectoryServices.ActiveDirectory;
 using System.Threading;
@@ -338,7 +337,7 @@ namespace Lib
             try
             {
 
-                if (this.UserCreateDeep == CreateDeep.This)
+                if (this.UserCreateDeep == CreateDeep.ThisOU)
                 {
                     this.startTaskTime = DateTime.Now;
                     Logger.Log(LogEintragTyp.Debug, 20113, "Create_Users This OU...", null, new CallingMethod(), Logger.iThreadID);
@@ -458,18 +457,20 @@ namespace Lib
                 Logger.Log(LogEintragTyp.Error, 20107, "Error: Set Manager Properties...", ex, new CallingMethod(), Logger.iThreadID);
                 bOk = false;
             }
+            // No mailbox batch was queued, so no OperationFinished will come to clear the flag.
+            if (!bOk) { this.mailboxPerforming = false; }
             return bOk;
         }
 
         /// <summary>
-        /// Mailbox results are counted only for the UsersAndMailboxes policy. OperationFinished
+        /// Mailbox results are counted only for the Create policy. OperationFinished
         /// clears mailboxPerforming. Every event is still forwarded to the interface.
         /// </summary>
         private void PowerShellHandler_guiEventPowershell(object sender, Lib.GuiEventArgs e)
         {
             switch (this.PolicyType)
             {
-                case Policy.PolicyTypes.UsersAndMailboxes:
+                case Policy.PolicyTypes.Create:
                     if (e.msgType != GuiEventArgs.MessageType.MessageOnly && e.ObjType == ObjectTypes.UserMailbox)
                     {
                         if (e.State) { this.CreatedMailboxes += e.count; }
@@ -1016,7 +1017,7 @@ namespace Lib
 
             try
             {
-                if (ContactCreateDeep == CreateDeep.This)
+                if (ContactCreateDeep == CreateDeep.ThisOU)
                 {
                     DirectoryEntry deOU = null;
                     try

@@ -195,10 +195,10 @@ namespace Lib
                         // running.
                         if (Cancel)
                             return returner;
-                        // With CurrentOUOnly, every group goes into the first selected object's
+                        // With ThisOU, every group goes into the first selected object's
                         // OU. Otherwise each group goes into a random OU; the upper bound is
                         // exclusive, so every entry can be chosen.
-                        if (GroupCreateDeep != CreateDeep.CurrentOUOnly)
+                        if (GroupCreateDeep != CreateDeep.ThisOU)
                             ouDrEntry = DrEntryList[rng.Next(0, DrEntryList.Count)];
 
                         CreateObjectGroup(ouDrEntry, createdLocalGroups, GroupType, GroupScopes.LocalDomain, sumOfcreatedGroups);
@@ -207,7 +207,7 @@ namespace Lib
                     {
                         if (Cancel)
                             return returner;
-                        if (GroupCreateDeep != CreateDeep.CurrentOUOnly)
+                        if (GroupCreateDeep != CreateDeep.ThisOU)
                             ouDrEntry = DrEntryList[rng.Next(0, DrEntryList.Count)];
 
                         CreateObjectGroup(ouDrEntry, createdGlobalGroups, GroupType, GroupScopes.Global, sumOfcreatedGroups);
@@ -216,7 +216,7 @@ namespace Lib
                     {
                         if (Cancel)
                             return returner;
-                        if (GroupCreateDeep != CreateDeep.CurrentOUOnly)
+                        if (GroupCreateDeep != CreateDeep.ThisOU)
                             ouDrEntry = DrEntryList[rng.Next(0, DrEntryList.Count)];
 
                         CreateObjectGroup(ouDrEntry, createdUniversalGroups, GroupType, GroupScopes.Universal, sumOfcreatedGroups);
@@ -291,12 +291,12 @@ namespace Lib
                 
                 try
                 {
-                    ActiveDs.ADS_GROUP_TYPE_ENUM dLocal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
-                    ActiveDs.ADS_GROUP_TYPE_ENUM gGlobal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
-                    ActiveDs.ADS_GROUP_TYPE_ENUM uUniversal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
-                    ActiveDs.ADS_GROUP_TYPE_ENUM sDomainLocal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
-                    ActiveDs.ADS_GROUP_TYPE_ENUM sGlobal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
-                    ActiveDs.ADS_GROUP_TYPE_ENUM sUniversal = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM dLocal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM gGlobal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM uUniversal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM sDomainLocal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM sGlobal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
+                    ADS_GROUP_TYPE_ENUM sUniversal = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED | ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
 
                     //all local groups have local, global and universal members
                     foreach (string itm in createdLocalGroups)
@@ -377,8 +377,8 @@ namespace Lib
                 string filter = "(&(cn=" + tempGroupName + "))";
                 int groupInc = 0;
                 //create group as security or distribution
-                ActiveDs.ADS_GROUP_TYPE_ENUM gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
-                ActiveDs.ADS_GROUP_TYPE_ENUM secType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                ADS_GROUP_TYPE_ENUM gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                ADS_GROUP_TYPE_ENUM secType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
                 // For GroupTypes.Random, both security and scope are drawn at random. Cases 0 and
                 // 1 both give domain local, so that scope comes up about half the time, against a
                 // quarter each for global and universal.
@@ -388,29 +388,29 @@ namespace Lib
                     switch (rng.Next(0, 2))
                     {
                         case 0:
-                            secType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED;
+                            secType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED;
                             break;
                     }
                     //random scope
                     switch (rng.Next(0, 4))
                     {
                         case 0:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case 1:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case 2:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
                             break;
                         case 3:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
                             break;
                     }
                 }
                 else if (GroupType == GroupTypes.Security)
                 {
-                    secType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED;
+                    secType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED;
                 }
                 // This overrides any scope picked above. The shown callers always pass a fixed
                 // scope, so here the scope follows the loop that requested it.
@@ -420,16 +420,16 @@ namespace Lib
                     switch (rng.Next(0, 4))
                     {
                         case 0:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case 1:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case 2:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
                             break;
                         case 3:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
                             break;
                     }
                 }
@@ -438,16 +438,16 @@ namespace Lib
                     switch (GroupScope)
                     {
                         case GroupScopes.LocalDomain:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case GroupScopes.Local:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP;
                             break;
                         case GroupScopes.Global:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP;
                             break;
                         case GroupScopes.Universal:
-                            gType = ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
+                            gType = ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP;
                             break;
                     }
                 }
@@ -471,10 +471,10 @@ namespace Lib
                 DirectoryEntry dirEntry = target;
                 DirectoryEntry newGroup = ChildrenAddWithSecurityAttribute(dirEntry, "CN=" + prefGroupName, "Group", "wWWHomePage", "");
                 //set group type
-                if (secType == ActiveDs.ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED)
-                    newGroup.Properties["groupType"].Value = gType | secType; // for security
+                if (secType == ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED)
+                    newGroup.Properties["groupType"].Value = (int)(gType | secType); // for security
                 else
-                    newGroup.Properties["groupType"].Value = gType; //for distribution
+                    newGroup.Properties["groupType"].Value = (int)gType; //for distribution
 
                 //mailEnabled?
                 if (createGroupMailSettings == MailSettings.MailEnabled)

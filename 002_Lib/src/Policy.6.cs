@@ -936,7 +936,7 @@ namespace Lib
                             }
                             else
                             {
-                                foreach (ActiveDs.PropertyValue oval in DirEntryObject.Properties[ChangeProps[i].StrPropertyName])
+                                foreach (object oval in DirEntryObject.Properties[ChangeProps[i].StrPropertyName])
                                 {
                                     ChangeProps[i].ObjOldValue.Add(oval.ToString());
                                 }

@@ -197,7 +197,7 @@ namespace Lib
             {
                 // The password is set before userAccountControl is changed and before the commit.
                 newUser.Invoke("SetPassword", new object[] { conf.Password.ToString() });
-                newUser.Properties["userAccountControl"].Value = ActiveDs.ADS_USER_FLAG.ADS_UF_NORMAL_ACCOUNT;
+                newUser.Properties["userAccountControl"].Value = (int)ActiveDs.ADS_USER_FLAG.ADS_UF_NORMAL_ACCOUNT;
                 newUser.CommitChanges();
                 Logger.Log(LogEintragTyp.FullDetailed, 20118, "setObjectPassword -> UserPassword set for: " + newUser.Path, null, new CallingMethod(), Logger.iThreadID);
                 retValue = true;

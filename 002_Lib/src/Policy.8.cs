@@ -1,6 +1,5 @@
 using Lib;
 using Microsoft.Win32;
-using LannoTia2.Core.Controls;
 using WelleNix;
 using WelleNix.ExchangeCommunications;
 using System;
@@ -25,7 +24,7 @@ namespace Lib
 		private string GCPath = "";
 
 		private string legacyExchangeDNAdministrativeGroup = "";
-		private ExchangeVersionIDs exchangeVersion = ExchangeVersionIDs.NotSet;
+		private ExchangeVersionIDs exchangeVersion = ExchangeVersionIDs.None;
 		private string exchangeCAS = "";
 
 		private bool connectViaManagementShell = true;
@@ -92,10 +91,10 @@ namespace Lib
 		}
 
 		/// <summary>
-		/// Keeps everything up to the last backslash of the per-version common data path, so the
+		/// Keeps everything up to the last directory separator of the per-version common data path, so the
 		/// policies and config folders sit one level above it.
 		/// </summary>
-		public static string CommonAppDataPathFolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\"));
+		public static string CommonAppDataPathFolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar));
 		public static string policiesfolder = Policy.CommonAppDataPathFolder + @"\policies";
 		public static string configfolder = Policy.CommonAppDataPathFolder + @"\config";
 

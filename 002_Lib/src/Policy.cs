@@ -6,12 +6,6 @@ using System.IO;
 using System.Windows.Forms;
 using WelleNix.ExchangeCommunications;
 
-using Lib.Enums;
-using Lib.ADClasses;
-using Lib.GuiEvents;
-using Lib.Log;
-using Lib.Config;
-using Lib.Statistic;
 
 namespace Lib
 {
@@ -91,12 +85,12 @@ namespace Lib
         private int userNumber = 0;
         private int userManagerNumber = 0;
         private int userManagedNumber = 0;
-        private CreateDeep userCreateDeep = CreateDeep.OU;
+        private CreateDeep userCreateDeep = CreateDeep.ThisOU;
 
         private int contactNumber = 0;
         private int contactManagerNumber = 0;
         private int contactManagedNumber = 0;
-        private CreateDeep contactCreateDeep = CreateDeep.OU;
+        private CreateDeep contactCreateDeep = CreateDeep.ThisOU;
         private int groupLocalNumber = 0;
         private int groupGlobalNumber = 0;
         private int groupUniversalNumber = 0;
@@ -108,8 +102,8 @@ namespace Lib
         private bool groupUserMemberNew = false;
         private bool groupContactMemberNew = false;
         private bool groupGroupMemberNew = false;
-        private GroupTypes groupType = GroupTypes.global;
-        private CreateDeep groupCreateDeep = CreateDeep.OU;
+        private GroupTypes groupType = GroupTypes.Distribution;
+        private CreateDeep groupCreateDeep = CreateDeep.ThisOU;
         
         // Needed for changing an Policy
         // The general values
@@ -1015,7 +1009,7 @@ namespace Lib
         #endregion
 
         public event EventHandler<GuiEventArgs> GuiEvent;
-        public event EventHandler SavedEvent;
+        public event System.EventHandler SavedEvent;
 
         public void checkFolders()
         {

@@ -30,7 +30,7 @@ namespace Lib
         /// puts policies, data, keys and config in the product folder, so every version of the
         /// program uses the same files.
         /// </summary>
-        public static string CommonAppDataPathFolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.ToString().LastIndexOf("\\"));
+        public static string CommonAppDataPathFolder = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar));
 
         public static string policiesfolder = CommonAppDataPathFolder + "\\policies";
         public static string datafolder = CommonAppDataPathFolder + "\\data files";
@@ -106,7 +106,7 @@ namespace Lib
         private string xmlFileName;
 
 
-        public event EventHandler SavedEvent;
+        public event System.EventHandler SavedEvent;
 
         public PolicyHandlerAlt()
         {
@@ -3888,7 +3888,7 @@ namespace Lib
 
                         // Containers are also tagged organizationalUnit here, so the tree does not
                         // tell the two apart.
-                        retVal.Add(new ADObject(ObjectClass.organizationalUnit.ToString(), distinguishedName, oDE.Properties["name"].Value.ToString(), null, null, null, null, null, hasChildren, strDomainGUIDL));
+                        retVal.Add(new ADObject(ADObjectClass.OrganizationalUnit, distinguishedName, oDE.Properties["name"].Value.ToString(), null, null, null, null, null, hasChildren, strDomainGUIDL));
                     }
                     catch
                     {
@@ -3909,7 +3909,7 @@ namespace Lib
             bool hasChildren = false;
             try
             {
-                string filter = "(objectClass=" + ObjectClass.organizationalUnit + ")";
+                string filter = "(objectClass=" + ADObjectClass.OrganizationalUnit + ")";
                 DirectoryEntry oDeOrg = new DirectoryEntry("LDAP://" + strPath);
                 DirectorySearcher dsSearcher = new DirectorySearcher(oDeOrg, filter);
                 dsSearcher.PropertiesToLoad.Clear();
@@ -3971,7 +3971,7 @@ namespace Lib
         {
             // The one-argument form looks for user sAMAccountNames through ambiguous name
             // resolution.
-            return resAD(strSearch, "sAMAccountName", false, ObjectClass.user.ToString(), ";", ADSearchProfile.anr.ToString());
+            return resAD(strSearch, "sAMAccountName", false, ADObjectClass.User, ";", ADSearchProfile.anr.ToString());
         }
 
         public static string resAD(string strSearch, string strObjectClass)
@@ -3990,7 +3990,7 @@ namespace Lib
 
             // Users get the extra objectCategory=Person term because computer accounts also carry
             // objectClass=user and would otherwise show up as users.
-            if (strObjectClass.Equals(ObjectClass.user.ToString()))
+            if (strObjectClass.Equals(ADObjectClass.User))
             {
                 strObjectClass = "(&(objectClass=" + strObjectClass + ")(objectCategory=Person))";
             }

@@ -268,17 +268,17 @@ namespace Lib
 
                     // The settings are set once and read again; success depends only on the second
                     // check, not on what the set call reports.
-                    if (!Excom.checkWinRMAuthSettings(ref trustedHost, ref allow, ref sameUser))
+                    if (!Excom.checkWinRMAuthSettings(out trustedHost, out allow, out sameUser))
                     {
                         String trustedHost2 = String.Empty;
                         bool allow2 = false;
                         bool sameUser2 = false;
-                        Excom.setWinRMAuthSettings(ref trustedHost2, ref allow2, ref sameUser2);
+                        Excom.setWinRMAuthSettings(out trustedHost2, out allow2, out sameUser2);
 
                         String trustedHost3 = String.Empty;
                         bool allow3 = false;
                         bool sameUser3 = false;
-                        if (Excom.checkWinRMAuthSettings(ref trustedHost3, ref allow3, ref sameUser3))
+                        if (Excom.checkWinRMAuthSettings(out trustedHost3, out allow3, out sameUser3))
                         {
                             bSuccess = true;
                         }
@@ -1237,7 +1237,7 @@ namespace Lib
 
                 }
 
-                return success;
+                return splittedListCreatedUserDNs.Count > 0;
             }
             catch (Exception fehler)
             {
