@@ -99,11 +99,11 @@ namespace GUILibrary
                 // state actually changes.
                 switch (PropertySettings.PropertyActionMode)
                 {
-                    case ChangePropertyAction.ChangePropertyActionMode.Advanced: chkChangePropDialogAdv.Checked = true;                        
+                    case ChangePropertyAction.ChangePropertyActionMode.AdvancedValue: chkChangePropDialogAdv.Checked = true;                        
                         break;
-                    case ChangePropertyAction.ChangePropertyActionMode.Random: chkChangePropDialogRandom.Checked = true;
+                    case ChangePropertyAction.ChangePropertyActionMode.RandomValue: chkChangePropDialogRandom.Checked = true;
                         break;
-                    case ChangePropertyAction.ChangePropertyActionMode.Clear: chkChangePropDialogClear.Checked = true;
+                    case ChangePropertyAction.ChangePropertyActionMode.ClearValue: chkChangePropDialogClear.Checked = true;
                         break;
                 }
 
@@ -217,15 +217,15 @@ namespace GUILibrary
                 // switch between options.
                 if (this.chkChangePropDialogClear.Checked)
                 {
-                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.Clear;
+                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.ClearValue;
                 }
                 else if (this.chkChangePropDialogRandom.Checked)
                 {
-                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.Random;
+                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.RandomValue;
                 }
                 else
                 {
-                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.Advanced;
+                    PropertyChangeSettings.PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.AdvancedValue;
                     gpChangePropDialogAdv.Enabled = true;
                 }
 

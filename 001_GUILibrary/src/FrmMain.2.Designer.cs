@@ -238,7 +238,7 @@ namespace GUILibrary
             this.usrCtrCreateUser1.Name = "usrCtrCreateUser1";
             this.usrCtrCreateUser1.Size = new System.Drawing.Size(584, 236);
             this.usrCtrCreateUser1.TabIndex = 0;
-            this.usrCtrCreateUser1.UserCreateDeep = Lib.Policy.CreateDeep.Oneway;
+            this.usrCtrCreateUser1.UserCreateDeep = Lib.Policy.CreateDeep.ThisOU;
             this.usrCtrCreateUser1.UserNumber = 1;
             this.usrCtrCreateUser1.valueChanged += new System.EventHandler<usrCtrEventArgs>(this.usrCtrCreateUser1_valueChanged);
             // tabItemDetailsCreateUser

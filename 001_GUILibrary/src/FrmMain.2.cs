@@ -92,13 +92,13 @@ namespace GUILibrary
                 }
                 catch (Exception e)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.error, 10052, "FrmGUIsync -> loadLogsListView -> Error: Set lvItem.SubItem... ", e, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 10052, "FrmGUIsync -> loadLogsListView -> Error: Set lvItem.SubItem... ", e, new CallingMethod(), Lib.Logger.iThreadID);
                 }
                 lvGALsyncLoggingMain.Visible = true;
             }
             catch (Exception e)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.error, 10053, "FrmGUIsync -> loadLogsListView -> Error: Set lvGALsyncLoggingMain... ", e, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10053, "FrmGUIsync -> loadLogsListView -> Error: Set lvGALsyncLoggingMain... ", e, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -190,7 +190,7 @@ namespace GUILibrary
             }
             catch (Exception e)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.error, 10054, "FrmGUIsync -> filterResults -> Error: Global Error... ", e, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10054, "FrmGUIsync -> filterResults -> Error: Global Error... ", e, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -237,7 +237,7 @@ namespace GUILibrary
                     }
                     catch (Exception ex)
                     {
-                        Lib.Logger.Log(Lib.LogEintragTyp.error, 10056, "FrmGUIsync -> readMessageLine -> Error: fill strmessage ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                        Lib.Logger.Log(Lib.LogEintragTyp.Error, 10056, "FrmGUIsync -> readMessageLine -> Error: fill strmessage ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
                     }
                 }
             }
@@ -246,7 +246,7 @@ namespace GUILibrary
                 // If opening the file fails, slot 0 holds the error text instead of a policy name,
                 // so callers will show it where the name would go.
                 AstrResult[0] = "Error: " + (ex.InnerException ?? ex).Message.ToString();
-                Lib.Logger.Log(Lib.LogEintragTyp.error, 10057, "FrmGUIsync -> readMessageLine -> Error: Initialize Function ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10057, "FrmGUIsync -> readMessageLine -> Error: Initialize Function ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
             finally
             {
@@ -260,7 +260,7 @@ namespace GUILibrary
                 }
                 catch (Exception ex)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.error, 10058, "FrmGUIsync -> readMessageLine -> Error: Dispose Function ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 10058, "FrmGUIsync -> readMessageLine -> Error: Dispose Function ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
                 }
                 try
                 {
@@ -270,7 +270,7 @@ namespace GUILibrary
                 }
                 catch (Exception ex)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.error, 10059, "FrmGUIsync -> readMessageLine -> Error: Dispose Function ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 10059, "FrmGUIsync -> readMessageLine -> Error: Dispose Function ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
                 }
             }
             return AstrResult;
@@ -338,7 +338,7 @@ namespace GUILibrary
                 }
                 catch (Exception ex)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.error, 10059, "FrmGUIsync -> btnBarMainNew_Click -> Error: Set Control Properties ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 10059, "FrmGUIsync -> btnBarMainNew_Click -> Error: Set Control Properties ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
                 }
 
                 // RecalcLayout is needed so the bar redraws after its buttons change visibility. A
@@ -346,7 +346,7 @@ namespace GUILibrary
                 try      { barMain.RecalcLayout(); }
                 catch (Exception ex)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.error, 10060, "FrmGUIsync -> btnBarMainNew_Click -> Error: RecalcLayout ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 10060, "FrmGUIsync -> btnBarMainNew_Click -> Error: RecalcLayout ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
                 }
                 // For every value except All, the wizard receives the enum name as a string. All
                 // uses the constructor that takes no argument.
@@ -380,7 +380,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.error, 10061, "FrmGUIsync -> btnBarMainNew_Click -> Error: Global Function Error ... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10061, "FrmGUIsync -> btnBarMainNew_Click -> Error: Global Function Error ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
 
         }

@@ -8,7 +8,6 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using DevComponents.DotNetBar;
-using Ionic.Zip;
 using Lib;
 using Microsoft.Win32;
 using DevComponents.DotNetBar.Controls;
@@ -149,7 +148,7 @@ namespace GUILibrary
             {
                 // Exceptions are logged and swallowed, so a failed refresh leaves the buttons in
                 // their previous state.
-                Logger.Log(LogEintragTyp.ERROR, 10070,
+                Logger.Log(LogEintragTyp.Error, 10070,
                     "FrmGUIsync -> saveButtons -> Error: Saving Policy... ", e, new CallingMethod(), Logger.iThreadID);
             }
         }
@@ -204,7 +203,7 @@ namespace GUILibrary
             }
             catch (Exception e1)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10071,
+                Logger.Log(LogEintragTyp.Error, 10071,
                     "FrmGUIsync -> btnHeaderCancel_Click -> Error: Set Controls... ", e1, new CallingMethod(), Logger.iThreadID);
             }
         }
@@ -339,7 +338,7 @@ namespace GUILibrary
                     }
                     catch (Exception e1)
                     {
-                        Logger.Log(LogEintragTyp.ERROR, 10072,
+                        Logger.Log(LogEintragTyp.Error, 10072,
                             "FrmGUIsync -> btnBarMainDelete_Click -> Error: Set Control Properties... ", e1, new CallingMethod(), Logger.iThreadID);
                     }
                     // Each layout step has its own try block, so one failing step does not stop
@@ -350,7 +349,7 @@ namespace GUILibrary
                     }
                     catch (Exception e2)
                     {
-                        Logger.Log(LogEintragTyp.ERROR, 10073,
+                        Logger.Log(LogEintragTyp.Error, 10073,
                             "FrmGUIsync -> btnBarMainDelete_Click -> Error: Set advTreeMain.SelectedNode... ", e2, new CallingMethod(), Logger.iThreadID);
                     }
                     try
@@ -359,7 +358,7 @@ namespace GUILibrary
                     }
                     catch (Exception e3)
                     {
-                        Logger.Log(LogEintragTyp.ERROR, 10074,
+                        Logger.Log(LogEintragTyp.Error, 10074,
                             "FrmGUIsync -> btnBarMainDelete_Click -> Error: RecalcLayout... ", e3, new CallingMethod(), Logger.iThreadID);
                     }
                     // The policy name and description are shown, so the user can confirm which
@@ -385,7 +384,7 @@ namespace GUILibrary
             }
             catch (Exception e4)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10075,
+                Logger.Log(LogEintragTyp.Error, 10075,
                     "FrmGUIsync -> btnBarMainDelete_Click -> Error: functional Error... ", e4, new CallingMethod(), Logger.iThreadID);
             }
             // The policy list is reloaded even when an earlier step threw, so the list matches the
@@ -396,7 +395,7 @@ namespace GUILibrary
             }
             catch (Exception e5)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10076,
+                Logger.Log(LogEintragTyp.Error, 10076,
                     "FrmGUIsync -> btnBarMainDelete_Click -> Error: getPolicies... ", e5, new CallingMethod(), Logger.iThreadID);
             }
         }
@@ -417,7 +416,7 @@ namespace GUILibrary
                 System.Windows.Forms.MessageBox.Show("File '" + filePath + "' could not delete: " + ex.Message, System.Windows.Forms.Application.ProductName,
                     System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation
                     );
-                Logger.Log(LogEintragTyp.ERROR, 10077,
+                Logger.Log(LogEintragTyp.Error, 10077,
                     "FrmGUIsync -> DeleteFile -> Error: File '" + filePath + "' could not delete... ", ex, new CallingMethod(), Logger.iThreadID);
                 return false;
             }
@@ -478,7 +477,7 @@ namespace GUILibrary
                     }
                     catch (Exception e1)
                     {
-                        Logger.Log(LogEintragTyp.ERROR, 10078,
+                        Logger.Log(LogEintragTyp.Error, 10078,
                             "FrmGUIsync -> btnBarMainRun_Click -> Error: RecalcLayout... ", e1, new CallingMethod(), Logger.iThreadID);
                     }
                     this.lblRunSummary.Visible = false;
@@ -497,7 +496,7 @@ namespace GUILibrary
                     // Start policy run
                     if (policy.PolicyType == Policy.PolicyTypes.Create)
                     {
-                        if((policy.CreateUser == true) && (policy.CreateUserMailSettings == MailSettings.EXCHANGE))
+                        if((policy.CreateUser == true) && (policy.CreateUserMailSettings == MailSettings.MailBoxEnabled))
                         {
                             this.lblCreatedMailboxes.Visible = true;
                             this.lblCreatedmailboxesCounter.Visible = true;
@@ -688,14 +687,14 @@ namespace GUILibrary
                 }
                 catch (Exception e2)
                 {
-                    Logger.Log(LogEintragTyp.ERROR, 10079,
+                    Logger.Log(LogEintragTyp.Error, 10079,
                             "FrmGUIsync -> btnBarMainRun_Click -> Error: Policy creation... ", e2, new CallingMethod(), Logger.iThreadID);
                 }
                 loading(false);
             }
             catch (Exception e3)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10080,
+                Logger.Log(LogEintragTyp.Error, 10080,
                             "FrmGUIsync -> btnBarMainRun_Click -> Error: Policy run... ", e3, new CallingMethod(), Logger.iThreadID);
             }
             // The collection is forced after the run, whether it succeeded or failed.
@@ -711,7 +710,7 @@ namespace GUILibrary
         {
             try
             {
-                DataFileHandler.iStatus = PolicyStatus.PolicyCanceled;
+                DataFileHandler.iStatus = PolicyStatus.cancel;
                 DataFileHandler.bCancel = true;
                 lblMessage.Visible = true;
                 lblMessage.Text = "Canceling Policy";
@@ -719,7 +718,7 @@ namespace GUILibrary
             }
             catch (Exception e1)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10081,
+                Logger.Log(LogEintragTyp.Error, 10081,
                     "FrmGUIsync -> btnBarMainStop_Click -> Error: Set Controls... ", e1, new CallingMethod(), Logger.iThreadID);
             }
         }
@@ -763,7 +762,7 @@ namespace GUILibrary
             }
             catch (Exception e1)
             {
-                Logger.Log(LogEintragTyp.ERROR, 10082,
+                Logger.Log(LogEintragTyp.Error, 10082,
                     "FrmGUIsync -> btnBarMainClose_Click -> Error: Set Controls... ", e1, new CallingMethod(), Logger.iThreadID);
             }
         }

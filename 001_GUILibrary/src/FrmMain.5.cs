@@ -15,8 +15,6 @@ namespace GUILibrary
   using DevComponents.AdvTree;
   using DevComponents.DotNetBar;
   using DevComponents.DotNetBar.Controls;
-  using GUILibrary.Classes;
-  using GUILibrary.frm;
   using Microsoft.Win32;
   using WelleNix;
 

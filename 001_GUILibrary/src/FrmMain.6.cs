@@ -4,7 +4,6 @@ using System.Net.NetworkInformation;
 using System.Drawing;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
-using Ionic.Zip;
 using WelleNix;
 using DevComponents.DotNetBar;
 

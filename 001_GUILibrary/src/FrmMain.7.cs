@@ -10,7 +10,6 @@ using System.Security.Cryptography;
 using System.Security.Principal;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
-using Ionic.Zip;
 
 namespace GUILibrary
 {

@@ -12,9 +12,9 @@ namespace GUILibrary
          
        
             if (chkContactNoMail.Checked) {
-                 policy.CreateContactMailSettings = Lib.MailSettings.NOMAIL;
+                 policy.CreateContactMailSettings = Lib.MailSettings.None;
             } else {
-                policy.CreateContactMailSettings = Lib.MailSettings.MAILENABLED;
+                policy.CreateContactMailSettings = Lib.MailSettings.MailEnabled;
             }
         }
         private void createGroupsSetMaxDeep()
@@ -69,7 +69,7 @@ namespace GUILibrary
                 iinputGroupGroupMembershipTreeDeep.MaxValue = iDeepLevel;
             } catch (Exception ex) {
                 
-                  Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 0, "Error setting Group Membership Max Deep... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                  Lib.Logger.Log(Lib.LogEintragTyp.Error, 0, "Error setting Group Membership Max Deep... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         private void iInputGroupsNumberLocal_ValueChanged(object sender, EventArgs e)
@@ -78,7 +78,7 @@ namespace GUILibrary
                 policy.GroupLocalNumber = iInputGroupsNumberLocal.Value;
                 createGroupsSetMaxDeep();
             } catch (Exception ex) {
-                 Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10172, "FrmGUIsync -> iInputGroupsNumberLocal_ValueChanged -> Error: Set policy.GroupLocalNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 10172, "FrmGUIsync -> iInputGroupsNumberLocal_ValueChanged -> Error: Set policy.GroupLocalNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         private void iInputGroupsNumberGlobal_ValueChanged(object sender, EventArgs e)
@@ -87,7 +87,7 @@ namespace GUILibrary
                 policy.GroupGlobalNumber = iInputGroupsNumberGlobal.Value;
                 createGroupsSetMaxDeep();
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10173, "FrmGUIsync -> iInputGroupsNumberGlobal_ValueChanged -> Error: Set policy.GroupGlobalNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10173, "FrmGUIsync -> iInputGroupsNumberGlobal_ValueChanged -> Error: Set policy.GroupGlobalNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         private void iInputGroupsNumberUniversal_ValueChanged(object sender, EventArgs e)
@@ -96,7 +96,7 @@ namespace GUILibrary
                 policy.GroupUniversalNumber = iInputGroupsNumberUniversal.Value;
                 createGroupsSetMaxDeep();
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10174, "FrmGUIsync -> iInputGroupsNumberUniversal_ValueChanged -> Error: Set policy.GroupUniversalNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10174, "FrmGUIsync -> iInputGroupsNumberUniversal_ValueChanged -> Error: Set policy.GroupUniversalNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -105,7 +105,7 @@ namespace GUILibrary
             try {
                 policy.GroupUserMemberNumber = iinputGroupMemberUser.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10175, "FrmGUIsync -> iinputGroupMemberUser_ValueChanged -> Error: Set policy.GroupUserMemberNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10175, "FrmGUIsync -> iinputGroupMemberUser_ValueChanged -> Error: Set policy.GroupUserMemberNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         private void iinputGroupMemberContacts_ValueChanged(object sender, EventArgs e)
@@ -113,7 +113,7 @@ namespace GUILibrary
             try {
                 policy.GroupContactMemberNumber = iinputGroupMemberContacts.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10176, "FrmGUIsync -> iinputGroupMemberContacts_ValueChanged -> Error: Set policy.GroupContactMemberNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10176, "FrmGUIsync -> iinputGroupMemberContacts_ValueChanged -> Error: Set policy.GroupContactMemberNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         private void iinputGroupMemberGroups_ValueChanged(object sender, EventArgs e)
@@ -122,7 +122,7 @@ namespace GUILibrary
                 policy.GroupGroupMemberNumber = iinputGroupMemberGroups.Value;
                 createGroupsSetMaxDeep();
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10177, "FrmGUIsync -> iinputGroupMemberGroups_ValueChanged -> Error: Set policy.GroupGroupMemberNumber... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10177, "FrmGUIsync -> iinputGroupMemberGroups_ValueChanged -> Error: Set policy.GroupGroupMemberNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -138,7 +138,7 @@ namespace GUILibrary
                     iinputGroupGroupMembershipTreeDeep.Enabled=true;
                 }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10178, "FrmGUIsync -> chkGroupGroupMembershipTreeDeepRandom_CheckedChanged -> Error: Set policy.GroupGroupMemberRandom... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10178, "FrmGUIsync -> chkGroupGroupMembershipTreeDeepRandom_CheckedChanged -> Error: Set policy.GroupGroupMemberRandom... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -147,7 +147,7 @@ namespace GUILibrary
             try {
                 policy.GroupGroupMemberDeep = iinputGroupGroupMembershipTreeDeep.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10179, "FrmGUIsync -> iinputGroupGroupMembershipTreeDeep_ValueChanged -> Error: Set policy.GroupGroupMemberDeep... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10179, "FrmGUIsync -> iinputGroupGroupMembershipTreeDeep_ValueChanged -> Error: Set policy.GroupGroupMemberDeep... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -158,7 +158,7 @@ namespace GUILibrary
                 policy.GroupCreateDeep = Lib.Policy.CreateDeep.ThisOU;
             } 
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10180, "FrmGUIsync -> chkGroupThisOU_CheckedChanged -> Error: Set policy.CreateDeep.ThisOU... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10180, "FrmGUIsync -> chkGroupThisOU_CheckedChanged -> Error: Set policy.CreateDeep.ThisOU... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -172,7 +172,7 @@ namespace GUILibrary
      
             }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10181, "FrmGUIsync -> chkGroupThisAndSubOUs_CheckedChanged -> Error: Set policy.CreateDeep.ThisOuAndSubOus... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10181, "FrmGUIsync -> chkGroupThisAndSubOUs_CheckedChanged -> Error: Set policy.CreateDeep.ThisOuAndSubOus... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -184,7 +184,7 @@ namespace GUILibrary
                     policy.GroupCreateDeep = Lib.Policy.CreateDeep.DeepestOus;
                 }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10182, "FrmGUIsync -> chkGroupDeepestOUs_CheckedChanged -> Error: Set policy.CreateDeep.DeepestOus... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10182, "FrmGUIsync -> chkGroupDeepestOUs_CheckedChanged -> Error: Set policy.CreateDeep.DeepestOus... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -201,7 +201,7 @@ namespace GUILibrary
             }
 
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10183, "FrmGUIsync -> chkGroupCreateNewUsers_CheckedChanged -> Error: Set policy.GroupUserMemberNew... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10183, "FrmGUIsync -> chkGroupCreateNewUsers_CheckedChanged -> Error: Set policy.GroupUserMemberNew... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -218,7 +218,7 @@ namespace GUILibrary
             }
 
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10184, "FrmGUIsync -> chkGroupCreateNewContacts_CheckedChanged -> Error: Set policy.GroupContactMemberNew... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10184, "FrmGUIsync -> chkGroupCreateNewContacts_CheckedChanged -> Error: Set policy.GroupContactMemberNew... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -236,7 +236,7 @@ namespace GUILibrary
              
             }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10185, "FrmGUIsync -> chkGroupCreateNewGroups_CheckedChanged -> Error: Set policy.GroupGroupMemberNew... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10185, "FrmGUIsync -> chkGroupCreateNewGroups_CheckedChanged -> Error: Set policy.GroupGroupMemberNew... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -245,10 +245,10 @@ namespace GUILibrary
             try {
                 if (chkGroupTypeSecurity.Checked)
             {
-                policy.GroupType = Lib.Policy.GroupTypes.SECURITY;
+                policy.GroupType = Lib.Policy.GroupTypes.Security;
             }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10186, "FrmGUIsync -> chkGroupTypeSecurity_CheckedChanged -> Error: Set policy.GroupType.Security... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10186, "FrmGUIsync -> chkGroupTypeSecurity_CheckedChanged -> Error: Set policy.GroupType.Security... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -257,10 +257,10 @@ namespace GUILibrary
             try {
                 if (chkGroupTypeDistribution.Checked)
             {
-                policy.GroupType = Lib.Policy.GroupTypes.DISTRIBUTION;
+                policy.GroupType = Lib.Policy.GroupTypes.Distribution;
             }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10187, "FrmGUIsync -> chkGroupTypeDistribution_CheckedChanged -> Error: Set policy.GroupType.Distribution... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10187, "FrmGUIsync -> chkGroupTypeDistribution_CheckedChanged -> Error: Set policy.GroupType.Distribution... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -269,10 +269,10 @@ namespace GUILibrary
             try {
                 if (chkGroupTypeRandom.Checked)
             {
-                policy.GroupType = Lib.Policy.GroupTypes.RANDOM;
+                policy.GroupType = Lib.Policy.GroupTypes.Random;
             }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 10188, "FrmGUIsync -> chkGroupTypeRandom_CheckedChanged -> Error: Set policy.GroupType.Random... ", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10188, "FrmGUIsync -> chkGroupTypeRandom_CheckedChanged -> Error: Set policy.GroupType.Random... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -294,7 +294,7 @@ namespace GUILibrary
             {
                 policy.ChangeSecPropertyName = txtChangeSecurityProperty.Text.ToString();
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20415, "Error while saving Security Property (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20415, "Error while saving Security Property (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -304,7 +304,7 @@ namespace GUILibrary
             {
                 policy.ChangeSecPropertyValue = txtChangeSecurityName.Text.ToString();
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20416, "Error while saving Security Value (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20416, "Error while saving Security Value (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -317,7 +317,7 @@ namespace GUILibrary
                     txtChangeSecurityName.Text = lvChangePolicyNames.SelectedItems[i].Text;
                 }
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20417, "Error while setting Security Property (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20417, "Error while setting Security Property (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -328,7 +328,7 @@ namespace GUILibrary
             try {
                 ChangePropRules(DataView);
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20419, "Error opening change dialogue (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20419, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -338,7 +338,7 @@ namespace GUILibrary
             try {
                   ChangePropRules(DataView);
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20420, "Error opening change dialogue (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20420, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -349,7 +349,7 @@ namespace GUILibrary
             try {
                 ChangePropRules(DataView);
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20421, "Error opening change dialogue (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20421, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -406,7 +406,7 @@ namespace GUILibrary
                             return;
                         }
                     } catch (Exception ex) {
-                        Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20422, "Error modifying existing PropertyRules (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                        Lib.Logger.Log(Lib.LogEintragTyp.Error, 20422, "Error modifying existing PropertyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
                     }
 
                     // fill list new with change action, sorted
@@ -425,13 +425,13 @@ namespace GUILibrary
 
                             // add value
                             switch ( changeAction.PropertyActionMode) {
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.RANDOM:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.RandomValue:
                                     lvItem.SubItems.Add("RandomValue");
                                     break;
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.CLEAR:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.ClearValue:
                                     lvItem.SubItems.Add("ClearValue");
                                     break;
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.ADVANCED:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.AdvancedValue:
                                     lvItem.SubItems.Add("Adv: "+changeAction.AdvancedValue);
                                     break;
                             }
@@ -445,14 +445,14 @@ namespace GUILibrary
                             lvChangeProperties.Columns[2].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
                         }
                     } catch (Exception ex) {
-                        Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20423, "Error setting PropertyRules (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                        Lib.Logger.Log(Lib.LogEintragTyp.Error, 20423, "Error setting PropertyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
                     }
                     // set flag to modified (prompt to save)
                     policy.Saved = false;
                 }
                 addProperties = false;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20424, "Error setting/checking PropertyRules (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20424, "Error setting/checking PropertyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -463,7 +463,7 @@ namespace GUILibrary
             try {
                 ChangePropRules(DataView);
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20419, "Error opening change dialogue (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20419, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -497,7 +497,7 @@ namespace GUILibrary
                                 policy.ChangePropertiesList.RemoveAt(iNumber);
                         }
                     } catch (Exception ex) {
-                        Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20425, "Error removing PropertyRule (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                        Lib.Logger.Log(Lib.LogEintragTyp.Error, 20425, "Error removing PropertyRule (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
                         throw;
                     }
 
@@ -516,13 +516,13 @@ namespace GUILibrary
 
                             //add value
                             switch (changeAction.PropertyActionMode) {
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.RANDOM:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.RandomValue:
                                     lvItem.SubItems.Add("RandomValue");
                                     break;
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.CLEAR:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.ClearValue:
                                     lvItem.SubItems.Add("ClearValue");
                                     break;
-                                case Lib.ChangePropertyAction.ChangePropertyActionMode.ADVANCED:
+                                case Lib.ChangePropertyAction.ChangePropertyActionMode.AdvancedValue:
                                     lvItem.SubItems.Add("Adv: " + changeAction.AdvancedValue);
                                     break;
                             }
@@ -536,14 +536,14 @@ namespace GUILibrary
                             lvChangeProperties.Columns[2].AutoResize(ColumnHeaderAutoResizeStyle.ColumnContent);
                         }
                     } catch (Exception ex) {
-                        Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20426, "Error setting PropertyRules after Removal (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                        Lib.Logger.Log(Lib.LogEintragTyp.Error, 20426, "Error setting PropertyRules after Removal (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
                     }
                     // set policy to non saved
                     policy.Saved = false;
                 }
                 addProperties = false;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20427, "Error setting/removing PropertyRules (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20427, "Error setting/removing PropertyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -580,7 +580,7 @@ namespace GUILibrary
             }
             
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20428, "Error activating PolicyRules (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20428, "Error activating PolicyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -589,7 +589,7 @@ namespace GUILibrary
             try {
                 policy.ChangeUsersNumber = iInputChangePropsUsers.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20429, "Error setting ChangeUsersNumber (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20429, "Error setting ChangeUsersNumber (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -598,7 +598,7 @@ namespace GUILibrary
             try {
                 policy.ChangeContactsNumber = iInputChangePropsContacts.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20430, "Error setting ChangeContactsNumber (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20430, "Error setting ChangeContactsNumber (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -607,7 +607,7 @@ namespace GUILibrary
             try {
                 policy.ChangeGroupsNumber = iInputChangePropsGroups.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20431, "Error setting ChangeGroupsNumber (Change Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20431, "Error setting ChangeGroupsNumber (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -672,7 +672,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20645, "Error setting DeleteUsersNumber (Delete Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20645, "Error setting DeleteUsersNumber (Delete Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -681,7 +681,7 @@ namespace GUILibrary
             try {
                 policy.DeleteContactsNumber = iInputDeleteContacts.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20646, "Error setting DeleteContactsNumber (Delete Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20646, "Error setting DeleteContactsNumber (Delete Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -690,7 +690,7 @@ namespace GUILibrary
             try {
                 policy.DeleteGroupsNumber = iInputDeleteGroups.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20647, "Error setting DeleteGroupsNumber (Delete Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20647, "Error setting DeleteGroupsNumber (Delete Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -699,7 +699,7 @@ namespace GUILibrary
             try {
                 policy.DeleteOUsNumber = iInputDeleteOUs.Value;
             } catch (Exception ex) {
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 20648, "Error setting DeleteOUsNumber (Delete Policy)...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20648, "Error setting DeleteOUsNumber (Delete Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -770,9 +770,9 @@ namespace GUILibrary
         private void chkGroupNoMail_CheckedChanged(object sender, EventArgs e)
         {
             if (chkGroupNoMail.Checked) {
-                policy.CreateGroupMailSettings = Lib.MailSettings.NOMAIL;
+                policy.CreateGroupMailSettings = Lib.MailSettings.None;
             } else {
-                policy.CreateGroupMailSettings = Lib.MailSettings.MAILENABLED;
+                policy.CreateGroupMailSettings = Lib.MailSettings.MailEnabled;
             }
         }
 

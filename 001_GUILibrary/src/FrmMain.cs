@@ -22,43 +22,6 @@ namespace GUILibrary
 
         private bool nodeclickevent = false;
 
-        // definition of policytype
-        enum PolicyType
-        {
-            /// <summary>
-            /// Members take implicit values from 0 upward in declaration order, so ActiveDirectory
-            /// is 0 and is the value of any PolicyType not yet assigned. Inserting, removing or
-            /// reordering members shifts the number of every member after that point, which matters
-            /// wherever a value is kept or compared as an int.
-            /// </summary>
-            ActiveDirectory,
-            General,
-            /// <summary>
-            /// This member has the same name as its enum, so outside the enum it is written
-            /// PolicyType.PolicyType.
-            /// </summary>
-            PolicyType,
-            GALsync,
-            Schedule,
-            ScheduleDaily,
-            ScheduleMonthlyDays,
-            ScheduleMonthlyMonths,
-            ScheduleMonthlyWeeks,
-            ScheduleMonthlyMonthFreeBusy,
-            ScheduleWeekly,
-            CreateObjects,
-            CreateOus,
-            CreateContacts,
-            CreateUsers,
-            CreateUserExchangeSettings,
-            CreateGroups,
-            ChangeProperties,
-            ChangeObjects,
-            ChangePropertyList,
-            ChangeSecurityAttributes,
-            DeleteObjects
-        }
-
 
         // definition of variables
         private Lib.Policy policy;
@@ -79,9 +42,8 @@ namespace GUILibrary
         private bool changePropertyLoaded = false;
         private bool IsPolicyLoading;
         /// <summary>
-        /// Until assigned, this holds the enum's zero value, ActiveDirectory. The enum has no
-        /// member that means unset, so a fresh field cannot be told apart from a deliberate
-        /// ActiveDirectory choice.
+        /// Until assigned, this holds the enum's zero value, All. The enum has no member that
+        /// means unset, so a fresh field cannot be told apart from a deliberate All choice.
         /// </summary>
         private PolicyType policyType;
 
@@ -553,5 +515,11 @@ namespace GUILibrary
         private DevComponents.DotNetBar.LabelX lblTipCreateContactsManaged;
         private DevComponents.DotNetBar.LabelX lblTipCreateContactsManager;
         private DevComponents.DotNetBar.LabelX lblTipCreateGroupsGtoGDeep;
+        private ListViewGroup exportgroup;
+        private ListViewGroup importgroup;
+        private ListViewGroup deletegroup;
+        private DevComponents.DotNetBar.Controls.GroupPanel gpGeneralExchangeLanguages;
+        private DevComponents.DotNetBar.PanelEx panelEx14;
+        private DevComponents.DotNetBar.PanelEx panelEx19;
     }
 }

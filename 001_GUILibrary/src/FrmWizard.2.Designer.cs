@@ -501,13 +501,13 @@ namespace GUILibrary
 			// 
             usrCtrCreateUser1.AdProperties = "";
             this.usrCtrCreateUser1.Location = new System.Drawing.Point(222, 10);
-			this.usrCtrCreateUser1.MailSettings = Lib.MailSettings.NoMail;
+			this.usrCtrCreateUser1.MailSettings = Lib.MailSettings.None;
 			this.usrCtrCreateUser1.ManagedNumber = 0;
 			this.usrCtrCreateUser1.ManagerNumber = 0;
 			this.usrCtrCreateUser1.Name = "usrCtrCreateUser1";
 			this.usrCtrCreateUser1.Size = new System.Drawing.Size(458, 331);
 			this.usrCtrCreateUser1.TabIndex = 0;
-			this.usrCtrCreateUser1.UserCreateDeep = Lib.Policy.CreateDeep.oneRandomGroup;
+			this.usrCtrCreateUser1.UserCreateDeep = Lib.Policy.CreateDeep.ThisOU;
 			this.usrCtrCreateUser1.UserNumber = 1;
 			// 
 			// wpCreateUserExSettings
@@ -537,7 +537,7 @@ namespace GUILibrary
 			this.usrCtrExchangeSettings1.ConnectViaManagementShell = true;
 			this.usrCtrExchangeSettings1.ExchangeCAS = "";
 			this.usrCtrExchangeSettings1.ExchangeDataBases = ((System.Collections.Generic.List<string>)(resources.GetObject("usrCtrExchangeSettings1.ExchangeDataBases")));
-			this.usrCtrExchangeSettings1.ExchangeVersion = WelleNix.ExchangeCommunications.ExchangeVersionIDs.E2010_SP1;
+			this.usrCtrExchangeSettings1.ExchangeVersion = WelleNix.ExchangeCommunications.ExchangeVersionIDs.Exchange2010SP1;
 			this.usrCtrExchangeSettings1.Location = new System.Drawing.Point(232, 10);
 			this.usrCtrExchangeSettings1.Name = "usrCtrExchangeSettings1";
 			this.usrCtrExchangeSettings1.Size = new System.Drawing.Size(458, 331);

@@ -22,7 +22,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30007, "FrmWizard -> setDefault -> Error: Clear lvADObjects...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30007, "FrmWizard -> setDefault -> Error: Clear lvADObjects...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
 
             try
@@ -108,7 +108,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30008, "FrmWizard -> setDefault -> Error: Fill lvADObjects...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30008, "FrmWizard -> setDefault -> Error: Fill lvADObjects...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -161,7 +161,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30009, "FrmWizard -> setPageTitle -> Error: Set Titles...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30009, "FrmWizard -> setPageTitle -> Error: Set Titles...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
@@ -332,7 +332,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30010, "FrmWizard -> setStep -> Error: Set Images...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30010, "FrmWizard -> setStep -> Error: Set Images...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 

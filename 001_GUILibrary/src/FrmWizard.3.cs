@@ -21,7 +21,7 @@ namespace GUILibrary
                 20441,
                 "Error open PropertyRule-Modify Dialogue (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -36,7 +36,7 @@ namespace GUILibrary
                 20442,
                 "Error open PropertyRule-Modify Dialogue (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -51,7 +51,7 @@ namespace GUILibrary
                 20443,
                 "Error open PropertyRule-Modify Dialogue (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -66,7 +66,7 @@ namespace GUILibrary
                 20443,
                 "Error open PropertyRule-Modify Dialogue (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -125,7 +125,7 @@ namespace GUILibrary
                 20445,
                 "Error overwrite existing propertyrule (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
 
                 // list vorhandene Regeln anzeigen
@@ -155,7 +155,7 @@ namespace GUILibrary
                             case Lib.ChangePropertyAction.ChangePropertyActionMode.ClearValue:
                                 ListItem.SubItems.Add("ClearValue");
                                 break;
-                            case Lib.ChangePropertyAction.ChangePropertyActionMode.AdvancedEntry:
+                            case Lib.ChangePropertyAction.ChangePropertyActionMode.AdvancedValue:
                                 ListItem.SubItems.Add("Adv: " +activeProperty.AdvancedValue);
                                 break;
                         }
@@ -172,7 +172,7 @@ namespace GUILibrary
                 20446,
                 "Error write propertyrule List (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
                 addProperties = false;
             }
@@ -180,7 +180,7 @@ namespace GUILibrary
                 20447,
                 "Error changing propertyrule (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -265,7 +265,7 @@ namespace GUILibrary
                 20448,
                 "Error activate propertyrule (Change Policy)...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -286,7 +286,7 @@ namespace GUILibrary
                 30114,
                 "FrmWizard -> btnContactProperties_Click -> Error: Setting ContactProperties...",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 
@@ -359,7 +359,7 @@ namespace GUILibrary
                 0,
                 "Error setting Group Membership Max Deep... ",
                 ex,
-                new Lib.CallingMethod(),
+                new CallingMethod(),
                 Lib.Logger.iThreadID); }
         }
 

@@ -40,7 +40,7 @@ namespace GUILibrary
                 }
                 catch (Exception innerException)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 30001, "FrmWizard -> Init -> Error: Policy Folder Check...", innerException, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 30001, "FrmWizard -> Init -> Error: Policy Folder Check...", innerException, new CallingMethod(), Lib.Logger.iThreadID);
                 }
                 // Defaults are applied before the labels and inputs below are set, so the later
                 // steps override whatever setDefault puts into those controls.
@@ -74,11 +74,11 @@ namespace GUILibrary
                 // Any failure in the setup above is logged here and the form is still returned,
                 // possibly only partly set up. Code 30002 belongs to this constructor and 30005 to
                 // the other one.
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 30002, "FrmWizard -> Init -> Error: Initialisation, Defaultsetting...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30002, "FrmWizard -> Init -> Error: Initialisation, Defaultsetting...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
             // This debug entry is written even when the catch above ran, so "done" in the log does
             // not mean setup succeeded.
-            Lib.Logger.Log(Lib.LogEintragTyp.DEBUG, 30003, "FrmWizard -> Init -> Information: Initialisation, Defaultsetting done...", null, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+            Lib.Logger.Log(Lib.LogEintragTyp.Debug, 30003, "FrmWizard -> Init -> Information: Initialisation, Defaultsetting done...", null, new CallingMethod(), Lib.Logger.iThreadID);
         }
 
         /// <summary>
@@ -112,7 +112,7 @@ namespace GUILibrary
                 }
                 catch (Exception innerException)
                 {
-                    Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 30004, "FrmWizard -> Init -> Error: Policy Folder Check...", innerException, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                    Lib.Logger.Log(Lib.LogEintragTyp.Error, 30004, "FrmWizard -> Init -> Error: Policy Folder Check...", innerException, new CallingMethod(), Lib.Logger.iThreadID);
                 }
                 this.setDefault();
                 // Enables the label of the first step for this entry path; the parameterless
@@ -139,10 +139,10 @@ namespace GUILibrary
             {
                 // Failures here are logged and the form is still returned in whatever state it
                 // reached.
-                Lib.Logger.Log(Lib.LogEintragTyp.ERROR, 30005, "FrmWizard -> Init -> Error: Initialisation, Defaultsetting...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30005, "FrmWizard -> Init -> Error: Initialisation, Defaultsetting...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
             // Written even after a logged failure, so it does not confirm a successful setup.
-            Lib.Logger.Log(Lib.LogEintragTyp.DEBUG, 30006, "FrmWizard -> Init -> Information: Initialisation, Defaultsetting done...", null, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+            Lib.Logger.Log(Lib.LogEintragTyp.Debug, 30006, "FrmWizard -> Init -> Information: Initialisation, Defaultsetting done...", null, new CallingMethod(), Lib.Logger.iThreadID);
         }
 
         /// <summary>

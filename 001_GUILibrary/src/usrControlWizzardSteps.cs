@@ -60,15 +60,15 @@ namespace GUILibrary
             this.resetEnableLabel();
             switch (CreatePolicyType)
             {
-                case Policy.PolicyTypes.create:
+                case Policy.PolicyTypes.Create:
                     this.setTreeToCreatePolicy();
                     break;
 
-                case Policy.PolicyTypes.delete:
+                case Policy.PolicyTypes.Delete:
                     this.setTreeToDeletePolicy();
                     break;
 
-                case Policy.PolicyTypes.change:
+                case Policy.PolicyTypes.Change:
                     this.setTreeToChangePolicy();
                     break;
 

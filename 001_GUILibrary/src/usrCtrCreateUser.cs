@@ -63,11 +63,11 @@ namespace GUILibrary
                 // this order, and DeepestOU is returned when neither of the first two is checked,
                 // so it is the fallback. The designer starts with "Only this OU" checked.
                 if ((bool)this.chkUserOUAndSubOus.Checked == true)
-                    return Lib.Policy.CreateDeep.OUandSubOU;
+                    return Lib.Policy.CreateDeep.ThisOuAndSubOus;
                 else if ((bool)this.chkUserthisOU.Checked == true)
-                    return Lib.Policy.CreateDeep.thisOU;
+                    return Lib.Policy.CreateDeep.ThisOU;
                 else
-                    return Lib.Policy.CreateDeep.DeepestOU;
+                    return Lib.Policy.CreateDeep.DeepestOus;
             }
             set 
             {
@@ -76,13 +76,13 @@ namespace GUILibrary
                 // Each change in checked state raises valueChanged through its handler.
                 switch (value)
                 {
-                    case Lib.Policy.CreateDeep.OUandSubOU:
+                    case Lib.Policy.CreateDeep.ThisOuAndSubOus:
                         this.chkUserOUAndSubOus.Checked = true;
                         break;
-                    case Lib.Policy.CreateDeep.thisOU:
+                    case Lib.Policy.CreateDeep.ThisOU:
                         this.chkUserthisOU.Checked = true;
                         break;
-                    case Lib.Policy.CreateDeep.DeepestOU:
+                    case Lib.Policy.CreateDeep.DeepestOus:
                         this.chkUserdeepestOUs.Checked = true;
                         break;
                     // Catches values that are not named members of the enum, such as an integer
@@ -107,7 +107,7 @@ namespace GUILibrary
                 // style inside pnUserMailSettings, and MailBoxEnabled is returned when neither
                 // NoMail nor MailEnabled is checked. The designer starts with "None" checked.
                 if (this.chkUserNoMail.Checked == true)
-                    return Lib.MailSettings.NoMail;
+                    return Lib.MailSettings.None;
                 else if (this.chkUserMailEnabled.Checked == true)
                     return Lib.MailSettings.MailEnabled;
                 else
@@ -119,7 +119,7 @@ namespace GUILibrary
                 // the other two, and each change raises valueChanged through its handler.
                 switch (value)
                 {
-                    case Lib.MailSettings.NoMail:
+                    case Lib.MailSettings.None:
                         this.chkUserNoMail.Checked = true;
                         break;
                     case Lib.MailSettings.MailEnabled:
@@ -221,7 +221,7 @@ namespace GUILibrary
             }
             catch (Exception ex)
             {
-                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30113, "FrmWizard -> btnUSerProperties_Click -> Error: Setting UserProperties...", ex, new Lib.CallingMethod(), Lib.Logger.iThreadID);
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 30113, "FrmWizard -> btnUSerProperties_Click -> Error: Setting UserProperties...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
         #endregion
