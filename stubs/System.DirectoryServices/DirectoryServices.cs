@@ -270,8 +270,8 @@ namespace System.DirectoryServices
         {
             int i = 1;
             ReadLength(v, ref i);                          // SEQUENCE
-            i++; i += ReadLength(v, ref i);               // INTEGER (estimated size)
-            i++; int len = ReadLength(v, ref i);          // OCTET STRING
+            i++; int skip = ReadLength(v, ref i); i += skip;   // INTEGER (estimated size)
+            i++; int len = ReadLength(v, ref i);               // OCTET STRING
             return v.Skip(i).Take(len).ToArray();
         }
 
@@ -454,8 +454,7 @@ namespace System.DirectoryServices
                 foreach (var p in properties.Loaded.Where(p => p.Count > 0 && !p.PropertyName.Equals("objectClass", StringComparison.OrdinalIgnoreCase)))
                     set.Add(Server.ToWire(p.PropertyName, p));
                 Server.Use(c => c.Add(new LdapEntry(Dn, set)));
-                knownClass = newClass;
-                newClass = null;
+                newClass = null;   // the class is read back from the server (as the schema spells it)
             }
             else
             {
