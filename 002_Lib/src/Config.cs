@@ -47,7 +47,7 @@ namespace Lib
                 // the logs and config one level above it. They are set before the domain is asked,
                 // so they hold even when it cannot be reached.
                 statusDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + @"\log files";
-                configDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + @"\Config";
+                configDirectory = Application.CommonAppDataPath.Substring(0, Application.CommonAppDataPath.LastIndexOf(Path.DirectorySeparatorChar)) + @"\config";
                 rootOu = Domain.GetCurrentDomain().GetDirectoryEntry().Properties["distinguishedName"].Value.ToString();
             }
             catch (Exception ex)
