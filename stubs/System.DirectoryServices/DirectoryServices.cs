@@ -446,18 +446,19 @@ namespace System.DirectoryServices
         /// <summary>Writes the pending changes: an add for a new entry, else one modify.</summary>
         public void CommitChanges()
         {
-            if (deleted || Where.RootDse || properties == null) return;
+            if (deleted || Where.RootDse) return;
             if (IsNew)
             {
                 var set = new LdapAttributeSet();
                 set.Add(new LdapAttribute("objectClass", newClass));
-                foreach (var p in properties.Loaded.Where(p => p.Count > 0 && !p.PropertyName.Equals("objectClass", StringComparison.OrdinalIgnoreCase)))
+                foreach (var p in Properties.Loaded.Where(p => p.Count > 0 && !p.PropertyName.Equals("objectClass", StringComparison.OrdinalIgnoreCase)))
                     set.Add(Server.ToWire(p.PropertyName, p));
                 Server.Use(c => c.Add(new LdapEntry(Dn, set)));
                 newClass = null;   // the class is read back from the server (as the schema spells it)
             }
             else
             {
+                if (properties == null) return;
                 var mods = properties.Loaded.SelectMany(p => p.Modifications(Server)).ToArray();
                 if (mods.Length == 0) return;
                 Server.Use(c => c.Modify(Dn, mods));
