@@ -143,4 +143,14 @@ msExchExtensionAttribute$i 2.5.5.12 64 TRUE 2048"; done
     touch "$DIR/exchange-schema.done"
 fi
 
+# The administrator is an Exchange recipient, as on the customer's domain: a run that mail-enables
+# objects reads the administrative group from its legacyExchangeDN (Policy.2.cs).
+ADMIN="CN=Administrator,CN=Users,$BASE"
+if ! ldapsearch -LLL -x -H ldap://127.0.0.1:389 -D "Administrator@$REALM" -w "$ADMINPASS" -b "$ADMIN" -s base \
+        legacyExchangeDN | grep -q '^legacyExchangeDN:'; then
+    printf 'dn: %s\nchangetype: modify\nreplace: legacyExchangeDN\nlegacyExchangeDN: %s\n-\n' "$ADMIN" \
+        "/o=TestLab/ou=Exchange Administrative Group (FYDIBOHF23SPDLT)/cn=Recipients/cn=Administrator" |
+        ldapmodify -x -H ldap://127.0.0.1:389 -D "Administrator@$REALM" -w "$ADMINPASS" >/dev/null
+fi
+
 echo "samba running, pid $(cat "$PIDFILE")"
