@@ -294,8 +294,7 @@ namespace System.DirectoryServices
             if (syntaxes == null)
             {
                 var map = new Dictionary<string, KeyValuePair<string, int>>(StringComparer.OrdinalIgnoreCase);
-                var schemaServer = this == Default || port != Default.port ? Default : this;
-                foreach (var e in schemaServer.Search(schemaServer.RootDse("schemaNamingContext"), SearchScope.OneLevel,
+                foreach (var e in Search(RootDse("schemaNamingContext"), SearchScope.OneLevel,
                              "(objectClass=attributeSchema)", new[] { "lDAPDisplayName", "attributeSyntax", "oMSyntax" }, 1000, 0))
                 {
                     string name = e.getAttribute("lDAPDisplayName")?.StringValue;
