@@ -1,0 +1,130 @@
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+using DevComponents.AdvTree;
+using DevComponents.DotNetBar;
+
+namespace GUILibrary
+{
+    /// <summary>
+    /// Event handlers the designer code hooks up; each is empty until its job is built.
+    /// </summary>
+    public partial class FrmWizard
+    {
+        #region Wizard pages and navigation
+
+        private void wizard1_WizardPageChanging(object sender, WizardCancelPageChangeEventArgs e)
+        {
+        }
+
+        private void wizardNewPolicy_WizardPageChanged(object sender, WizardPageChangeEventArgs e)
+        {
+        }
+
+        private void wpFinish_FinishButtonClick(object sender, CancelEventArgs e)
+        {
+        }
+
+        private void wpPolicyType_AfterPageDisplayed(object sender, WizardPageChangeEventArgs e)
+        {
+        }
+
+        private void chkPolicyType_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Root directory page
+
+        private void btnADChooseRoot_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void chkCreateOus_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkCreateUSer_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkCreateContacts_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void chkCreateGroups_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region General page
+
+        private void wpGeneral_AfterPageDisplayed(object sender, WizardPageChangeEventArgs e)
+        {
+        }
+
+        private void txtGeneralPolicyName_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void txtGeneralDescription_TextChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Change policy pages
+
+        private void wpChangeChoose_BeforePageDisplayed(object sender, WizardCancelPageChangeEventArgs e)
+        {
+        }
+
+        private void btnADChoose_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnADProperties_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnADRemove_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void btnADSearch_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void butChangePropDelProperty_Click(object sender, EventArgs e)
+        {
+        }
+
+        private void lvChangeProperties_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        private void wpChangePropertiesSecAttrib_BeforePageDisplayed(object sender, WizardCancelPageChangeEventArgs e)
+        {
+        }
+
+        private void lvChangePolicyNames_SelectedIndexChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+
+        #region Members used by FrmWizard but not yet defined
+
+        private void setTexte()
+        {
+        }
+
+        private void chkEncryption_CheckedChanged(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
+    }
+}
