@@ -31,7 +31,7 @@ namespace GUILibrary
         }
 
         /// <summary>
-        /// One database a line in the text box; empty lines are left out.
+        /// One database per line in the text box; empty lines are left out.
         /// </summary>
         public List<string> ExchangeDataBases
         {
@@ -141,7 +141,7 @@ namespace GUILibrary
             this.lblExchangeDataBases.Location = new System.Drawing.Point(8, 98);
             this.lblExchangeDataBases.Name = "lblExchangeDataBases";
             this.lblExchangeDataBases.Size = new System.Drawing.Size(432, 20);
-            this.lblExchangeDataBases.Text = "Mailbox databases (one a line)";
+            this.lblExchangeDataBases.Text = "Mailbox databases (one per line)";
             // txtExchangeDataBases
             this.txtExchangeDataBases.Location = new System.Drawing.Point(8, 120);
             this.txtExchangeDataBases.Multiline = true;
