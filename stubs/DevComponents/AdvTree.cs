@@ -63,7 +63,6 @@ namespace DevComponents.AdvTree
         private Image image;
 
         public Node() { Nodes = new NodeCollection(base.Nodes); }
-        public Node(string text) : this() { Text = text; }
 
         public new NodeCollection Nodes { get; }
         /// <summary>A string kept with the node (separate from Tag); empty until set.</summary>

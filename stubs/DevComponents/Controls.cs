@@ -140,9 +140,18 @@ namespace DevComponents.DotNetBar.Controls
         public Color DisabledBackColor { get; set; }
     }
 
-    /// <summary>A GroupBox whose caption is Text.</summary>
+    /// <summary>A GroupBox whose caption is Text. Child locations count from below the caption, so the
+    /// children are moved down by the caption height when the panel is first created.</summary>
     public class GroupPanel : GroupBox
     {
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            int captionHeight = string.IsNullOrEmpty(Text) ? 0 : Font.Height;
+            foreach (Control c in Controls)
+                if (c.Dock == DockStyle.None) c.Top += captionHeight;
+        }
+
         public ElementStyle Style { get; } = new ElementStyle();
         public ElementStyle StyleMouseDown { get; } = new ElementStyle();
         public ElementStyle StyleMouseOver { get; } = new ElementStyle();

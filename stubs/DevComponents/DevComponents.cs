@@ -16,32 +16,32 @@ using System.Windows.Forms;
 
 namespace DevComponents.DotNetBar
 {
-    public enum eDotNetBarStyle { StyleManagerControlled, Office2000, OfficeXP, Office2003, VS2005, Office2007, Windows7, Office2010, Metro }
-    public enum eStyle { Office2007Blue, Office2010Silver, Metro }
-    public enum eCornerType { Inherit, Square, Rounded, Diagonal }
-    public enum eStyleBorderType { None, Solid, Dash, Dot, DashDot, DashDotDot, Double, Etched }
-    public enum eStyleTextAlignment { Near, Center, Far }
-    public enum eBorderType { None, SingleLine, Etched, Raised, Sunken, DarkShadow, Bump }
-    [Flags] public enum eBorderSide { None = 0, Left = 1, Right = 2, Top = 4, Bottom = 8, All = 15 }
+    public enum eDotNetBarStyle { StyleManagerControlled, Office2003, VS2005, Office2007, Windows7, Office2010, Metro }
+    public enum eStyle { Metro }
+    public enum eCornerType { Square, Rounded }
+    public enum eStyleBorderType { None, Solid }
+    public enum eStyleTextAlignment { Near, Center }
+    public enum eBorderType { None, SingleLine }
+    [Flags] public enum eBorderSide { None = 0, Left = 1, Right = 2, Top = 4, Bottom = 8 }
     public enum eColorSchemePart
     {
         None, BarDockedBackground, BarDockedBorder, DockSiteBackColor, DockSiteBackColor2, ItemPressedBackground,
         ItemPressedBackground2, ItemText, PanelBackground, PanelBackground2, PanelBorder, PanelText, WizardPageTitleText
     }
     public enum eButtonColor { Flat, Blue, Magenta, OrangeWithBackground }
-    public enum eButtonStyle { Default, TextOnlyAlways, ImageAndText }
+    public enum eButtonStyle { Default, ImageAndText }
     public enum eCheckBoxStyle { CheckBox, RadioButton }
-    public enum eTooltipColor { Default, System, Blue, DarkOrange, Gray, Information, Lemon, Office2003, Silver, Yellow }
+    public enum eTooltipColor { System, Blue, DarkOrange, Gray, Information, Lemon, Office2003, Silver, Yellow }
     public enum eDockSide { None, Left, Right, Top, Bottom, Document }
     public enum eGrabHandleStyle { None, ResizeHandle }
-    public enum eMenuVisibility { VisibleAlways, VisibleIfRecentlyUsed }
+    public enum eMenuVisibility { VisibleAlways }
     public enum eScrollBarAppearance { Default, Classic }
     public enum eShortcut { None, F1, F2, CtrlA, CtrlC, CtrlV, CtrlX, CtrlY, CtrlZ, Del, Ins }
     public enum eSplitterStyle { Office2007 }
     public enum eTabStripStyle { Office2003, Office2007Dock }
     public enum eTabLayoutType { FixedWithNavigationBox }
-    public enum eWizardStyle { Default, Office2007 }
-    public enum eWizardTitleImageAlignment { TopLeft, TopRight }
+    public enum eWizardStyle { Office2007 }
+    public enum eWizardTitleImageAlignment { TopLeft }
     /// <summary>Auto lets the wizard decide from the page position; True/False force the button state.</summary>
     public enum eWizardButtonState { Auto, True, False }
 
@@ -98,7 +98,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Keeps the global look of the library; look only.</summary>
     public class StyleManager : Component
     {
-        public StyleManager() { }
         public StyleManager(IContainer container) { container?.Add(this); }
         public eStyle ManagerStyle { get; set; }
         public Metro.ColorTables.MetroColorGeneratorParameters MetroColorParameters { get; set; }
@@ -110,7 +109,6 @@ namespace DevComponents.DotNetBar
     /// <summary>Docking manager of the bars. Bars here are ordinary docked controls, so it only holds its settings.</summary>
     public class DotNetBarManager : Component
     {
-        public DotNetBarManager() { }
         public DotNetBarManager(IContainer container) { container?.Add(this); }
         public List<eShortcut> AutoDispatchShortcuts { get; } = new List<eShortcut>();
         public DockSite TopDockSite { get; set; }
@@ -127,29 +125,22 @@ namespace DevComponents.DotNetBar
         public eDotNetBarStyle Style { get; set; }
     }
 
-    /// <summary>Header, body and footer of a tool tip; the images and colour are look only.</summary>
+    /// <summary>Text of a tool tip: the header (when visible) above the body. Footer, images, colour and size are look only.</summary>
     public class SuperTooltipInfo
     {
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color)
         {
-            HeaderText = headerText; FooterText = footerText; BodyText = bodyText;
-            BodyImage = bodyImage; FooterImage = footerImage; Color = color;
+            HeaderText = headerText; BodyText = bodyText;
         }
         public SuperTooltipInfo(string headerText, string footerText, string bodyText, Image bodyImage, Image footerImage, eTooltipColor color,
             bool headerVisible, bool footerVisible, Size customSize)
             : this(headerText, footerText, bodyText, bodyImage, footerImage, color)
         {
-            HeaderVisible = headerVisible; FooterVisible = footerVisible; CustomSize = customSize;
+            HeaderVisible = headerVisible;
         }
         public string HeaderText { get; set; }
-        public string FooterText { get; set; }
         public string BodyText { get; set; }
-        public Image BodyImage { get; set; }
-        public Image FooterImage { get; set; }
-        public eTooltipColor Color { get; set; }
         public bool HeaderVisible { get; set; } = true;
-        public bool FooterVisible { get; set; }
-        public Size CustomSize { get; set; }
 
         internal string ToolTipText()
         {
@@ -163,7 +154,6 @@ namespace DevComponents.DotNetBar
     {
         private readonly ToolTip tip = new ToolTip { AutoPopDelay = 20000 };
         public SuperTooltip() { }
-        public SuperTooltip(IContainer container) { container?.Add(this); }
         public Font DefaultFont { get; set; }
         public SuperTooltipInfo DefaultTooltipSettings { get; set; }
         public string LicenseKey { get; set; }
@@ -196,7 +186,7 @@ namespace DevComponents.DotNetBar.Metro.ColorTables
 
 namespace DevComponents.DotNetBar.Validator
 {
-    public enum eHighlightColor { None, Red, Blue, Orange }
+    public enum eHighlightColor { None, Red }
 
     /// <summary>Range rule; not attached to any control by the forms, so it only holds its settings.</summary>
     public class RangeValidator

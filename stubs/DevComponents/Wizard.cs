@@ -208,7 +208,7 @@ namespace DevComponents.DotNetBar
             if (HeaderImage != null)
             {
                 int w = Math.Min(HeaderImage.Width, HeaderHeight), h = Math.Min(HeaderImage.Height, HeaderHeight);
-                e.Graphics.DrawImage(HeaderImage, HeaderImageAlignment == eWizardTitleImageAlignment.TopRight ? Width - w : 0, 0, w, h);
+                e.Graphics.DrawImage(HeaderImage, 0, 0, w, h);
             }
             var page = SelectedPage;
             if (page == null) return;
