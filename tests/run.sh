@@ -10,6 +10,7 @@ if [ -z "${DISPLAY:-}" ]; then
   trap 'kill $xvfb 2>/dev/null' EXIT
   sleep 1
 fi
+bash stubs/samba/start-samba.sh || exit 1
 # the runner runs beside the tests, with their App.config as its own, so that the settings are read
 out=tests/bin/Debug/net48
 cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/
