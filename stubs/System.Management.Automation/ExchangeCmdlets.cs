@@ -233,7 +233,7 @@ namespace System.Management.Automation
                 else if (path.Length == 4)
                     yield return environment;
                 else if (environment.ContainsKey(path.Substring(4)))
-                    yield return new PSObject(new DictionaryEntry(path.Substring(4), environment[path.Substring(4)])).AddNote("Name", path.Substring(4));
+                    yield return Obj("DictionaryEntry", Text(environment[path.Substring(4)]), "Name", path.Substring(4), "Key", path.Substring(4), "Value", environment[path.Substring(4)]);
                 else
                     a.Error(new ItemNotFoundException("Cannot find path '" + path + "' because it does not exist."), "PathNotFound", ErrorCategory.ObjectNotFound, path);
             }

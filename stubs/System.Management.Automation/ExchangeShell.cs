@@ -301,7 +301,7 @@ namespace System.Management.Automation
             public Expandable(List<object> parts) { this.parts = parts; }
             public override object Eval(ExchangeShell shell, object current)
             {
-                return string.Concat(parts.Select(p => p as string ?? Text(((Node)p).Eval(shell, current))));
+                return string.Concat(parts.Select(p => p as string ?? string.Join(" ", Enumerate(((Node)p).Eval(shell, current)).Select(Text))));
             }
         }
 

@@ -23,11 +23,13 @@ namespace System.Management.Automation
 
         public PSDataStreams Streams { get; } = new PSDataStreams();
 
-        /// <summary>Runs Commands; errors go to Streams.Error, the output is returned.</summary>
+        /// <summary>Runs Commands; errors go to Streams.Error, the output is returned. Throws when there is no command.</summary>
         public Collection<PSObject> Invoke()
         {
+            if (Commands == null || Commands.Commands.Count == 0)
+                throw new InvalidOperationException("No commands are specified for this PowerShell instance.");
             lock (shell)
-                return shell.Run(Commands ?? new PSCommand(), Streams);
+                return shell.Run(Commands, Streams);
         }
     }
 
