@@ -90,7 +90,7 @@ namespace DevComponents.AdvTree
         }
     }
 
-    public class AdvTree : TreeView
+    public class AdvTree : TreeView, ISupportInitialize
     {
         private readonly ImageList images = new ImageList { ColorDepth = ColorDepth.Depth32Bit, ImageSize = new Size(16, 16) };
 
@@ -103,6 +103,8 @@ namespace DevComponents.AdvTree
         }
 
         public new NodeCollection Nodes { get; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public new Node SelectedNode { get => (Node)base.SelectedNode; set => base.SelectedNode = value; }
 
         public ElementStyle BackgroundStyle { get; } = new ElementStyle();

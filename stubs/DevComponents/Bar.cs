@@ -112,7 +112,7 @@ namespace DevComponents.DotNetBar
     }
 
     /// <summary>A menu bar, tool bar or status bar: a panel holding a MenuStrip with the Items.</summary>
-    public class Bar : Panel
+    public class Bar : Panel, ISupportInitialize
     {
         private readonly MenuStrip strip = new MenuStrip { Dock = DockStyle.Fill, ShowItemToolTips = true, GripStyle = ToolStripGripStyle.Hidden };
 
@@ -123,6 +123,8 @@ namespace DevComponents.DotNetBar
             Height = 25;
         }
         public BaseItemCollection Items { get; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public void RecalcLayout() => strip.PerformLayout();
 
         public bool MenuBar { get; set; }

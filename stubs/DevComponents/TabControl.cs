@@ -97,7 +97,7 @@ namespace DevComponents.DotNetBar
         }
     }
 
-    public class TabControl : Panel
+    public class TabControl : Panel, ISupportInitialize
     {
         internal readonly TabStrip Strip = new TabStrip();
         private TabItem selectedTab;
@@ -110,6 +110,8 @@ namespace DevComponents.DotNetBar
         }
 
         public TabItemCollection Tabs { get; }
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() => Sync();
         public event TabStrip.SelectedTabChangingEventHandler SelectedTabChanging;
         public event TabStrip.SelectedTabChangedEventHandler SelectedTabChanged;
 
