@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Management.Automation;
 using WelleNix.ExchangeCommunications;
 using WelleNix.PSCommunicationElements;
 using WelleNix.PowerShellObjects;
@@ -17,6 +18,17 @@ namespace Tests {
 
             Assert.Equal("Enable-Mailbox CN=a, CN=b, \"say `\"`$hi`\"\" -Database DB01 -Confirm $False", command);
             Assert.Contains(log.Loglist, e => e.Typ == LogEntryTyp.ProcessData && e.Meldung.EndsWith(command));
+        }
+
+        [Fact]
+        public void CommandGetsItsArgumentsFirstThenItsNamedParameters() {
+            PowerShellLogList log;
+            var command = PSCommandConstructor.constructPSCommand(out log, "Get-Mailbox",
+                new List<PSParameter> { new PSParameter("ResultSize", "Unlimited") }, new List<PSArgument> { new PSArgument("CN=a") });
+
+            var parameters = command.Commands[0].Parameters;
+            Assert.Equal("Get-Mailbox", command.Commands[0].ToString());
+            Assert.Equal(new object[] { null, "CN=a", "ResultSize", "Unlimited" }, new object[] { parameters[0].Name, parameters[0].Value, parameters[1].Name, parameters[1].Value });
         }
 
         [Fact]

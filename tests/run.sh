@@ -5,8 +5,9 @@ cd "$(dirname "$0")/.."
 export MONO_IOMAP=all
 dotnet build TestDataTool.sln -nologo -v q || exit 1
 if [ -z "${DISPLAY:-}" ]; then
-  Xvfb :97 -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!
-  export DISPLAY=:97
+  display=:$((100 + $$ % 800))
+  Xvfb $display -screen 0 1280x1024x24 >/dev/null 2>&1 & xvfb=$!
+  export DISPLAY=$display
   trap 'kill $xvfb 2>/dev/null' EXIT
   sleep 1
 fi
