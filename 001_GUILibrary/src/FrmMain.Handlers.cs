@@ -23,6 +23,9 @@ namespace GUILibrary
 
         private void btnHBOptionsSettings_Click(object sender, EventArgs e)
         {
+            tabControlMain.Visible = true;
+            tabControlMain.SelectedTab = tabItemLoggingSettings;
+            saveButtons();
         }
 
         private void btnHBHelpAbout_Click(object sender, EventArgs e)

@@ -93,7 +93,8 @@ namespace GUILibrary
             iinputLogFileDays.Value = this.ConfigObject.LogFilesDays;
 
             // DataSource is set before ValueMember and SelectedValue, since a selection by value
-            // needs the bound table.
+            // needs the bound table; Logger builds that table only when it starts, so it is built here.
+            Logger.loggingLevelDataSetInit(this.ConfigObject);
             cmbLogLevel.DataSource = Logger.dsLoggingLevel.Tables[0];
             cmbLogLevel.DisplayMember = "LoggingLevelName";
             cmbLogLevel.ValueMember = "LoggingLevelID";
