@@ -1,19 +1,17 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Lib;
 
 namespace GUILibrary
 {
     /// <summary>
-    /// Asks how a picked group is taken over: with its members, or only its membership
-    /// ("Only Membership", the option Lib gives groups without an SMTP address).
+    /// Asks how a picked group is taken over, as one of the group options of Lib.ADObjectClass.
     /// </summary>
     public class FrmADGroup : Office2007Form
     {
-        public const string OnlyMembership = "Only Membership";
-
         /// <summary>
-        /// The chosen option; "" for the group with its members.
+        /// The chosen option, written into the ADObject's groupOption.
         /// </summary>
         public string strGroupOption;
 
@@ -22,21 +20,22 @@ namespace GUILibrary
         }
 
         /// <summary>
-        /// bHasOption: the group already carries "Only Membership", so only that can be chosen.
+        /// bHasOption: the group already carries "Only Membership" (Lib gives it to groups without
+        /// an SMTP address), so only the options without the group itself are offered.
         /// </summary>
         public FrmADGroup(string name, bool bHasOption)
         {
             this.InitializeComponent();
             this.lblGroupName.Text = name;
-            this.chkGroupWithMembers.Enabled = !bHasOption;
-            this.chkOnlyMembership.Checked = bHasOption;
-            this.chkGroupWithMembers.Checked = !bHasOption;
-            this.strGroupOption = bHasOption ? OnlyMembership : "";
+            if (!bHasOption) this.cboOption.Items.AddRange(new object[] { ADObjectClass.GroupMembership, ADObjectClass.OnlyGroup, ADObjectClass.NestedGroupMembership });
+            this.cboOption.Items.AddRange(new object[] { ADObjectClass.OnlyMembership, ADObjectClass.OnlyNestedMembership });
+            this.cboOption.SelectedIndex = 0;
+            this.strGroupOption = this.cboOption.Text;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.strGroupOption = this.chkOnlyMembership.Checked ? OnlyMembership : "";
+            this.strGroupOption = this.cboOption.Text;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -52,8 +51,7 @@ namespace GUILibrary
         private void InitializeComponent()
         {
             this.lblGroupName = new DevComponents.DotNetBar.LabelX();
-            this.chkGroupWithMembers = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.chkOnlyMembership = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.cboOption = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.chkSettingForAll = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.btnOK = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
@@ -61,20 +59,12 @@ namespace GUILibrary
             this.lblGroupName.Location = new System.Drawing.Point(12, 12);
             this.lblGroupName.Name = "lblGroupName";
             this.lblGroupName.Size = new System.Drawing.Size(300, 20);
-            // chkGroupWithMembers
-            this.chkGroupWithMembers.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkGroupWithMembers.Location = new System.Drawing.Point(12, 40);
-            this.chkGroupWithMembers.Name = "chkGroupWithMembers";
-            this.chkGroupWithMembers.Size = new System.Drawing.Size(300, 20);
-            this.chkGroupWithMembers.TabIndex = 0;
-            this.chkGroupWithMembers.Text = "Group with its members";
-            // chkOnlyMembership
-            this.chkOnlyMembership.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkOnlyMembership.Location = new System.Drawing.Point(12, 64);
-            this.chkOnlyMembership.Name = "chkOnlyMembership";
-            this.chkOnlyMembership.Size = new System.Drawing.Size(300, 20);
-            this.chkOnlyMembership.TabIndex = 1;
-            this.chkOnlyMembership.Text = OnlyMembership;
+            // cboOption
+            this.cboOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboOption.Location = new System.Drawing.Point(12, 52);
+            this.cboOption.Name = "cboOption";
+            this.cboOption.Size = new System.Drawing.Size(300, 20);
+            this.cboOption.TabIndex = 0;
             // chkSettingForAll
             this.chkSettingForAll.Location = new System.Drawing.Point(12, 96);
             this.chkSettingForAll.Name = "chkSettingForAll";
@@ -92,8 +82,7 @@ namespace GUILibrary
             this.AcceptButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(324, 161);
             this.Controls.Add(this.lblGroupName);
-            this.Controls.Add(this.chkGroupWithMembers);
-            this.Controls.Add(this.chkOnlyMembership);
+            this.Controls.Add(this.cboOption);
             this.Controls.Add(this.chkSettingForAll);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -109,8 +98,7 @@ namespace GUILibrary
 
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.LabelX lblGroupName;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkGroupWithMembers;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkOnlyMembership;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cboOption;
         public DevComponents.DotNetBar.Controls.CheckBoxX chkSettingForAll;
         private DevComponents.DotNetBar.ButtonX btnOK;
     }

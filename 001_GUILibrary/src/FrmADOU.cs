@@ -1,31 +1,34 @@
 using System;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
+using Lib;
 
 namespace GUILibrary
 {
     /// <summary>
-    /// Asks how a picked OU is taken over: with its sub OUs, or only the OU itself.
+    /// Asks how a picked OU is taken over, as one of the OU options of Lib.ADObjectClass.
     /// </summary>
     public class FrmADOU : Office2007Form
     {
-        public const string OnlyThisOU = "Only this OU";
-
         /// <summary>
-        /// The chosen option; "" for the OU with its sub OUs.
+        /// The chosen option, written into the ADObject's groupOption.
         /// </summary>
-        public string strOUOption = "";
+        public string strOUOption;
 
         public FrmADOU(string name)
         {
             this.InitializeComponent();
             this.lblOUName.Text = name;
-            this.chkOUAndSubOUs.Checked = true;
+            this.cboOption.Items.AddRange(new object[] { ADObjectClass.OUSubOU, ADObjectClass.OnlyOU, ADObjectClass.OnlySubOU,
+                ADObjectClass.OUSubOUwithMembership, ADObjectClass.OnlyOUwithMembership, ADObjectClass.OnlySubOUwithMembership,
+                ADObjectClass.OUSubOUwithNestedGroupswithMembership, ADObjectClass.OnlyOUwithNestedGroupswithMembership, ADObjectClass.OnlySubOUwithNestedGroupswithMembership });
+            this.cboOption.SelectedIndex = 0;
+            this.strOUOption = this.cboOption.Text;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.strOUOption = this.chkOnlyThisOU.Checked ? OnlyThisOU : "";
+            this.strOUOption = this.cboOption.Text;
             this.DialogResult = DialogResult.OK;
         }
 
@@ -41,8 +44,7 @@ namespace GUILibrary
         private void InitializeComponent()
         {
             this.lblOUName = new DevComponents.DotNetBar.LabelX();
-            this.chkOUAndSubOUs = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.chkOnlyThisOU = new DevComponents.DotNetBar.Controls.CheckBoxX();
+            this.cboOption = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.chkSettingForAll = new DevComponents.DotNetBar.Controls.CheckBoxX();
             this.btnOK = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
@@ -50,20 +52,12 @@ namespace GUILibrary
             this.lblOUName.Location = new System.Drawing.Point(12, 12);
             this.lblOUName.Name = "lblOUName";
             this.lblOUName.Size = new System.Drawing.Size(300, 20);
-            // chkOUAndSubOUs
-            this.chkOUAndSubOUs.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkOUAndSubOUs.Location = new System.Drawing.Point(12, 40);
-            this.chkOUAndSubOUs.Name = "chkOUAndSubOUs";
-            this.chkOUAndSubOUs.Size = new System.Drawing.Size(300, 20);
-            this.chkOUAndSubOUs.TabIndex = 0;
-            this.chkOUAndSubOUs.Text = "OU with its sub OUs";
-            // chkOnlyThisOU
-            this.chkOnlyThisOU.CheckBoxStyle = DevComponents.DotNetBar.eCheckBoxStyle.RadioButton;
-            this.chkOnlyThisOU.Location = new System.Drawing.Point(12, 64);
-            this.chkOnlyThisOU.Name = "chkOnlyThisOU";
-            this.chkOnlyThisOU.Size = new System.Drawing.Size(300, 20);
-            this.chkOnlyThisOU.TabIndex = 1;
-            this.chkOnlyThisOU.Text = OnlyThisOU;
+            // cboOption
+            this.cboOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboOption.Location = new System.Drawing.Point(12, 52);
+            this.cboOption.Name = "cboOption";
+            this.cboOption.Size = new System.Drawing.Size(300, 20);
+            this.cboOption.TabIndex = 0;
             // chkSettingForAll
             this.chkSettingForAll.Location = new System.Drawing.Point(12, 96);
             this.chkSettingForAll.Name = "chkSettingForAll";
@@ -81,8 +75,7 @@ namespace GUILibrary
             this.AcceptButton = this.btnOK;
             this.ClientSize = new System.Drawing.Size(324, 161);
             this.Controls.Add(this.lblOUName);
-            this.Controls.Add(this.chkOUAndSubOUs);
-            this.Controls.Add(this.chkOnlyThisOU);
+            this.Controls.Add(this.cboOption);
             this.Controls.Add(this.chkSettingForAll);
             this.Controls.Add(this.btnOK);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -98,8 +91,7 @@ namespace GUILibrary
 
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.LabelX lblOUName;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkOUAndSubOUs;
-        private DevComponents.DotNetBar.Controls.CheckBoxX chkOnlyThisOU;
+        private DevComponents.DotNetBar.Controls.ComboBoxEx cboOption;
         public DevComponents.DotNetBar.Controls.CheckBoxX chkSettingForAll;
         private DevComponents.DotNetBar.ButtonX btnOK;
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Lib;
 using DevComponents.DotNetBar;
@@ -428,6 +429,60 @@ namespace GUILibrary
             catch (Exception)
             {
                 
+            }
+        }
+
+        /// <summary>
+        /// Opens the picker and returns the objects checked on Apply; after Cancel the list is
+        /// empty.
+        /// </summary>
+        public static List<ADObject> pick()
+        {
+            using (FrmADPicker frmADPicker = new FrmADPicker())
+            {
+                frmADPicker.ShowDialog();
+                return frmADPicker.listCheckedObjects;
+            }
+        }
+
+        /// <summary>
+        /// A policy's objects with the ones picked now added after them; an object picked again is
+        /// not added twice.
+        /// </summary>
+        public static List<ADObject> pickMore(List<ADObject> objects)
+        {
+            List<ADObject> all = new List<ADObject>(objects);
+            all.AddRange(pick().FindAll(o => !objects.Exists(s => s.distinguishedName == o.distinguishedName)));
+            return all;
+        }
+
+        /// <summary>
+        /// A policy's objects without those selected in lv, matched on the distinguished name.
+        /// </summary>
+        public static List<ADObject> withoutSelected(List<ADObject> objects, ListView lv)
+        {
+            List<string> selected = lv.SelectedItems.Cast<ListViewItem>().Select(item => item.SubItems[7].Text).ToList();
+            return objects.FindAll(o => !selected.Contains(o.distinguishedName));
+        }
+
+        /// <summary>
+        /// Lists a policy's objects in the column order of lvResult (a list without columns gets
+        /// them), each in the list's group of the names FrmWizard.setDefault gives.
+        /// </summary>
+        public static void showObjects(ListView lv, List<ADObject> objects)
+        {
+            string[] classes = { "user", "contact", "group", "msExchDynamicDistributionList", "container", "organizationalUnit", "publicFolder" };
+            string[] groups = { "User", "Contact", "Group", "QueryBasedGroup", "Container", "OU", "PublicFolder" };
+            if (lv.Columns.Count == 0)
+                foreach (string column in new[] { "", "Name", "objectClass", "Display Name", "Mail", "Logon Name", "Option", "DistinguishedName", "ObjectGuid" })
+                    lv.Columns.Add(column);
+            lv.Items.Clear();
+            foreach (ADObject o in objects)
+            {
+                ListViewItem item = new ListViewItem(new[] { "", o.name, o.objectClass, o.displayName, o.mail, o.sAMAcountName, o.groupOption, o.distinguishedName, o.objectGUID });
+                int i = Array.IndexOf(classes, o.objectClass);
+                if (i >= 0) item.Group = lv.Groups[groups[i]];
+                lv.Items.Add(item);
             }
         }
 

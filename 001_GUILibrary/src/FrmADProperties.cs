@@ -1,16 +1,19 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 
 namespace GUILibrary
 {
     /// <summary>
-    /// Edits the ';'-separated list of attributes that are filled when an object is created.
+    /// Edits the ';'-separated list of attributes that are filled when an object is created, as
+    /// ticks on Lib.ADProperties.selectableProperties.
     /// </summary>
     public class FrmADProperties : Office2007Form
     {
         /// <summary>
-        /// The list handed in; OK replaces it with the edited text.
+        /// The list handed in; OK replaces it with the ticked attributes, in the order of
+        /// selectableProperties.
         /// </summary>
         public string strProperties;
 
@@ -18,12 +21,13 @@ namespace GUILibrary
         {
             this.InitializeComponent();
             this.strProperties = strProperties ?? "";
-            this.txtProperties.Text = this.strProperties;
+            foreach (string property in Lib.ADProperties.selectableProperties)
+                this.lvProperties.Items.Add(property).Checked = Array.IndexOf(this.strProperties.Split(';'), property) >= 0;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            this.strProperties = this.txtProperties.Text.Trim();
+            this.strProperties = string.Join(";", this.lvProperties.CheckedItems.Cast<ListViewItem>().Select(item => item.Text));
             this.DialogResult = DialogResult.OK;
         }
 
@@ -44,7 +48,7 @@ namespace GUILibrary
         private void InitializeComponent()
         {
             this.lblProperties = new DevComponents.DotNetBar.LabelX();
-            this.txtProperties = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.lvProperties = new DevComponents.DotNetBar.Controls.ListViewEx();
             this.btnOK = new DevComponents.DotNetBar.ButtonX();
             this.btnCancel = new DevComponents.DotNetBar.ButtonX();
             this.SuspendLayout();
@@ -52,21 +56,23 @@ namespace GUILibrary
             this.lblProperties.Location = new System.Drawing.Point(12, 12);
             this.lblProperties.Name = "lblProperties";
             this.lblProperties.Size = new System.Drawing.Size(400, 20);
-            this.lblProperties.Text = "Attributes to fill, separated by ;";
-            // txtProperties
-            this.txtProperties.Location = new System.Drawing.Point(12, 36);
-            this.txtProperties.Name = "txtProperties";
-            this.txtProperties.Size = new System.Drawing.Size(400, 20);
-            this.txtProperties.TabIndex = 0;
+            this.lblProperties.Text = "Attributes that get random values";
+            // lvProperties
+            this.lvProperties.CheckBoxes = true;
+            this.lvProperties.Location = new System.Drawing.Point(12, 36);
+            this.lvProperties.Name = "lvProperties";
+            this.lvProperties.Size = new System.Drawing.Size(400, 300);
+            this.lvProperties.TabIndex = 0;
+            this.lvProperties.View = System.Windows.Forms.View.List;
             // btnOK
-            this.btnOK.Location = new System.Drawing.Point(256, 68);
+            this.btnOK.Location = new System.Drawing.Point(256, 348);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(75, 23);
             this.btnOK.TabIndex = 1;
             this.btnOK.Text = "OK";
             this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
             // btnCancel
-            this.btnCancel.Location = new System.Drawing.Point(337, 68);
+            this.btnCancel.Location = new System.Drawing.Point(337, 348);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(75, 23);
             this.btnCancel.TabIndex = 2;
@@ -75,9 +81,9 @@ namespace GUILibrary
             // FrmADProperties
             this.AcceptButton = this.btnOK;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(424, 103);
+            this.ClientSize = new System.Drawing.Size(424, 383);
             this.Controls.Add(this.lblProperties);
-            this.Controls.Add(this.txtProperties);
+            this.Controls.Add(this.lvProperties);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
@@ -93,7 +99,7 @@ namespace GUILibrary
 
         private System.ComponentModel.IContainer components = null;
         private DevComponents.DotNetBar.LabelX lblProperties;
-        private DevComponents.DotNetBar.Controls.TextBoxX txtProperties;
+        private DevComponents.DotNetBar.Controls.ListViewEx lvProperties;
         private DevComponents.DotNetBar.ButtonX btnOK;
         private DevComponents.DotNetBar.ButtonX btnCancel;
     }

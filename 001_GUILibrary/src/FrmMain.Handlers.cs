@@ -150,6 +150,14 @@ namespace GUILibrary
 
         private void btnADChooseImport_Click(object sender, EventArgs e)
         {
+            // The first picked object becomes the policy's root OU.
+            System.Collections.Generic.List<Lib.ADObject> picked = FrmADPicker.pick();
+            if (picked.Count > 0)
+            {
+                policy.SelectedObjects = picked.GetRange(0, 1);
+                lblImportOUName.Text = picked[0].name;
+                lblImportOUDistinguishedName.Text = picked[0].distinguishedName;
+            }
         }
 
         private void chkCreateOus_CheckedChanged(object sender, EventArgs e)
@@ -210,6 +218,12 @@ namespace GUILibrary
 
         private void btnContactProperties_Click(object sender, EventArgs e)
         {
+            FrmADProperties frmADProperties = new FrmADProperties(policy.ContactAdProperties);
+            if (frmADProperties.ShowDialog() == DialogResult.OK)
+            {
+                policy.ContactAdProperties = frmADProperties.strProperties;
+            }
+            frmADProperties.Dispose();
         }
 
         private void usrCtrExchangeSettings1_valueChanged(object sender, usrCtrEventArgs e)
@@ -222,18 +236,24 @@ namespace GUILibrary
 
         private void btnADChoose_Click(object sender, EventArgs e)
         {
+            policy.SelectedObjects = FrmADPicker.pickMore(policy.SelectedObjects);
+            FrmADPicker.showObjects(lvADObjects, policy.SelectedObjects);
         }
 
         private void btnADProperties_Click(object sender, EventArgs e)
         {
+            btnADChoose_Click(sender, e);
         }
 
         private void btnADRemove_Click(object sender, EventArgs e)
         {
+            policy.SelectedObjects = FrmADPicker.withoutSelected(policy.SelectedObjects, lvADObjects);
+            FrmADPicker.showObjects(lvADObjects, policy.SelectedObjects);
         }
 
         private void btnADSearch_Click(object sender, EventArgs e)
         {
+            btnADChoose_Click(sender, e);
         }
 
         #endregion
