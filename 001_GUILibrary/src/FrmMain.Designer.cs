@@ -584,6 +584,51 @@ namespace GUILibrary
             }
         }
 
+        /// <summary>
+        /// Fills the change lists for the loaded policy: the selectable properties once (as the
+        /// wizard does), the policy's rules, and the saved create policies whose objects it targets.
+        /// </summary>
+        private void loadChangeProperties()
+        {
+            try {
+                addProperties = true;
+                if (!changePropertyLoaded) {
+                    lvChangeProperties.Clear();
+                    lvChangeProperties.Columns.Add("Active", 50);
+                    lvChangeProperties.Columns.Add("Property Name", 100);
+                    lvChangeProperties.Columns.Add("Task", lvChangeProperties.Width - 150);
+                    lvChangePropertyList.Clear();
+                    lvChangePropertyList.Columns.Add("", 0);
+                    lvChangePropertyList.Columns.Add("PropertyName", lvChangePropertyList.Width - 25);
+                    lvChangePolicyNames.Clear();
+                    lvChangePolicyNames.Columns.Add("Policy Name", lvChangePolicyNames.Width - 25);
+                    string SecurityProperty = new Lib.Config().load().SecurityProperty;
+                    foreach (string property in Lib.ADProperties.selectableProperties) {
+                        if (!SecurityProperty.Equals(property)) {
+                            lvChangePropertyList.Items.Add(new ListViewItem(new[] { property, property }));
+                        }
+                    }
+                    changePropertyLoaded = true;
+                }
+                lvChangeProperties.Items.Clear();
+                policy.ChangePropertiesList.Sort(new Lib.ChangePropertyActionCompare());
+                foreach (Lib.ChangePropertyAction changeAction in policy.ChangePropertiesList) {
+                    string task = changeAction.PropertyActionMode == Lib.ChangePropertyAction.ChangePropertyActionMode.AdvancedValue ? "Adv: " + changeAction.AdvancedValue : changeAction.PropertyActionMode.ToString();
+                    lvChangeProperties.Items.Add(new ListViewItem(new[] { "", changeAction.PropertyName, task })).Checked = changeAction.BChangeActionActive;
+                }
+                lvChangePolicyNames.Items.Clear();
+                foreach (string file in System.IO.Directory.GetFiles(Lib.Policy.policiesfolder, "*.xml")) {
+                    Lib.Policy createPolicy = new Lib.Policy().load(file);
+                    if (createPolicy != null && createPolicy.PolicyType == Lib.Policy.PolicyTypes.Create) {
+                        lvChangePolicyNames.Items.Add(createPolicy.PolicyName);
+                    }
+                }
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 20418, "Error loading PropertyRules (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
+            addProperties = false;
+        }
+
         private void iInputChangePropsUsers_ValueChanged(object sender, EventArgs e)
         {
             try {

@@ -395,6 +395,7 @@ namespace GUILibrary
             this.lvChangePropertyList.UseCompatibleStateImageBehavior = false;
             this.lvChangePropertyList.View = System.Windows.Forms.View.Details;
             this.lvChangePropertyList.SelectedIndexChanged += new System.EventHandler(this.lvChangePropertyList_SelectedIndexChanged_1);
+            this.lvChangePropertyList.ItemSelectionChanged += new System.Windows.Forms.ListViewItemSelectionChangedEventHandler(this.lvChangePropertyList_ItemSelectionChanged);
             this.lvChangePropertyList.DoubleClick += new System.EventHandler(this.lvChangePropertyList_DoubleClick);
             // 
             // lbChangePropsPropertylist

@@ -113,18 +113,41 @@ namespace GUILibrary
 
         private void butChangePropDelProperty_Click(object sender, EventArgs e)
         {
+            // Rows and ChangePropertiesList share one order (ChangePropRules sorts, then refills),
+            // so the selected row's index is the rule's index.
+            if (lvChangeProperties.SelectedIndices.Count != 1) return;
+            int index = lvChangeProperties.SelectedIndices[0];
+            ChangePropertiesList.RemoveAt(index);
+            lvChangeProperties.Items.RemoveAt(index);
         }
 
         private void lvChangeProperties_SelectedIndexChanged(object sender, EventArgs e)
         {
+            butChangePropDelProperty.Enabled = butChangePropModProperty.Enabled = lvChangeProperties.SelectedIndices.Count == 1;
+            if (lvChangeProperties.SelectedIndices.Count == 1)
+                lvChangePropertyList.SelectedIndices.Clear();
         }
 
         private void wpChangePropertiesSecAttrib_BeforePageDisplayed(object sender, WizardCancelPageChangeEventArgs e)
         {
+            // The saved create policies are listed the first time the page is shown; their names
+            // are the values their objects carry in the security property.
+            txtChangeSecurityProperty.Text = new Lib.Config().load().SecurityProperty;
+            if (lvChangePolicyNames.Items.Count > 0) return;
+            lvChangePolicyNames.Clear();
+            lvChangePolicyNames.Columns.Add("Policy Name", lvChangePolicyNames.Width - 25);
+            foreach (string file in System.IO.Directory.GetFiles(Lib.Policy.policiesfolder, "*.xml"))
+            {
+                Lib.Policy createPolicy = new Lib.Policy().load(file);
+                if (createPolicy != null && createPolicy.PolicyType == Lib.Policy.PolicyTypes.Create)
+                    lvChangePolicyNames.Items.Add(createPolicy.PolicyName);
+            }
         }
 
         private void lvChangePolicyNames_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (lvChangePolicyNames.SelectedItems.Count == 1)
+                txtChangeSecurityName.Text = policy.ChangeSecPropertyValue = lvChangePolicyNames.SelectedItems[0].Text;
         }
 
         #endregion
