@@ -70,10 +70,22 @@ namespace GUILibrary
 
         private void FrmGALsync_Load(object sender, EventArgs e)
         {
+            lblFooterCurrentUser.Text = System.Security.Principal.WindowsIdentity.GetCurrent().Name;
+            tabControlMain.SelectedTab = tabItemGALsyncPolicies;
         }
 
         private void FrmGALsync_FormClosing(object sender, FormClosingEventArgs e)
         {
+            try
+            {
+                checkPolicy();
+                if (!Config.Saved && DialogResult.Yes == MessageBox.Show("Do you want save this settings?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                    Config.save();
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10190, "FrmGUIsync -> FrmGALsync_FormClosing -> Error: Save on closing... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void timerServiceWatch_Tick(object sender, EventArgs e)
@@ -88,32 +100,88 @@ namespace GUILibrary
 
         #region Policy tree, policy list and main tabs
 
+        /// <summary>
+        /// A policy node (its file in TagString) loads that policy; a type node chooses the wizard
+        /// mode of New (policyType).
+        /// </summary>
         private void advTreeMain_NodeClick(object sender, TreeNodeMouseEventArgs e)
         {
+            try
+            {
+                tabControlMain.SelectedTab = tabItemGALsyncPolicies;
+                lblHeader.Text = e.Node.Text;
+                lblHeaderIcon.Image = e.Node.Image;
+                if (e.Node.TagString != "")
+                {
+                    if (policy == null || policy.FullFileName != e.Node.TagString)
+                    {
+                        string fileName = e.Node.TagString;
+                        checkPolicy();
+                        loadPolicy(fileName);
+                    }
+                }
+                else
+                    policyType = e.Node == nodeCreatePolicies ? PolicyType.Create : e.Node == nodeChangePolicies ? PolicyType.Change
+                        : e.Node == nodeDeletePolicies ? PolicyType.Delete : PolicyType.All;
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10191, "FrmGUIsync -> advTreeMain_NodeClick -> Error: Load policy... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void lvPolicies_Click(object sender, EventArgs e)
         {
+            lvPolicies_SelectedIndexChanged(sender, e);
         }
 
+        /// <summary>
+        /// Loads the selected entry's policy (its file in sub-item 2) unless it is loaded already or
+        /// the list is being filled (nodeclickevent).
+        /// </summary>
         private void lvPolicies_SelectedIndexChanged(object sender, EventArgs e)
         {
+            try
+            {
+                if (nodeclickevent || lvPolicies.SelectedItems.Count != 1)
+                    return;
+                string fileName = lvPolicies.SelectedItems[0].SubItems[2].Text;
+                if (policy == null || policy.FullFileName != fileName)
+                {
+                    checkPolicy();
+                    loadPolicy(fileName);
+                }
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10192, "FrmGUIsync -> lvPolicies_SelectedIndexChanged -> Error: Load policy... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void lvPolicies_DoubleClick(object sender, EventArgs e)
         {
+            lvPolicies_SelectedIndexChanged(sender, e);
+            tabControlDetails.SelectedTab = tabItemDetailsGeneral;
         }
 
         private void lvPolicies_Resize(object sender, EventArgs e)
         {
+            // The description column takes the width the name column and the hidden path column leave.
+            columnHeader2.Width = Math.Max(50, lvPolicies.ClientSize.Width - columnHeader1.Width - columnHeader3.Width);
         }
 
+        /// <summary>
+        /// The save buttons follow the new tab; the policy details show only on the policies tab.
+        /// </summary>
         private void tabControlMain_SelectedTabChanged(object sender, TabStripTabChangedEventArgs e)
         {
+            tabControlDetails.Visible = expandableSplitter2.Visible = (e.NewTab == tabItemGALsyncPolicies && policy != null);
+            saveButtons();
         }
 
         private void tabControlMain_SelectedTabChanging(object sender, TabStripTabChangingEventArgs e)
         {
+            checkPolicy();
         }
 
         #endregion
@@ -328,6 +396,15 @@ namespace GUILibrary
 
         #region Members used by FrmMain but not yet defined
 
+        public FrmMain()
+        {
+            InitializeComponent();
+            new Lib.Policy().checkFolders();
+            Config = new Lib.Config().load();
+            usrConLoggerSettings1.InitConfig(Config);
+            getPolicies();
+        }
+
         /// <summary>
         /// The configuration the form edits; the same object as the field config.
         /// </summary>
@@ -337,20 +414,209 @@ namespace GUILibrary
             set { config = value; }
         }
 
+        /// <summary>
+        /// Lists every policy file of Policy.policiesfolder in lvPolicies (name, description, file)
+        /// and under the tree node of its type (file in TagString); the loaded policy stays selected.
+        /// </summary>
         private void getPolicies()
         {
+            nodeclickevent = true;
+            try
+            {
+                lvPolicies.Items.Clear();
+                nodeCreatePolicies.Nodes.Clear();
+                nodeChangePolicies.Nodes.Clear();
+                nodeDeletePolicies.Nodes.Clear();
+                foreach (string fileName in System.IO.Directory.GetFiles(Lib.Policy.policiesfolder, "*.xml"))
+                {
+                    Lib.Policy filePolicy = new Lib.Policy().load(fileName);
+                    if (filePolicy == null)
+                        continue;
+                    ListViewItem lvItem = lvPolicies.Items.Add(filePolicy.PolicyName);
+                    lvItem.SubItems.Add(filePolicy.Description);
+                    lvItem.SubItems.Add(fileName);
+                    Node node = new Node();
+                    node.Text = filePolicy.PolicyName;
+                    node.TagString = fileName;
+                    node.Image = nodePolice1.Image;
+                    (filePolicy.PolicyType == Lib.Policy.PolicyTypes.Create ? nodeCreatePolicies
+                        : filePolicy.PolicyType == Lib.Policy.PolicyTypes.Change ? nodeChangePolicies : nodeDeletePolicies).Nodes.Add(node);
+                    if (policy != null && policy.FullFileName == fileName)
+                    {
+                        lvItem.Selected = true;
+                        advTreeMain.SelectedNode = node;
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10210, "FrmGUIsync -> getPolicies -> Error: Read policies... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
+            nodeclickevent = false;
         }
 
+        /// <summary>
+        /// Loads a policy file into policy and shows it on the detail tabs. The controls are filled
+        /// while policy is a blank scratch policy, so their change handlers cannot alter the loaded one.
+        /// </summary>
         private void loadPolicy(string fileName)
         {
+            try
+            {
+                Lib.Policy loaded = new Lib.Policy().load(fileName);
+                if (loaded == null)
+                    return;
+                // The list and the tree know the policy by this file name.
+                loaded.FullFileName = fileName;
+                policy = new Lib.Policy();
+                bool create = loaded.PolicyType == Lib.Policy.PolicyTypes.Create;
+                bool change = loaded.PolicyType == Lib.Policy.PolicyTypes.Change;
+                bool delete = loaded.PolicyType == Lib.Policy.PolicyTypes.Delete;
+
+                lblHeader.Text = loaded.PolicyName;
+                txtGeneralName.Text = loaded.PolicyName;
+                txtGeneralDescription.Text = loaded.Description;
+                chkPolicyTypeCreate.Checked = create;
+                chkPolicyTypeChange.Checked = change;
+                chkPolicyTypeDelete.Checked = delete;
+                lblImportOUName.Text = loaded.SelectedObjects.Count > 0 ? loaded.SelectedObjects[0].name : "Nothing selected";
+                lblImportOUDistinguishedName.Text = loaded.SelectedObjects.Count > 0 ? loaded.SelectedObjects[0].distinguishedName : "";
+                chkCreateOus.Checked = loaded.CreateOUs;
+                chkCreateUSer.Checked = loaded.CreateUser;
+                chkCreateContacts.Checked = loaded.CreateContacts;
+                chkCreateGroups.Checked = loaded.CreateGroups;
+                iinputOuNumber.Value = loaded.OUNumber;
+                iinputOUdepth.Value = loaded.OUDepth;
+
+                usrCtrCreateUser1.UserNumber = loaded.UserNumber;
+                usrCtrCreateUser1.ManagerNumber = loaded.UserManagerNumber;
+                usrCtrCreateUser1.ManagedNumber = loaded.UserManagedNumber;
+                usrCtrCreateUser1.UserCreateDeep = loaded.UserCreateDeep;
+                usrCtrCreateUser1.MailSettings = loaded.CreateUserMailSettings;
+                usrCtrCreateUser1.AdProperties = loaded.UserAdProperties;
+                usrCtrExchangeSettings1.ConnectViaManagementShell = loaded.ConnectViaManagementShell;
+                usrCtrExchangeSettings1.ExchangeCAS = loaded.ExchangeCAS;
+                usrCtrExchangeSettings1.ExchangeDataBases = loaded.ExchangeDataBases;
+                usrCtrExchangeSettings1.ExchangeVersion = loaded.ExchangeVersion;
+
+                iinputContactsNumber.Value = loaded.ContactNumber;
+                iinputContactsManagerNumber.Value = loaded.ContactManagerNumber;
+                iinputContactsManagedNumber.Value = loaded.ContactManagedNumber;
+                chkContactThisOU.Checked = loaded.ContactCreateDeep == Lib.Policy.CreateDeep.ThisOU;
+                chkContactOUAndSubOus.Checked = loaded.ContactCreateDeep == Lib.Policy.CreateDeep.ThisOuAndSubOus;
+                chkContactDeepestOUs.Checked = loaded.ContactCreateDeep == Lib.Policy.CreateDeep.DeepestOus;
+                chkContactNoMail.Checked = loaded.CreateContactMailSettings == Lib.MailSettings.None;
+                chkContactMailEnabled.Checked = !chkContactNoMail.Checked;
+
+                // The group counts come before the membership depth, whose maximum they set.
+                iInputGroupsNumberLocal.Value = loaded.GroupLocalNumber;
+                iInputGroupsNumberGlobal.Value = loaded.GroupGlobalNumber;
+                iInputGroupsNumberUniversal.Value = loaded.GroupUniversalNumber;
+                iinputGroupMemberUser.Value = loaded.GroupUserMemberNumber;
+                iinputGroupMemberContacts.Value = loaded.GroupContactMemberNumber;
+                iinputGroupMemberGroups.Value = loaded.GroupGroupMemberNumber;
+                iinputGroupGroupMembershipTreeDeep.Value = loaded.GroupGroupMemberDeep;
+                chkGroupGroupMembershipTreeDeepRandom.Checked = loaded.GroupGroupMemberRandom;
+                chkGroupCreateNewUsers.Checked = loaded.GroupUserMemberNew;
+                chkGroupCreateNewContacts.Checked = loaded.GroupContactMemberNew;
+                chkGroupCreateNewGroups.Checked = loaded.GroupGroupMemberNew;
+                chkGroupTypeSecurity.Checked = loaded.GroupType == Lib.Policy.GroupTypes.Security;
+                chkGroupTypeDistribution.Checked = loaded.GroupType == Lib.Policy.GroupTypes.Distribution;
+                chkGroupTypeRandom.Checked = loaded.GroupType == Lib.Policy.GroupTypes.Random;
+                chkGroupThisOU.Checked = loaded.GroupCreateDeep == Lib.Policy.CreateDeep.ThisOU;
+                chkGroupThisAndSubOUs.Checked = loaded.GroupCreateDeep == Lib.Policy.CreateDeep.ThisOuAndSubOus;
+                chkGroupDeepestOUs.Checked = loaded.GroupCreateDeep == Lib.Policy.CreateDeep.DeepestOus;
+                chkGroupNoMail.Checked = loaded.CreateGroupMailSettings == Lib.MailSettings.None;
+                chkGroupMailEnabled.Checked = !chkGroupNoMail.Checked;
+
+                txtChangeSecurityProperty.Text = loaded.ChangeSecPropertyName;
+                txtChangeSecurityName.Text = loaded.ChangeSecPropertyValue;
+                chkChangePropSecReplace.Checked = loaded.ChangeSecPropertyReplace;
+                iInputChangePropsUsers.Value = loaded.ChangeUsersNumber;
+                iInputChangePropsContacts.Value = loaded.ChangeContactsNumber;
+                iInputChangePropsGroups.Value = loaded.ChangeGroupsNumber;
+                chkChangePropAbsoluteUser.Checked = loaded.ChangeUsersAbsolute;
+                chkChangePropRelativeUser.Checked = !loaded.ChangeUsersAbsolute;
+                chkChangePropAbsoluteContacts.Checked = loaded.ChangeContactsAbsolute;
+                chkChangePropRelativeContact.Checked = !loaded.ChangeContactsAbsolute;
+                chkChangePropAbsoluteGroups.Checked = loaded.ChangeGroupsAbsolute;
+                chkChangePropRelativeGroups.Checked = !loaded.ChangeGroupsAbsolute;
+
+                iInputDeleteUsers.Value = loaded.DeleteUsersNumber;
+                iInputDeleteContacts.Value = loaded.DeleteContactsNumber;
+                iInputDeleteGroups.Value = loaded.DeleteGroupsNumber;
+                iInputDeleteOUs.Value = loaded.DeleteOUsNumber;
+                chkDeleteUsersAbsolute.Checked = loaded.DeleteUsersAbsolute;
+                chkDeleteUsersRelative.Checked = !loaded.DeleteUsersAbsolute;
+                chkDeleteContactsAbsolute.Checked = loaded.DeleteContactsAbsolute;
+                chkDeleteContactsRelative.Checked = !loaded.DeleteContactsAbsolute;
+                chkDeleteGroupsAbsolute.Checked = loaded.DeleteGroupsAbsolute;
+                chkDeleteGroupsRelative.Checked = !loaded.DeleteGroupsAbsolute;
+                chkDeleteOUsAbsolute.Checked = loaded.DeleteOUsAbsolute;
+                chkDeleteOUsRelative.Checked = !loaded.DeleteOUsAbsolute;
+
+                // Only the tabs of this policy's type (and, for create, of its object kinds) show.
+                tabItemDetailsCreateOUs.Visible = create && loaded.CreateOUs;
+                tabItemDetailsCreateUser.Visible = create && loaded.CreateUser;
+                tabItemDetailsCreateUserExchangeSettings.Visible = create && loaded.CreateUser && loaded.CreateUserMailSettings == Lib.MailSettings.MailBoxEnabled;
+                tabItemDetailsCreateContacts.Visible = create && loaded.CreateContacts;
+                tabItemDetailsCreateGroups.Visible = create && loaded.CreateGroups;
+                tabItemDetailsChangePropSecurityAttrib.Visible = tabItemDetailsChangePropObjects.Visible = tabItemDetailsChangePropProperties.Visible = change;
+                tabItemDetailsDeleteObjects.Visible = delete;
+
+                policy = loaded;
+                if (change)
+                    loadChangeProperties();
+                policy.Saved = true;
+                policy.SavedEvent += delegate { saveButtons(); };
+
+                tabControlMain.Visible = true;
+                tabControlDetails.Dock = DockStyle.Bottom;
+                tabControlDetails.Visible = expandableSplitter2.Visible = true;
+                btnBarMainDelete.Visible = btnBarMainRun.Visible = true;
+                barMain.RecalcLayout();
+                saveButtons();
+                getPolicies();
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10211, "FrmGUIsync -> loadPolicy -> Error: Load policy '" + fileName + "'... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
+        /// <summary>
+        /// Before another action: offers to save the loaded policy's edits (No reloads the saved
+        /// policy), and marks the configuration unsaved when the logging settings were edited.
+        /// </summary>
         private void checkPolicy()
         {
+            try
+            {
+                if (policy != null && !policy.Saved)
+                {
+                    if (DialogResult.Yes == MessageBox.Show("Do you want to save the policy '" + policy.PolicyName + "'?", "Warning", MessageBoxButtons.YesNo, MessageBoxIcon.Question))
+                        policy.save();
+                    else
+                    {
+                        policy.Saved = true;
+                        loadPolicy(policy.FullFileName);
+                    }
+                }
+                if (!usrConLoggerSettings1.CheckConfig(Config))
+                    Config.Saved = false;
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10212, "FrmGUIsync -> checkPolicy -> Error: Save policy... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
+        /// <summary>
+        /// Shows the window busy while a policy loads or runs; it stays usable, so Stop can be clicked.
+        /// </summary>
         private void loading(bool bLoading)
         {
+            Cursor = bLoading ? Cursors.WaitCursor : Cursors.Default;
         }
 
         private void policy_GuiEvent(object sender, Lib.GuiEventArgs e)
