@@ -15,6 +15,7 @@ namespace GUILibrary
 
         private void btnHBFileSave_Click(object sender, EventArgs e)
         {
+            btnHeaderSave_Click(sender, e);
         }
 
         private void btnHBActionCreatePolicy_Click(object sender, EventArgs e)
@@ -30,6 +31,8 @@ namespace GUILibrary
 
         private void btnHBHelpAbout_Click(object sender, EventArgs e)
         {
+            MessageBox.Show(Text + "\n\nPublished: " + Global.Information.published.ToShortDateString(), "About",
+                MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
 
         #endregion
@@ -210,10 +213,20 @@ namespace GUILibrary
 
         private void txtGeneralName_TextChanged(object sender, EventArgs e)
         {
+            try {
+                policy.PolicyName = txtGeneralName.Text;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10193, "FrmGUIsync -> txtGeneralName_TextChanged -> Error: Set policy.PolicyName... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void txtGeneralDescription_TextChanged(object sender, EventArgs e)
         {
+            try {
+                policy.Description = txtGeneralDescription.Text;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10194, "FrmGUIsync -> txtGeneralDescription_TextChanged -> Error: Set policy.Description... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void btnADChooseImport_Click(object sender, EventArgs e)
@@ -230,58 +243,138 @@ namespace GUILibrary
 
         private void chkCreateOus_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                policy.CreateOUs = tabItemDetailsCreateOUs.Visible = chkCreateOus.Checked;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10195, "FrmGUIsync -> chkCreateOus_CheckedChanged -> Error: Set policy.CreateOUs... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkCreateUSer_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                policy.CreateUser = tabItemDetailsCreateUser.Visible = chkCreateUSer.Checked;
+                tabItemDetailsCreateUserExchangeSettings.Visible = chkCreateUSer.Checked && policy.CreateUserMailSettings == Lib.MailSettings.MailBoxEnabled;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10196, "FrmGUIsync -> chkCreateUSer_CheckedChanged -> Error: Set policy.CreateUser... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkCreateContacts_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                policy.CreateContacts = tabItemDetailsCreateContacts.Visible = chkCreateContacts.Checked;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10197, "FrmGUIsync -> chkCreateContacts_CheckedChanged -> Error: Set policy.CreateContacts... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkCreateGroups_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                policy.CreateGroups = tabItemDetailsCreateGroups.Visible = chkCreateGroups.Checked;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10198, "FrmGUIsync -> chkCreateGroups_CheckedChanged -> Error: Set policy.CreateGroups... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void iinputOuNumber_ValueChanged(object sender, EventArgs e)
         {
+            try {
+                policy.OUNumber = iinputOuNumber.Value;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10199, "FrmGUIsync -> iinputOuNumber_ValueChanged -> Error: Set policy.OUNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void iinputOUdepth_ValueChanged(object sender, EventArgs e)
         {
+            try {
+                policy.OUDepth = iinputOUdepth.Value;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10200, "FrmGUIsync -> iinputOUdepth_ValueChanged -> Error: Set policy.OUDepth... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void usrCtrCreateUser1_valueChanged(object sender, usrCtrEventArgs e)
         {
+            try {
+                policy.UserNumber = usrCtrCreateUser1.UserNumber;
+                policy.UserManagerNumber = usrCtrCreateUser1.ManagerNumber;
+                policy.UserManagedNumber = usrCtrCreateUser1.ManagedNumber;
+                policy.UserCreateDeep = usrCtrCreateUser1.UserCreateDeep;
+                policy.CreateUserMailSettings = usrCtrCreateUser1.MailSettings;
+                policy.UserAdProperties = usrCtrCreateUser1.AdProperties;
+                tabItemDetailsCreateUserExchangeSettings.Visible = policy.CreateUser && policy.CreateUserMailSettings == Lib.MailSettings.MailBoxEnabled;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10208, "FrmGUIsync -> usrCtrCreateUser1_valueChanged -> Error: Set policy.User settings... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void iinputContactsNumber_ValueChanged(object sender, EventArgs e)
         {
+            try {
+                policy.ContactNumber = iinputContactsNumber.Value;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10201, "FrmGUIsync -> iinputContactsNumber_ValueChanged -> Error: Set policy.ContactNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void iinputContactsManagerNumber_ValueChanged(object sender, EventArgs e)
         {
+            try {
+                policy.ContactManagerNumber = iinputContactsManagerNumber.Value;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10202, "FrmGUIsync -> iinputContactsManagerNumber_ValueChanged -> Error: Set policy.ContactManagerNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void iinputContactsManagedNumber_ValueChanged(object sender, EventArgs e)
         {
+            try {
+                policy.ContactManagedNumber = iinputContactsManagedNumber.Value;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10203, "FrmGUIsync -> iinputContactsManagedNumber_ValueChanged -> Error: Set policy.ContactManagedNumber... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkContactThisOU_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                if (chkContactThisOU.Checked)
+                    policy.ContactCreateDeep = Lib.Policy.CreateDeep.ThisOU;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10204, "FrmGUIsync -> chkContactThisOU_CheckedChanged -> Error: Set policy.ContactCreateDeep... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkContactOUAndSubOus_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                if (chkContactOUAndSubOus.Checked)
+                    policy.ContactCreateDeep = Lib.Policy.CreateDeep.ThisOuAndSubOus;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10205, "FrmGUIsync -> chkContactOUAndSubOus_CheckedChanged -> Error: Set policy.ContactCreateDeep... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkContactDeepestOUs_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                if (chkContactDeepestOUs.Checked)
+                    policy.ContactCreateDeep = Lib.Policy.CreateDeep.DeepestOus;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10206, "FrmGUIsync -> chkContactDeepestOUs_CheckedChanged -> Error: Set policy.ContactCreateDeep... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void chkContactNoMail_CheckedChanged(object sender, EventArgs e)
         {
+            try {
+                policy.CreateContactMailSettings = chkContactNoMail.Checked ? Lib.MailSettings.None : Lib.MailSettings.MailEnabled;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10207, "FrmGUIsync -> chkContactNoMail_CheckedChanged -> Error: Set policy.CreateContactMailSettings... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         private void btnContactProperties_Click(object sender, EventArgs e)
@@ -296,6 +389,14 @@ namespace GUILibrary
 
         private void usrCtrExchangeSettings1_valueChanged(object sender, usrCtrEventArgs e)
         {
+            try {
+                policy.ConnectViaManagementShell = usrCtrExchangeSettings1.ConnectViaManagementShell;
+                policy.ExchangeCAS = usrCtrExchangeSettings1.ExchangeCAS;
+                policy.ExchangeDataBases = usrCtrExchangeSettings1.ExchangeDataBases;
+                policy.ExchangeVersion = usrCtrExchangeSettings1.ExchangeVersion;
+            } catch (Exception ex) {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10209, "FrmGUIsync -> usrCtrExchangeSettings1_valueChanged -> Error: Set policy.Exchange settings... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         #endregion
