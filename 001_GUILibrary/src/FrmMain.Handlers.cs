@@ -507,12 +507,13 @@ namespace GUILibrary
         }
 
         /// <summary>
-        /// The configuration the form edits; the same object as the field config.
+        /// The configuration the form edits; the same object as the field config. Its edits and saves
+        /// update the save buttons (saveButtons).
         /// </summary>
         private Lib.Config Config
         {
             get { return config; }
-            set { config = value; }
+            set { config = value; config.SavedEvent += delegate { saveButtons(); }; }
         }
 
         /// <summary>

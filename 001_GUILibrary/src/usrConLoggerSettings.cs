@@ -48,7 +48,8 @@ namespace GUILibrary
         public void InitConfig(Config ConfigObject)
         {
             // A separate Config holds the values as loaded, so CheckConfig can compare them with
-            // later edits.
+            // later edits. Handlers are stopped while a later call (Cancel) refills the controls.
+            listenToEvents = false;
             this.origConfigObject = new Config();
             this.ConfigObject = ConfigObject;
             // The controls are filled before the snapshot is taken.
