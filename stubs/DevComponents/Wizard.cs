@@ -148,8 +148,8 @@ namespace DevComponents.DotNetBar
         {
             var old = SelectedPage;
             int i = WizardPages.IndexOf(old) + step;
-            if (i < 0 || i >= WizardPages.Count) return;
-            var e = new WizardCancelPageChangeEventArgs(WizardPages[i], old, step > 0 ? eWizardPageChangeSource.NextButton : eWizardPageChangeSource.BackButton);
+            // past either end NewPage is null unless a WizardPageChanging handler names a page
+            var e = new WizardCancelPageChangeEventArgs(i >= 0 && i < WizardPages.Count ? WizardPages[i] : null, old, step > 0 ? eWizardPageChangeSource.NextButton : eWizardPageChangeSource.BackButton);
             WizardPageChanging?.Invoke(this, e);
             if (!e.Cancel && e.NewPage != null && e.NewPage != old) ShowPage(e.NewPage, old, e.PageChangeSource);
         }
