@@ -20,6 +20,7 @@ namespace GUILibrary
 
         private void btnHBActionCreatePolicy_Click(object sender, EventArgs e)
         {
+            btnBarMainNew_Click(sender, e);
         }
 
         private void btnHBOptionsSettings_Click(object sender, EventArgs e)
