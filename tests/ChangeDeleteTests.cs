@@ -80,8 +80,8 @@ namespace Tests {
             }
         }
 
-        /// <summary>Once the rule dialog opens, edit fills it in and Apply closes it.</summary>
-        static void ApplyDialogWhenShown(Action<FrmChangePropertiesDialog> edit) {
+        /// <summary>Once the rule dialog opens, edit fills it in and Apply closes it; dispose after the call that opens it.</summary>
+        static Timer ApplyDialogWhenShown(Action<FrmChangePropertiesDialog> edit) {
             var timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) => {
                 var dialog = Application.OpenForms.OfType<FrmChangePropertiesDialog>().FirstOrDefault();
@@ -91,6 +91,7 @@ namespace Tests {
                 Call(dialog, "btnApply_Click", null, EventArgs.Empty);
             };
             timer.Start();
+            return timer;
         }
 
         static ChangePropertyAction Rule(string property, ChangePropertyAction.ChangePropertyActionMode mode, string advanced = null) =>
@@ -99,21 +100,23 @@ namespace Tests {
         [Fact]
         public void ChangeRunFromFrmMainChangesAllUsersByTheirRules() {
             CreateObjects();
-            var before = Objects("(objectClass=user)", "sn description telephoneNumber");
+            var before = Objects("(objectClass=user)", "sn givenName description telephoneNumber");
             var change = NewPolicy(Policy.PolicyTypes.Change, marker + "Change");
             change.ChangeUsersNumber = 100; change.ChangeUsersAbsolute = false;
             change.ChangePropertiesList = new List<ChangePropertyAction> {
                 Rule("description", ChangePropertyAction.ChangePropertyActionMode.RandomValue),
                 Rule("telephoneNumber", ChangePropertyAction.ChangePropertyActionMode.ClearValue),
-                Rule("sn", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, "X-;[original Value];-Y") };
+                Rule("sn", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, "X-;[original Value];-Y"),
+                Rule("givenName", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, ";[original Value];") };
 
             RunFromFrmMain(change);
 
-            var after = Objects("(objectClass=user)", "sn description telephoneNumber").ToDictionary(u => u["dn"]);
+            var after = Objects("(objectClass=user)", "sn givenName description telephoneNumber").ToDictionary(u => u["dn"]);
             Assert.Equal(4, before.Count);
             Assert.Equal(4, change.ChangedUsers);
             foreach (var user in before) {
                 Assert.Equal("X-" + user["sn"] + "-Y", after[user["dn"]]["sn"]);
+                Assert.Equal(user["givenName"], after[user["dn"]]["givenName"]);
                 Assert.False(after[user["dn"]].ContainsKey("telephoneNumber"));
                 Assert.True(after[user["dn"]].ContainsKey("description"));
             }
@@ -132,6 +135,107 @@ namespace Tests {
 
             Assert.Empty(Objects(""));
             Assert.Equal(new[] { 4, 2, 2, 3 }, new[] { delete.DeletedUsers, delete.DeletedContacts, delete.DeletedGroups, delete.DeletedOUs });
+        }
+
+        string Save(Policy policy) {
+            policy.checkFolders();
+            Assert.True(policy.save());
+            files.Add(policy.FullFileName);
+            return policy.FullFileName;
+        }
+
+        static List<string> Texts(ListView list, int column = 0) => list.Items.Cast<ListViewItem>().Select(i => i.SubItems[column].Text).ToList();
+
+        static void Select(ListView list, string text) {
+            IntPtr handle = list.Handle;   // Mono's ListView keeps a selection only once it has a handle
+            list.Items.Cast<ListViewItem>().First(i => i.SubItems[list.Columns.Count > 2 ? 1 : 0].Text == text).Selected = true;
+        }
+
+        [Fact]
+        public void FrmMainEditsTheRulesOfALoadedChangePolicyAndSaveKeepsThem() {
+            Save(NewPolicy(Policy.PolicyTypes.Create));
+            var change = NewPolicy(Policy.PolicyTypes.Change, marker + "Change");
+            change.ChangePropertiesList.Add(Rule("telephoneNumber", ChangePropertyAction.ChangePropertyActionMode.ClearValue));
+            string file = Save(change);
+            using (var form = new FrmMain()) {
+                Call(form, "loadPolicy", file);
+                var names = Get<ListView>(form, "lvChangePolicyNames");
+                var properties = Get<ListView>(form, "lvChangePropertyList");
+                var rules = Get<ListView>(form, "lvChangeProperties");
+                Assert.Contains(marker, Texts(names));
+                Assert.DoesNotContain(marker + "Change", Texts(names));
+                Assert.Contains("sn", Texts(properties));
+                Assert.DoesNotContain(new Config().load().SecurityProperty, Texts(properties));
+                Assert.Equal(new[] { "telephoneNumber" }, Texts(rules, 1));
+
+                Select(properties, "sn");
+                using (ApplyDialogWhenShown(d => {
+                    Get<CheckBox>(d, "chkChangePropDialogAdv").Checked = true;
+                    Get<TextBox>(d, "txtChangePropertiesDialogAdvNewPefix").Text = "X-";
+                }))
+                    Call(form, "butChangePropAddProperty_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "sn", "telephoneNumber" }, Texts(rules, 1));
+                Assert.Equal("Adv: X-;[original Value];", rules.Items[0].SubItems[2].Text);
+
+                rules.Items[1].Checked = false;
+                Call(form, "lvChangeProperties_ItemChecked", null, new ItemCheckedEventArgs(rules.Items[1]));
+                Select(rules, "sn");
+                Call(form, "butChangePropDelProperty_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "telephoneNumber" }, Texts(rules, 1));
+                Call(form, "btnHeaderSave_Click", null, EventArgs.Empty);
+            }
+            var saved = new Policy().load(file).ChangePropertiesList.Single();
+            Assert.Equal("telephoneNumber", saved.PropertyName);
+            Assert.False(saved.BChangeActionActive);
+        }
+
+        [Fact]
+        public void WizardListsCreatePoliciesAndAddsAndDeletesRules() {
+            Save(NewPolicy(Policy.PolicyTypes.Create));
+            using (var wizard = new FrmWizard()) {
+                Call(wizard, "wpChangePropertiesSecAttrib_BeforePageDisplayed", null, null);
+                var names = Get<ListView>(wizard, "lvChangePolicyNames");
+                Select(names, marker);
+                Call(wizard, "lvChangePolicyNames_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.Equal(marker, Get<Policy>(wizard, "policy").ChangeSecPropertyValue);
+
+                Call(wizard, "wpChangePropertiesProperties_BeforePageDisplayed", null, null);
+                Select(Get<ListView>(wizard, "lvChangePropertyList"), "sn");
+                using (ApplyDialogWhenShown(d => Get<CheckBox>(d, "chkChangePropDialogClear").Checked = true))
+                    Call(wizard, "butChangePropAddProperty_Click", null, EventArgs.Empty);
+                Assert.Equal(ChangePropertyAction.ChangePropertyActionMode.ClearValue, wizard.ChangePropertiesList.Single().PropertyActionMode);
+
+                var rules = Get<ListView>(wizard, "lvChangeProperties");
+                Select(rules, "sn");
+                Call(wizard, "lvChangeProperties_SelectedIndexChanged", null, EventArgs.Empty);
+                Assert.True(Get<Control>(wizard, "butChangePropDelProperty").Enabled);
+                Call(wizard, "butChangePropDelProperty_Click", null, EventArgs.Empty);
+                Assert.Empty(wizard.ChangePropertiesList);
+                Assert.Empty(rules.Items);
+            }
+        }
+
+        [Fact]
+        public void DialogWritesAdvancedRulesAndReadsThemBack() {
+            using (var dialog = new FrmChangePropertiesDialog("sn")) {
+                var rule = dialog.PropertyChangeSettings;
+                Get<CheckBox>(dialog, "chkChangePropDialogAdv").Checked = true;
+                // prefix and suffix empty, the original value kept: the value stays as it is
+                Assert.Equal(ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, rule.PropertyActionMode);
+                Assert.Equal(";[original Value];", rule.AdvancedValue);
+                Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewPefix").Text = "X-";
+                Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewSuffix").Text = "-Y;";
+                Assert.Equal("X-;[original Value];-Y,", rule.AdvancedValue);
+                Get<CheckBox>(dialog, "chkChangePropertiesDialogAdvKeepValue").Checked = false;
+                Assert.Equal("X-;-Y,", rule.AdvancedValue);
+            }
+            // two fields, both empty: prefix and suffix empty without the original value
+            using (var dialog = new FrmChangePropertiesDialog(Rule("sn", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, ";"))) {
+                Assert.True(Get<CheckBox>(dialog, "chkChangePropDialogAdv").Checked);
+                Assert.False(Get<CheckBox>(dialog, "chkChangePropertiesDialogAdvKeepValue").Checked);
+                Assert.Equal("", Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewPefix").Text + Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewSuffix").Text);
+                Assert.Equal(";", dialog.PropertyChangeSettings.AdvancedValue);
+            }
         }
     }
 }

@@ -365,7 +365,7 @@ namespace GUILibrary
 
                     // look for an existing entry in "lvChangeProperties"
                     for (int i = 0; i < lvChangeProperties.Items.Count; i++) {
-                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].ToString() == lvChangeProperties.Items[i].SubItems[1].ToString()) {
+                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
                             iNumber = i;
                             bContains = true;
                             break;
@@ -483,7 +483,7 @@ namespace GUILibrary
                 if (DataView.SelectedIndices.Count == 1) {
                     // get number (and contains)
                     for (int i = 0; i < lvChangeProperties.Items.Count; i++) {
-                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].ToString() == lvChangeProperties.Items[i].SubItems[1].ToString()) {
+                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
                             iNumber = i;
                             bContains = true;
                             break;

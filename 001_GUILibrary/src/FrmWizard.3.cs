@@ -88,7 +88,7 @@ namespace GUILibrary
                     // A rule counts as existing when its property name in column 1 matches a row
                     // in lvChangeProperties. That row's index is then used as the index into
                     // ChangePropertiesList.
-                    if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].ToString() == lvChangeProperties.Items[I].SubItems[1].ToString())
+                    if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[I].SubItems[1].Text)
                     {
                         iCount = I;
                         Active = true;
