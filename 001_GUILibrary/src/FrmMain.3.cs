@@ -742,6 +742,9 @@ namespace GUILibrary
                     tabControlDetails.Controls[i].Visible = true;
                 }
                 tabDetailsRun.Visible = false;
+                tabControlMain.Visible = true;
+                expandableSplitter2.Visible = true;
+                tabControlDetails.Dock = DockStyle.Bottom;
                 advTreeMain.Visible = true;
                 expandableSplitter1.Visible = true;
                 btnBarMainNew.Visible = true;

@@ -170,8 +170,9 @@ namespace GUILibrary
 
         private void lvPolicies_Resize(object sender, EventArgs e)
         {
-            // The description column takes the width the name column and the hidden path column leave.
-            columnHeader2.Width = Math.Max(50, lvPolicies.ClientSize.Width - columnHeader1.Width - columnHeader3.Width);
+            // The description column takes the width the name column, the hidden path column and a
+            // vertical scroll bar leave.
+            columnHeader2.Width = Math.Max(50, lvPolicies.ClientSize.Width - SystemInformation.VerticalScrollBarWidth - columnHeader1.Width - columnHeader3.Width);
         }
 
         /// <summary>
