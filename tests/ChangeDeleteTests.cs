@@ -71,12 +71,13 @@ namespace Tests {
         static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static void Set(object o, string field, object value) => o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
 
-        /// <summary>Runs policy as the Run button of FrmMain starts it.</summary>
-        static void RunFromFrmMain(Policy policy) {
+        /// <summary>Runs policy as the Run button of FrmMain starts it; returns the run tab's error count.</summary>
+        static string RunFromFrmMain(Policy policy) {
             using (var form = new FrmMain()) {
                 policy.Saved = true;
                 Set(form, "policy", policy);
                 Call(form, "btnBarMainRun_Click", null, EventArgs.Empty);
+                return Get<Control>(form, "lblErrorCounter").Text;
             }
         }
 
@@ -109,7 +110,7 @@ namespace Tests {
                 Rule("sn", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, "X-;[original Value];-Y"),
                 Rule("givenName", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, ";[original Value];") };
 
-            RunFromFrmMain(change);
+            Assert.Equal("0", RunFromFrmMain(change));
 
             var after = Objects("(objectClass=user)", "sn givenName description telephoneNumber").ToDictionary(u => u["dn"]);
             Assert.Equal(4, before.Count);
@@ -131,7 +132,7 @@ namespace Tests {
             delete.DeleteUsersAbsolute = delete.DeleteContactsAbsolute = delete.DeleteGroupsAbsolute = delete.DeleteOUsAbsolute = false;
             Assert.Equal(4 + 2 + 2 + 3, Objects("").Count);
 
-            RunFromFrmMain(delete);
+            Assert.Equal("0", RunFromFrmMain(delete));
 
             Assert.Empty(Objects(""));
             Assert.Equal(new[] { 4, 2, 2, 3 }, new[] { delete.DeletedUsers, delete.DeletedContacts, delete.DeletedGroups, delete.DeletedOUs });

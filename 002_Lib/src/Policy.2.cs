@@ -525,7 +525,7 @@ namespace Lib {
                     // logged an error.
                     try {
                         if (GuiEvent != null) {
-                            GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.Change, false, @"Objects deleted..."));
+                            GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.Change, true, @"Objects deleted..."));
                         }
                     } catch (Exception ex) {
                         Logger.Log(LogEintragTyp.Error, 20624, "Error while updating GuiEvent...", ex, new CallingMethod(), Logger.iThreadID);
