@@ -204,7 +204,8 @@ namespace DevComponents.Editors
         public int MaxValue { get => (int)Maximum; set => Maximum = value; }
         public new int Value
         {
-            get => (int)base.Value;
+            // typed text counts at once, as in DotNetBar (Mono's NumericUpDown takes it only on leaving the field)
+            get { ValidateEditText(); return (int)base.Value; }
             set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value));
         }
     }
