@@ -723,8 +723,55 @@ namespace GUILibrary
             Cursor = bLoading ? Cursors.WaitCursor : Cursors.Default;
         }
 
+        /// <summary>
+        /// Shows a run's progress on the run tab: the message, the last error and the error count,
+        /// and the counters before the totals that btnBarMainRun_Click wrote ("3/5"). At "Finished"
+        /// Stop gives way to Close. Lib raises this on the run's thread and, for mailboxes, on a
+        /// PowerShell task; the labels are set on the UI thread, whose messages are pumped here
+        /// because the run holds it (repaint, Stop).
+        /// </summary>
         private void policy_GuiEvent(object sender, Lib.GuiEventArgs e)
         {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new EventHandler<Lib.GuiEventArgs>(policy_GuiEvent), sender, e);
+                return;
+            }
+            try
+            {
+                bool finished = e.ObjType == Lib.Policy.ObjectTypes.Policy && e.Message == "Finished";
+                // what the mailbox tasks queued before the end is shown before "Finished"
+                if (finished)
+                    Application.DoEvents();
+                lblMessage.Visible = true;
+                lblMessage.Text = e.Message;
+                if (!e.State)
+                {
+                    lblSubMessage.Text = e.Message;
+                    lblErrorCounter.Text = (Convert.ToInt32(lblErrorCounter.Text) + Math.Max(e.count, 1)).ToString();
+                }
+                int[] counts = policy.PolicyType == Lib.Policy.PolicyTypes.Create ? new[] { policy.CreatedOus, policy.CreatedUser, policy.CreatedContacts, policy.CreatedGroups, policy.FilledGroups }
+                    : policy.PolicyType == Lib.Policy.PolicyTypes.Change ? new[] { 0, policy.ChangedUsers, policy.ChangedContacts, policy.ChangedGroups, 0 }
+                    : new[] { policy.DeletedOUs, policy.DeletedUsers, policy.DeletedContacts, policy.DeletedGroups, 0 };
+                LabelX[] counters = { lblCreatedOusCounter, lblCreatedUserCounter, lblCreatedContactsCounter, lblCreatedGroupCounter, lblFilledGroupCounter };
+                for (int i = 0; i < counters.Length; i++)
+                {
+                    if (counters[i].Text.Contains("/"))
+                        counters[i].Text = counts[i] + counters[i].Text.Substring(counters[i].Text.IndexOf('/'));
+                }
+                lblCreatedmailboxesCounter.Text = policy.CreatedMailboxes + "/" + policy.UserNumber;
+                if (finished)
+                {
+                    btnBarMainStop.Visible = false;
+                    btnBarMainClose.Visible = true;
+                    barMain.RecalcLayout();
+                }
+                Application.DoEvents();
+            }
+            catch (Exception ex)
+            {
+                Lib.Logger.Log(Lib.LogEintragTyp.Error, 10260, "FrmGUIsync -> policy_GuiEvent -> Error: Set run labels... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
+            }
         }
 
         #endregion

@@ -859,7 +859,7 @@ namespace Lib
             {
                 #region googled
                 // At least two candidate objects are required. If the condition fails, an error is
-                // reported and an empty plan is returned, not null.
+                // reported (not for a scope without new groups) and an empty plan is returned, not null.
                 if (OriginalGroupList != null && OriginalGroupList.Count > 0 && MemberPerGroup > 0 && listObjectList.Count > 1)
                 {
                     Random r = new Random();
@@ -886,7 +886,7 @@ namespace Lib
                 }
 
                 #endregion
-                else
+                else if (OriginalGroupList == null || OriginalGroupList.Count > 0)
                 {
                     errors++;
                     onGUIEvent(new GuiEventArgs(ObjectTypes.Group, false, "Cant fill group because the statemen: if (OriginalGroupList != null && OriginalGroupList.Count > 0 && MemberPerGroup > 0 && listObjectList.Count > 1) is TRUE"));
