@@ -86,6 +86,31 @@ namespace GUILibrary
             if (validatingChanged != null)
                 validatingChanged(this, new usrCtrEventArgs(this.ExchangeDataBases.Count > 0 && (this.ConnectViaManagementShell || this.ExchangeCAS.Length > 0)));
         }
+
+        /// <summary>
+        /// Lists the mailbox databases that Exchange reports (PowerShellHandler.getExchangeDBs),
+        /// reached through the management shell or the Client Access Server, as the policy's
+        /// databases; lines the user does not want can be deleted.
+        /// </summary>
+        private void btnReadDataBases_Click(object sender, EventArgs e)
+        {
+            this.Cursor = Cursors.WaitCursor;
+            try
+            {
+                string message;
+                Lib.PowerShellHandler.init(this.ExchangeVersion);
+                Lib.PowerShellHandler.UsingExchangeManagementShell = this.ConnectViaManagementShell;
+                Lib.PowerShellHandler.ExchangeVersionId = this.ExchangeVersion;
+                Lib.PowerShellHandler.connectExchange(out message, this.ExchangeCAS, this.ExchangeVersion);
+                this.ExchangeDataBases = Lib.PowerShellHandler.getExchangeDBs();
+                Lib.PowerShellHandler.Close();
+                this.control_ValueChanged(sender, e);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
         #endregion
 
         protected override void Dispose(bool disposing)
@@ -104,6 +129,7 @@ namespace GUILibrary
             this.txtExchangeCAS = new DevComponents.DotNetBar.Controls.TextBoxX();
             this.lblExchangeDataBases = new DevComponents.DotNetBar.LabelX();
             this.txtExchangeDataBases = new DevComponents.DotNetBar.Controls.TextBoxX();
+            this.btnReadDataBases = new DevComponents.DotNetBar.ButtonX();
             this.lblExchangeVersion = new DevComponents.DotNetBar.LabelX();
             this.cmbExchangeVersion = new DevComponents.DotNetBar.Controls.ComboBoxEx();
             this.SuspendLayout();
@@ -140,8 +166,15 @@ namespace GUILibrary
             // lblExchangeDataBases
             this.lblExchangeDataBases.Location = new System.Drawing.Point(8, 98);
             this.lblExchangeDataBases.Name = "lblExchangeDataBases";
-            this.lblExchangeDataBases.Size = new System.Drawing.Size(432, 20);
+            this.lblExchangeDataBases.Size = new System.Drawing.Size(290, 20);
             this.lblExchangeDataBases.Text = "Mailbox databases (one per line)";
+            // btnReadDataBases
+            this.btnReadDataBases.Location = new System.Drawing.Point(300, 96);
+            this.btnReadDataBases.Name = "btnReadDataBases";
+            this.btnReadDataBases.Size = new System.Drawing.Size(140, 22);
+            this.btnReadDataBases.TabIndex = 4;
+            this.btnReadDataBases.Text = "Read from Exchange";
+            this.btnReadDataBases.Click += new System.EventHandler(this.btnReadDataBases_Click);
             // txtExchangeDataBases
             this.txtExchangeDataBases.Location = new System.Drawing.Point(8, 120);
             this.txtExchangeDataBases.Multiline = true;
@@ -160,6 +193,7 @@ namespace GUILibrary
             this.Controls.Add(this.cmbExchangeVersion);
             this.Controls.Add(this.lblExchangeDataBases);
             this.Controls.Add(this.txtExchangeDataBases);
+            this.Controls.Add(this.btnReadDataBases);
             this.Name = "usrCtrExchangeSettings";
             this.Size = new System.Drawing.Size(458, 293);
             this.ResumeLayout(false);
@@ -175,5 +209,6 @@ namespace GUILibrary
         private DevComponents.DotNetBar.Controls.ComboBoxEx cmbExchangeVersion;
         private DevComponents.DotNetBar.LabelX lblExchangeDataBases;
         private DevComponents.DotNetBar.Controls.TextBoxX txtExchangeDataBases;
+        private DevComponents.DotNetBar.ButtonX btnReadDataBases;
     }
 }

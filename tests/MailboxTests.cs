@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Management.Automation;
+using System.Reflection;
+using GUILibrary;
+using Lib;
+using Xunit;
+
+namespace Tests {
+    /// <summary>
+    /// Users with mailboxes: create policies whose users get mailboxes in the in-memory Exchange of
+    /// the System.Management.Automation stand-in (databases DB01 and DB02 from App.config).
+    /// </summary>
+    public class MailboxTests : IDisposable {
+        readonly string ou = CreateRunTests.NewOu("MbxTest");
+
+        public void Dispose() { CreateRunTests.Ldap("ldapdelete", "-r \"" + ou + "\"", null, false); }
+
+        Policy MailboxPolicy(string name, string database) {
+            var policy = CreateRunTests.NewPolicy(name, ou);
+            policy.CreateUser = true; policy.UserNumber = 3; policy.CreateUserMailSettings = MailSettings.MailBoxEnabled;
+            policy.ExchangeDataBases = new List<string> { database }; policy.ConnectViaManagementShell = true;
+            return policy;
+        }
+
+        static List<string> MailboxDns(string database) {
+            var ps = PowerShell.Create();
+            ps.Commands.AddScript("Add-PSSnapin Microsoft.Exchange.Management.PowerShell.E2010\nGet-Mailbox -Database '" + database + "'");
+            return ps.Invoke().Select(o => o.Properties["DistinguishedName"].Value.ToString()).ToList();
+        }
+
+        [Fact]
+        public void RunButtonGivesTheUsersMailboxesOnTheDatabase() {
+            var policy = MailboxPolicy("MbxTestCreate", "DB01");
+            // with a window handle the mailbox task's events reach the labels through BeginInvoke
+            using (var form = new FrmMain()) {
+                form.CreateControl();
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                policy.Saved = true;
+                form.GetType().GetField("policy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, policy);
+                form.GetType().GetMethod("btnBarMainRun_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(new[] { "3/3", "3/3", "0", "Finished" },
+                    CreateRunTests.Texts(form, "lblCreatedUserCounter", "lblCreatedmailboxesCounter", "lblErrorCounter", "lblMessage"));
+            }
+            Assert.Equal(3, MailboxDns("DB01").Count(dn => dn.EndsWith(ou)));
+        }
+
+        [Fact]
+        public void ExchangeSettingsReadTheDatabasesThatExchangeReports() {
+            using (var settings = new usrCtrExchangeSettings { ConnectViaManagementShell = true, ExchangeDataBases = new List<string> { "Old" } }) {
+                bool changed = false;
+                settings.valueChanged += (s, e) => changed = true;
+                settings.GetType().GetMethod("btnReadDataBases_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, new object[] { null, EventArgs.Empty });
+
+                Assert.Equal(new[] { "DB01", "DB02" }, settings.ExchangeDataBases);
+                Assert.True(changed);
+            }
+        }
+
+        [Fact]
+        public void UnknownDatabaseEndsTheRunWithTheExchangeErrors() {
+            var policy = MailboxPolicy("MbxTestBadDb", "NoSuchDb");
+            var errors = new List<string>();
+            policy.GuiEvent += (s, e) => { if (!e.State) errors.Add(e.Message + " " + e.count); };
+
+            policy.run();
+
+            Assert.Equal(new[] { 3, 0 }, new[] { policy.CreatedUser, policy.CreatedMailboxes });
+            Assert.Contains("error creating mailbox 4", errors);
+        }
+    }
+}
