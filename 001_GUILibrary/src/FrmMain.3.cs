@@ -490,6 +490,7 @@ namespace GUILibrary
                     this.lblCreatedMailboxes.Visible = false;
                     this.lblCreatedmailboxesCounter.Visible = false;
                     lblErrorCounter.Text = "0";
+                    lblSubMessage.Text = "";
                     // This repaints the switched layout before the policy run takes over.
                     System.Windows.Forms.Application.DoEvents();
                     bPolicyRunning = true;

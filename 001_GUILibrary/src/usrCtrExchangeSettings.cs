@@ -166,10 +166,10 @@ namespace GUILibrary
             // lblExchangeDataBases
             this.lblExchangeDataBases.Location = new System.Drawing.Point(8, 98);
             this.lblExchangeDataBases.Name = "lblExchangeDataBases";
-            this.lblExchangeDataBases.Size = new System.Drawing.Size(290, 20);
+            this.lblExchangeDataBases.Size = new System.Drawing.Size(190, 20);
             this.lblExchangeDataBases.Text = "Mailbox databases (one per line)";
             // btnReadDataBases
-            this.btnReadDataBases.Location = new System.Drawing.Point(300, 96);
+            this.btnReadDataBases.Location = new System.Drawing.Point(200, 96);
             this.btnReadDataBases.Name = "btnReadDataBases";
             this.btnReadDataBases.Size = new System.Drawing.Size(140, 22);
             this.btnReadDataBases.TabIndex = 4;
