@@ -50,9 +50,13 @@ namespace Tests {
 
         internal static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
 
-        /// <summary>Runs policy as FrmMain's Run button starts it; the form is left open for its labels.</summary>
+        /// <summary>
+        /// Runs policy as FrmMain's Run button starts it; the form is left open for its labels. It has a
+        /// window handle, so events from other threads (mailbox tasks) reach the labels through BeginInvoke.
+        /// </summary>
         internal static FrmMain RunFromFrmMain(Policy policy) {
             var form = new FrmMain();
+            Assert.NotEqual(IntPtr.Zero, form.Handle);
             policy.Saved = true;
             form.GetType().GetField("policy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, policy);
             form.GetType().GetMethod("btnBarMainRun_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });

@@ -32,15 +32,7 @@ namespace Tests {
 
         [Fact]
         public void RunButtonGivesTheUsersMailboxesOnTheDatabase() {
-            var policy = MailboxPolicy("MbxTestCreate", "DB01");
-            // with a window handle the mailbox task's events reach the labels through BeginInvoke
-            using (var form = new FrmMain()) {
-                form.CreateControl();
-                Assert.NotEqual(IntPtr.Zero, form.Handle);
-                policy.Saved = true;
-                form.GetType().GetField("policy", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, policy);
-                form.GetType().GetMethod("btnBarMainRun_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
-
+            using (var form = CreateRunTests.RunFromFrmMain(MailboxPolicy("MbxTestCreate", "DB01"))) {
                 Assert.Equal(new[] { "3/3", "3/3", "0", "Finished" },
                     CreateRunTests.Texts(form, "lblCreatedUserCounter", "lblCreatedmailboxesCounter", "lblErrorCounter", "lblMessage"));
             }
