@@ -204,9 +204,16 @@ namespace DevComponents.Editors
         public int MaxValue { get => (int)Maximum; set => Maximum = value; }
         public new int Value
         {
-            // typed text counts at once, as in DotNetBar (Mono's NumericUpDown takes it only on leaving the field)
-            get { ValidateEditText(); return (int)base.Value; }
+            // typed text counts at once, as in DotNetBar (Mono's NumericUpDown takes it only on leaving the
+            // field); not while ValueChanged runs, when the text may still show the value before
+            get { if (!valueChanging) ValidateEditText(); return (int)base.Value; }
             set => base.Value = Math.Max(Minimum, Math.Min(Maximum, value));
+        }
+        private bool valueChanging;
+        protected override void OnValueChanged(EventArgs e)
+        {
+            valueChanging = true;
+            try { base.OnValueChanged(e); } finally { valueChanging = false; }
         }
     }
 }
