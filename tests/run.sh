@@ -14,11 +14,12 @@ fi
 bash stubs/samba/start-samba.sh || exit 1
 # the runner runs beside the tests, with their App.config as its own, so that the settings are read
 out=tests/bin/Debug/net48
+result=$(mktemp)
 cp -n ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net48/* "$out"/
 cp "$out/Tests.dll.config" "$out/xunit.console.exe.config"
-mono "$out/xunit.console.exe" "$out/Tests.dll" -noappdomain -parallel none | tee /tmp/xunit-out.txt
+mono "$out/xunit.console.exe" "$out/Tests.dll" -noappdomain -parallel none | tee "$result"
 status=${PIPESTATUS[0]}
-line=$(grep "Tests  Total:" /tmp/xunit-out.txt | tail -1)
+line=$(grep "Tests  Total:" "$result" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
 echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
