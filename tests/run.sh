@@ -22,5 +22,6 @@ status=${PIPESTATUS[0]}
 line=$(grep "Tests  Total:" "$result" | tail -1)
 total=$(sed -E 's/.*Total: ([0-9]+).*/\1/' <<<"$line"); failed=$(sed -E 's/.*Failed: ([0-9]+).*/\1/' <<<"$line")
 errors=$(sed -E 's/.*Errors: ([0-9]+).*/\1/' <<<"$line"); skipped=$(sed -E 's/.*Skipped: ([0-9]+).*/\1/' <<<"$line")
-echo "$((total - failed - errors - skipped)) passed, $((failed + errors)) failed"
+echo "$((${total:-0} - ${failed:-0} - ${errors:-0} - ${skipped:-0})) passed, $((${failed:-0} + ${errors:-0})) failed"
+[ -n "$line" ] || exit 1
 exit $status
