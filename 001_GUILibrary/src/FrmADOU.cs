@@ -1,6 +1,3 @@
-using System;
-using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using Lib;
 
 namespace GUILibrary
@@ -8,91 +5,15 @@ namespace GUILibrary
     /// <summary>
     /// Asks how a picked OU is taken over, as one of the OU options of Lib.ADObjectClass.
     /// </summary>
-    public class FrmADOU : Office2007Form
+    public class FrmADOU : FrmADOption
     {
-        /// <summary>
-        /// The chosen option, written into the ADObject's groupOption.
-        /// </summary>
-        public string strOUOption;
-
         public FrmADOU(string name)
-        {
-            this.InitializeComponent();
-            this.lblOUName.Text = name;
-            this.cboOption.Items.AddRange(new object[] { ADObjectClass.OUSubOU, ADObjectClass.OnlyOU, ADObjectClass.OnlySubOU,
+            : base(name, "OU option", "Use this setting for all following OUs", new object[] { ADObjectClass.OUSubOU, ADObjectClass.OnlyOU, ADObjectClass.OnlySubOU,
                 ADObjectClass.OUSubOUwithMembership, ADObjectClass.OnlyOUwithMembership, ADObjectClass.OnlySubOUwithMembership,
-                ADObjectClass.OUSubOUwithNestedGroupswithMembership, ADObjectClass.OnlyOUwithNestedGroupswithMembership, ADObjectClass.OnlySubOUwithNestedGroupswithMembership });
-            this.cboOption.SelectedIndex = 0;
-            this.strOUOption = this.cboOption.Text;
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
+                ADObjectClass.OUSubOUwithNestedGroupswithMembership, ADObjectClass.OnlyOUwithNestedGroupswithMembership, ADObjectClass.OnlySubOUwithNestedGroupswithMembership })
         {
-            this.strOUOption = this.cboOption.Text;
-            this.DialogResult = DialogResult.OK;
         }
 
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-                components.Dispose();
-            base.Dispose(disposing);
-        }
-
-        #region Windows Form Designer generated code
-
-        private void InitializeComponent()
-        {
-            this.lblOUName = new DevComponents.DotNetBar.LabelX();
-            this.cboOption = new DevComponents.DotNetBar.Controls.ComboBoxEx();
-            this.chkSettingForAll = new DevComponents.DotNetBar.Controls.CheckBoxX();
-            this.btnOK = new DevComponents.DotNetBar.ButtonX();
-            this.SuspendLayout();
-            // lblOUName
-            this.lblOUName.Location = new System.Drawing.Point(12, 12);
-            this.lblOUName.Name = "lblOUName";
-            this.lblOUName.Size = new System.Drawing.Size(300, 20);
-            // cboOption
-            this.cboOption.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboOption.Location = new System.Drawing.Point(12, 52);
-            this.cboOption.Name = "cboOption";
-            this.cboOption.Size = new System.Drawing.Size(300, 20);
-            this.cboOption.TabIndex = 0;
-            // chkSettingForAll
-            this.chkSettingForAll.Location = new System.Drawing.Point(12, 96);
-            this.chkSettingForAll.Name = "chkSettingForAll";
-            this.chkSettingForAll.Size = new System.Drawing.Size(300, 20);
-            this.chkSettingForAll.TabIndex = 2;
-            this.chkSettingForAll.Text = "Use this setting for all following OUs";
-            // btnOK
-            this.btnOK.Location = new System.Drawing.Point(237, 126);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Size = new System.Drawing.Size(75, 23);
-            this.btnOK.TabIndex = 3;
-            this.btnOK.Text = "OK";
-            this.btnOK.Click += new System.EventHandler(this.btnOK_Click);
-            // FrmADOU
-            this.AcceptButton = this.btnOK;
-            this.ClientSize = new System.Drawing.Size(324, 161);
-            this.Controls.Add(this.lblOUName);
-            this.Controls.Add(this.cboOption);
-            this.Controls.Add(this.chkSettingForAll);
-            this.Controls.Add(this.btnOK);
-            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FrmADOU";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-            this.Text = "OU option";
-            this.ResumeLayout(false);
-        }
-
-        #endregion
-
-        private System.ComponentModel.IContainer components = null;
-        private DevComponents.DotNetBar.LabelX lblOUName;
-        private DevComponents.DotNetBar.Controls.ComboBoxEx cboOption;
-        public DevComponents.DotNetBar.Controls.CheckBoxX chkSettingForAll;
-        private DevComponents.DotNetBar.ButtonX btnOK;
+        public string strOUOption { get { return this.strOption; } }
     }
 }
