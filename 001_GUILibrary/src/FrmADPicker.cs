@@ -466,16 +466,13 @@ namespace GUILibrary
         }
 
         /// <summary>
-        /// Lists a policy's objects in the column order of lvResult (a list without columns gets
-        /// them), each in the list's group of the names FrmWizard.setDefault gives.
+        /// Lists a policy's objects in the column order of lvResult, each in the list's group of the
+        /// names FrmWizard.setDefault gives.
         /// </summary>
         public static void showObjects(ListView lv, List<ADObject> objects)
         {
             string[] classes = { "user", "contact", "group", "msExchDynamicDistributionList", "container", "organizationalUnit", "publicFolder" };
             string[] groups = { "User", "Contact", "Group", "QueryBasedGroup", "Container", "OU", "PublicFolder" };
-            if (lv.Columns.Count == 0)
-                foreach (string column in new[] { "", "Name", "objectClass", "Display Name", "Mail", "Logon Name", "Option", "DistinguishedName", "ObjectGuid" })
-                    lv.Columns.Add(column);
             lv.Items.Clear();
             foreach (ADObject o in objects)
             {

@@ -403,28 +403,22 @@ namespace GUILibrary
 
         #endregion
 
-        #region Active Directory export tab (tab hidden by the designer)
+        #region Active Directory export tab (tab hidden by the designer, nothing shows it)
 
         private void btnADChoose_Click(object sender, EventArgs e)
         {
-            policy.SelectedObjects = FrmADPicker.pickMore(policy.SelectedObjects);
-            FrmADPicker.showObjects(lvADObjects, policy.SelectedObjects);
         }
 
         private void btnADProperties_Click(object sender, EventArgs e)
         {
-            btnADChoose_Click(sender, e);
         }
 
         private void btnADRemove_Click(object sender, EventArgs e)
         {
-            policy.SelectedObjects = FrmADPicker.withoutSelected(policy.SelectedObjects, lvADObjects);
-            FrmADPicker.showObjects(lvADObjects, policy.SelectedObjects);
         }
 
         private void btnADSearch_Click(object sender, EventArgs e)
         {
-            btnADChoose_Click(sender, e);
         }
 
         #endregion
