@@ -1,14 +1,13 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Ldap;
+using static Tests.Reflect;
 
 namespace Tests {
     /// <summary>
@@ -17,48 +16,23 @@ namespace Tests {
     /// of its own and removes it, and deletes the policy files it saved.
     /// </summary>
     public class ChangeDeleteTests : IDisposable {
-        readonly string ou, marker = "ChgDel" + Guid.NewGuid().ToString("N").Substring(0, 12);
+        readonly string ou = NewOu("ChgDel"), marker = "ChgDel" + Guid.NewGuid().ToString("N").Substring(0, 12);
         readonly List<string> files = new List<string>();
 
-        public ChangeDeleteTests() {
-            ou = "OU=" + marker + "," + new Config().RootOu;
-            Ldap("ldapmodify", "", "dn: " + ou + "\nchangetype: add\nobjectClass: organizationalUnit\n");
-        }
-
         public void Dispose() {
-            Ldap("ldapdelete", "-r \"" + ou + "\"", null, false);
+            DeleteOu(ou);
             files.ForEach(File.Delete);
-        }
-
-        static string Ldap(string tool, string args, string input = null, bool check = true) {
-            var s = ConfigurationManager.AppSettings;
-            var psi = new ProcessStartInfo(tool, "-x -H ldap://" + s["System.DirectoryServices.DefaultLdapHost"] + " -D \"" + s["System.DirectoryServices.BindUser"]
-                    + "\" -w \"" + s["System.DirectoryServices.BindPassword"] + "\" " + args) {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true };
-            using (var p = Process.Start(psi)) {
-                if (input != null) p.StandardInput.Write(input);
-                p.StandardInput.Close();
-                string output = p.StandardOutput.ReadToEnd(), error = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (check && p.ExitCode != 0) throw new Exception(tool + " " + args + " failed: " + error);
-                return output;
-            }
         }
 
         /// <summary>The marked objects matching filter: dn and the given attributes of each, one dictionary per object.</summary>
         List<Dictionary<string, string>> Objects(string filter, string attributes = "") =>
-            Ldap("ldapsearch", "-LLL -o ldif-wrap=no -b \"" + ou + "\" \"(&(wWWHomePage=" + marker + ")" + filter + ")\" dn " + attributes)
+            Run("ldapsearch", "-LLL -o ldif-wrap=no -b \"" + ou + "\" \"(&(wWWHomePage=" + marker + ")" + filter + ")\" dn " + attributes)
                 .Split(new[] { "\n\n" }, StringSplitOptions.RemoveEmptyEntries).Where(e => e.StartsWith("dn:"))
                 .Select(e => e.Split('\n').Where(l => l.Contains(": ")).ToDictionary(l => l.Substring(0, l.IndexOf(':')), l => l.Substring(l.IndexOf(": ") + 2))).ToList();
 
-        Policy NewPolicy(Policy.PolicyTypes type, string name = null) => new Policy {
-            PolicyName = name ?? marker, PolicyType = type, ChangeSecPropertyValue = marker,
-            SelectedObjects = new List<ADObject> { new ADObject("organizationalUnit", ou, marker, null, null, null, null, null, false, null) }
-        };
-
         /// <summary>Users (in the deepest of two levels of OUs), contacts and groups marked with this test's policy name.</summary>
         void CreateObjects() {
-            var create = NewPolicy(Policy.PolicyTypes.Create);
+            var create = NewPolicy(marker, Policy.PolicyTypes.Create, ou);
             create.CreateOUs = true; create.OUNumber = 3; create.OUDepth = 2;
             create.CreateUser = true; create.UserNumber = 4; create.UserCreateDeep = Policy.CreateDeep.DeepestOus; create.UserAdProperties = "telephoneNumber;description";
             create.CreateContacts = true; create.ContactNumber = 2;
@@ -66,17 +40,12 @@ namespace Tests {
             create.run();
         }
 
-        static object Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Set(object o, string field, object value) => o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(o, value);
-
         /// <summary>Runs policy as the Run button of FrmMain starts it; returns the run tab's error count.</summary>
         static string RunFromFrmMain(Policy policy) {
             using (var form = new FrmMain()) {
                 policy.Saved = true;
                 Set(form, "policy", policy);
-                Call(form, "btnBarMainRun_Click", null, EventArgs.Empty);
+                Click(form, "btnBarMainRun_Click");
                 return Get<Control>(form, "lblErrorCounter").Text;
             }
         }
@@ -89,7 +58,7 @@ namespace Tests {
                 if (dialog == null) return;
                 timer.Dispose();
                 edit(dialog);
-                Call(dialog, "btnApply_Click", null, EventArgs.Empty);
+                Click(dialog, "btnApply_Click");
             };
             timer.Start();
             return timer;
@@ -102,8 +71,8 @@ namespace Tests {
         public void ChangeRunFromFrmMainChangesAllUsersByTheirRules() {
             CreateObjects();
             var before = Objects("(objectClass=user)", "sn givenName description telephoneNumber");
-            var change = NewPolicy(Policy.PolicyTypes.Change, marker + "Change");
-            change.ChangeUsersNumber = 100; change.ChangeUsersAbsolute = false;
+            var change = NewPolicy(marker + "Change", Policy.PolicyTypes.Change, ou);
+            change.ChangeSecPropertyValue = marker; change.ChangeUsersNumber = 100; change.ChangeUsersAbsolute = false;
             change.ChangePropertiesList = new List<ChangePropertyAction> {
                 Rule("description", ChangePropertyAction.ChangePropertyActionMode.RandomValue),
                 Rule("telephoneNumber", ChangePropertyAction.ChangePropertyActionMode.ClearValue),
@@ -127,7 +96,8 @@ namespace Tests {
         [Fact]
         public void DeleteRunFromFrmMainRemovesAllMarkedObjectsAndOus() {
             CreateObjects();
-            var delete = NewPolicy(Policy.PolicyTypes.Delete, marker + "Delete");
+            var delete = NewPolicy(marker + "Delete", Policy.PolicyTypes.Delete, ou);
+            delete.ChangeSecPropertyValue = marker;
             delete.DeleteUsersNumber = delete.DeleteContactsNumber = delete.DeleteGroupsNumber = delete.DeleteOUsNumber = 100;
             delete.DeleteUsersAbsolute = delete.DeleteContactsAbsolute = delete.DeleteGroupsAbsolute = delete.DeleteOUsAbsolute = false;
             Assert.Equal(4 + 2 + 2 + 3, Objects("").Count);
@@ -154,9 +124,9 @@ namespace Tests {
 
         [Fact]
         public void FrmMainEditsTheRulesOfALoadedChangePolicyAndSaveKeepsThem() {
-            Save(NewPolicy(Policy.PolicyTypes.Create));
-            var change = NewPolicy(Policy.PolicyTypes.Change, marker + "Change");
-            change.ChangePropertiesList.Add(Rule("telephoneNumber", ChangePropertyAction.ChangePropertyActionMode.ClearValue));
+            Save(NewPolicy(marker, Policy.PolicyTypes.Create, ou));
+            var change = NewPolicy(marker + "Change", Policy.PolicyTypes.Change, ou);
+            change.ChangeSecPropertyValue = marker; change.ChangePropertiesList.Add(Rule("telephoneNumber", ChangePropertyAction.ChangePropertyActionMode.ClearValue));
             string file = Save(change);
             using (var form = new FrmMain()) {
                 Call(form, "loadPolicy", file);
@@ -174,16 +144,16 @@ namespace Tests {
                     Get<CheckBox>(d, "chkChangePropDialogAdv").Checked = true;
                     Get<TextBox>(d, "txtChangePropertiesDialogAdvNewPefix").Text = "X-";
                 }))
-                    Call(form, "butChangePropAddProperty_Click", null, EventArgs.Empty);
+                    Click(form, "butChangePropAddProperty_Click");
                 Assert.Equal(new[] { "sn", "telephoneNumber" }, Texts(rules, 1));
                 Assert.Equal("Adv: X-;[original Value];", rules.Items[0].SubItems[2].Text);
 
                 rules.Items[1].Checked = false;
                 Call(form, "lvChangeProperties_ItemChecked", null, new ItemCheckedEventArgs(rules.Items[1]));
                 Select(rules, "sn");
-                Call(form, "butChangePropDelProperty_Click", null, EventArgs.Empty);
+                Click(form, "butChangePropDelProperty_Click");
                 Assert.Equal(new[] { "telephoneNumber" }, Texts(rules, 1));
-                Call(form, "btnHeaderSave_Click", null, EventArgs.Empty);
+                Click(form, "btnHeaderSave_Click");
             }
             var saved = new Policy().load(file).ChangePropertiesList.Single();
             Assert.Equal("telephoneNumber", saved.PropertyName);
@@ -192,25 +162,25 @@ namespace Tests {
 
         [Fact]
         public void WizardListsCreatePoliciesAndAddsAndDeletesRules() {
-            Save(NewPolicy(Policy.PolicyTypes.Create));
+            Save(NewPolicy(marker, Policy.PolicyTypes.Create, ou));
             using (var wizard = new FrmWizard()) {
                 Call(wizard, "wpChangePropertiesSecAttrib_BeforePageDisplayed", null, null);
                 var names = Get<ListView>(wizard, "lvChangePolicyNames");
                 Select(names, marker);
-                Call(wizard, "lvChangePolicyNames_SelectedIndexChanged", null, EventArgs.Empty);
+                Click(wizard, "lvChangePolicyNames_SelectedIndexChanged");
                 Assert.Equal(marker, Get<Policy>(wizard, "policy").ChangeSecPropertyValue);
 
                 Call(wizard, "wpChangePropertiesProperties_BeforePageDisplayed", null, null);
                 Select(Get<ListView>(wizard, "lvChangePropertyList"), "sn");
                 using (ApplyDialogWhenShown(d => Get<CheckBox>(d, "chkChangePropDialogClear").Checked = true))
-                    Call(wizard, "butChangePropAddProperty_Click", null, EventArgs.Empty);
+                    Click(wizard, "butChangePropAddProperty_Click");
                 Assert.Equal(ChangePropertyAction.ChangePropertyActionMode.ClearValue, wizard.ChangePropertiesList.Single().PropertyActionMode);
 
                 var rules = Get<ListView>(wizard, "lvChangeProperties");
                 Select(rules, "sn");
-                Call(wizard, "lvChangeProperties_SelectedIndexChanged", null, EventArgs.Empty);
+                Click(wizard, "lvChangeProperties_SelectedIndexChanged");
                 Assert.True(Get<Control>(wizard, "butChangePropDelProperty").Enabled);
-                Call(wizard, "butChangePropDelProperty_Click", null, EventArgs.Empty);
+                Click(wizard, "butChangePropDelProperty_Click");
                 Assert.Empty(wizard.ChangePropertiesList);
                 Assert.Empty(rules.Items);
             }

@@ -1,10 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using Lib;
 using Xunit;
+using static Tests.Ldap;
 
 namespace Tests {
     /// <summary>
@@ -14,50 +14,11 @@ namespace Tests {
     /// own and removes it afterwards.
     /// </summary>
     public class DirectoryTests : IDisposable {
-        readonly string ou;
+        readonly string ou = NewOu("DirTest");
 
-        public DirectoryTests() {
-            ou = "OU=DirTest" + Guid.NewGuid().ToString("N").Substring(0, 12) + "," + DomainDn;
-            Ldap("ldapmodify", "", "dn: " + ou + "\nchangetype: add\nobjectClass: organizationalUnit\n");
-        }
+        public void Dispose() => DeleteOu(ou);
 
-        public void Dispose() {
-            Ldap("ldapdelete", "-r \"" + ou + "\"", null, false);
-        }
-
-        static string Setting(string key) => ConfigurationManager.AppSettings["System.DirectoryServices." + key];
-
-        static string Ldap(string tool, string args, string input = null, bool check = true) {
-            var psi = new ProcessStartInfo(tool, "-x -H ldap://" + Setting("DefaultLdapHost") + ":" + Setting("DefaultLdapPort")
-                    + " -D \"" + Setting("BindUser") + "\" -w \"" + Setting("BindPassword") + "\" " + args) {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true, RedirectStandardError = true
-            };
-            using (var p = Process.Start(psi)) {
-                if (input != null) p.StandardInput.Write(input);
-                p.StandardInput.Close();
-                string output = p.StandardOutput.ReadToEnd();
-                string error = p.StandardError.ReadToEnd();
-                p.WaitForExit();
-                if (check && p.ExitCode != 0) throw new Exception(tool + " " + args + " failed: " + error);
-                return output;
-            }
-        }
-
-        static string DomainDn =>
-            Ldap("ldapsearch", "-LLL -o ldif-wrap=no -b \"\" -s base defaultNamingContext")
-                .Split('\n').First(l => l.StartsWith("defaultNamingContext:")).Substring("defaultNamingContext:".Length).Trim();
-
-        int Count(string filter) =>
-            Ldap("ldapsearch", "-LLL -o ldif-wrap=no -b \"" + ou + "\" \"" + filter + "\" dn").Split('\n').Count(l => l.StartsWith("dn:"));
-
-        List<string> Values(string filter, string attribute) =>
-            Ldap("ldapsearch", "-LLL -o ldif-wrap=no -b \"" + ou + "\" \"" + filter + "\" " + attribute).Split('\n')
-                .Where(l => l.StartsWith(attribute + ":")).Select(l => l.Substring(attribute.Length + 1).Trim()).ToList();
-
-        Policy NewPolicy(string name, Policy.PolicyTypes type) => new Policy {
-            PolicyName = name, PolicyType = type,
-            SelectedObjects = new List<ADObject> { new ADObject("organizationalUnit", ou, "DirTest", null, null, null, null, null, false, null) }
-        };
+        int Count(string filter) => Values(ou, filter, "dn").Count;
 
         [Fact]
         public void ConfigTakesTheRootOuFromTheDomain() {
@@ -91,7 +52,7 @@ namespace Tests {
 
         [Fact]
         public void PoliciesCreateChangeAndDeleteObjectsInTheDirectory() {
-            var create = NewPolicy("DirTestCreate", Policy.PolicyTypes.Create);
+            var create = NewPolicy("DirTestCreate", Policy.PolicyTypes.Create, ou);
             create.CreateOUs = true; create.OUNumber = 3; create.OUDepth = 1;
             create.CreateUser = true; create.UserNumber = 4; create.UserAdProperties = "telephoneNumber;department;extensionAttribute1";
             create.CreateContacts = true; create.ContactNumber = 2;
@@ -103,10 +64,10 @@ namespace Tests {
             Assert.Equal(4, Count("(&(objectCategory=person)(objectClass=user)" + mine + "(telephoneNumber=*)(extensionAttribute1=*))"));
             Assert.Equal(4, Count("(&(objectClass=user)" + mine + "(userAccountControl=512))"));
             Assert.Equal(2, Count("(&(objectClass=contact)" + mine + ")"));
-            Assert.Equal(new[] { "-2147483646", "-2147483646" }, Values("(&(objectClass=group)" + mine + ")", "groupType"));
+            Assert.Equal(new[] { "-2147483646", "-2147483646" }, Values(ou, "(&(objectClass=group)" + mine + ")", "groupType"));
 
             // the password that Invoke("SetPassword") wrote lets the user bind
-            string sam = Values("(&(objectClass=user)" + mine + ")", "sAMAccountName").First();
+            string sam = Values(ou, "(&(objectClass=user)" + mine + ")", "sAMAccountName").First();
             string upn = sam + "@" + Setting("BindUser").Split('@')[1];
             var bind = Process.Start(new ProcessStartInfo("ldapsearch", "-x -H ldap://" + Setting("DefaultLdapHost") + ":" + Setting("DefaultLdapPort")
                 + " -D " + upn + " -w \"" + new Config().load().Password + "\" -b \"\" -s base") { UseShellExecute = false, RedirectStandardOutput = true });
@@ -114,7 +75,7 @@ namespace Tests {
             bind.WaitForExit();
             Assert.Equal(0, bind.ExitCode);
 
-            var change = NewPolicy("DirTestChange", Policy.PolicyTypes.Change);
+            var change = NewPolicy("DirTestChange", Policy.PolicyTypes.Change, ou);
             change.ChangeSecPropertyValue = "DirTestCreate"; change.ChangeUsersNumber = 4; change.ChangeUsersAbsolute = true;
             change.ChangePropertiesList = new List<ChangePropertyAction> {
                 new ChangePropertyAction("telephoneNumber") { BChangeActionActive = true, PropertyActionMode = ChangePropertyAction.ChangePropertyActionMode.ClearValue },
@@ -125,7 +86,7 @@ namespace Tests {
             Assert.Equal(0, Count("(&(objectClass=user)" + mine + "(telephoneNumber=*))"));
             Assert.Equal(4, Count("(&(objectClass=user)" + mine + "(extensionAttribute5=*))"));
 
-            var delete = NewPolicy("DirTestDelete", Policy.PolicyTypes.Delete);
+            var delete = NewPolicy("DirTestDelete", Policy.PolicyTypes.Delete, ou);
             delete.ChangeSecPropertyValue = "DirTestCreate";
             delete.DeleteUsersNumber = 100; delete.DeleteContactsNumber = 100; delete.DeleteGroupsNumber = 100; delete.DeleteOUsNumber = 100;
             delete.run();

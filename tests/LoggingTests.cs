@@ -1,17 +1,14 @@
 using System;
 using System.IO;
-using System.Reflection;
 using DevComponents.DotNetBar;
 using DevComponents.DotNetBar.Controls;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests {
     public class LoggingTests {
-        static T Get<T>(object o, string name) => (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static void Call(object o, string name) => o.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { o, EventArgs.Empty });
-
         [Fact]
         public void LoggingSettingsSavedFromTheMainWindowGoToConfigXmlAndTheNextLogIsWrittenThere() {
             string configFile = Policy.configfolder + "\\config.xml", marker = Guid.NewGuid().ToString("N");
@@ -19,7 +16,7 @@ namespace Tests {
             byte[] before = File.Exists(configFile) ? File.ReadAllBytes(configFile) : null;
             try {
                 using (var frm = new FrmMain()) {
-                    Call(frm, "btnHBOptionsSettings_Click");
+                    Click(frm, "btnHBOptionsSettings_Click");
                     Assert.Equal("tabItemLoggingSettings", Get<TabControl>(frm, "tabControlMain").SelectedTab.Name);
                     var settings = Get<usrConLoggerSettings>(frm, "usrConLoggerSettings1");
                     var save = Get<ButtonX>(frm, "btnHeaderSave");
@@ -27,7 +24,7 @@ namespace Tests {
                     Get<TextBoxX>(settings, "txtSettingsLogfileDirectory").Text = folder;
                     Get<ComboBoxEx>(settings, "cmbLogLevel").SelectedValue = 0;
                     Assert.True(save.Enabled);
-                    Call(frm, "btnHeaderSave_Click");
+                    Click(frm, "btnHeaderSave_Click");
                     Assert.False(save.Enabled);
                 }
                 Config saved = new Config().load();
@@ -47,7 +44,7 @@ namespace Tests {
         [Fact]
         public void CancelBringsBackTheSavedLoggingSettingsAndLaterEditsStillEnableSave() {
             using (var frm = new FrmMain()) {
-                Call(frm, "btnHBOptionsSettings_Click");
+                Click(frm, "btnHBOptionsSettings_Click");
                 var settings = Get<usrConLoggerSettings>(frm, "usrConLoggerSettings1");
                 var folder = Get<TextBoxX>(settings, "txtSettingsLogfileDirectory");
                 var level = Get<ComboBoxEx>(settings, "cmbLogLevel");
@@ -56,7 +53,7 @@ namespace Tests {
                 folder.Text = saved.StatusDirectory + "x";
                 level.SelectedValue = saved.LoggingLevel == 0 ? 1 : 0;
 
-                Call(frm, "btnHeaderCancel_Click");
+                Click(frm, "btnHeaderCancel_Click");
                 Assert.Equal(saved.StatusDirectory, folder.Text);
                 Assert.Equal(saved.LoggingLevel, level.SelectedValue);
                 Assert.Equal(saved.LoggingLevel, Get<Config>(frm, "config").LoggingLevel);

@@ -2,10 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Management.Automation;
-using System.Reflection;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Ldap;
+using static Tests.Reflect;
 
 namespace Tests {
     /// <summary>
@@ -13,12 +14,12 @@ namespace Tests {
     /// the System.Management.Automation stand-in (databases DB01 and DB02 from App.config).
     /// </summary>
     public class MailboxTests : IDisposable {
-        readonly string ou = CreateRunTests.NewOu("MbxTest");
+        readonly string ou = NewOu("MbxTest");
 
-        public void Dispose() { CreateRunTests.Ldap("ldapdelete", "-r \"" + ou + "\"", null, false); }
+        public void Dispose() => DeleteOu(ou);
 
         Policy MailboxPolicy(string name, string database) {
-            var policy = CreateRunTests.NewPolicy(name, ou);
+            var policy = NewPolicy(name, Policy.PolicyTypes.Create, ou);
             policy.CreateUser = true; policy.UserNumber = 3; policy.CreateUserMailSettings = MailSettings.MailBoxEnabled;
             policy.ExchangeDataBases = new List<string> { database }; policy.ConnectViaManagementShell = true;
             return policy;
@@ -44,7 +45,7 @@ namespace Tests {
             using (var settings = new usrCtrExchangeSettings { ConnectViaManagementShell = true, ExchangeDataBases = new List<string> { "Old" } }) {
                 bool changed = false;
                 settings.valueChanged += (s, e) => changed = true;
-                settings.GetType().GetMethod("btnReadDataBases_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(settings, new object[] { null, EventArgs.Empty });
+                Click(settings, "btnReadDataBases_Click");
 
                 Assert.Equal(new[] { "DB01", "DB02" }, settings.ExchangeDataBases);
                 Assert.True(changed);

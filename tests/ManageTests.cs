@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Reflect;
 using static Tests.StartTests;
 
 namespace Tests {
@@ -55,7 +56,7 @@ namespace Tests {
         public void FileSaveWritesTheEditedDetails() {
             Edit(7, "seven users");
             Assert.Equal(name + "*", Entries().Single().Text);
-            Call(form, "btnHBFileSave_Click", null, EventArgs.Empty);
+            Click(form, "btnHBFileSave_Click");
             var saved = new Policy().load(file);
             Assert.Equal(7, saved.UserNumber);
             Assert.Equal("seven users", saved.Description);
@@ -65,7 +66,7 @@ namespace Tests {
         [Fact]
         public void CancelRestoresTheSavedDetails() {
             Edit(9, "nine users");
-            Call(form, "btnHeaderCancel_Click", null, EventArgs.Empty);
+            Click(form, "btnHeaderCancel_Click");
             Assert.Equal("five users", Get<TextBox>(form, "txtGeneralDescription").Text);
             Assert.Equal(5, Get<Policy>(form, "policy").UserNumber);
             Assert.Equal(5, new Policy().load(file).UserNumber);
@@ -74,7 +75,7 @@ namespace Tests {
         [Fact]
         public void DeleteRemovesTheFileAndItsEntry() {
             Answer(DialogResult.Yes);
-            Call(form, "btnBarMainDelete_Click", null, EventArgs.Empty);
+            Click(form, "btnBarMainDelete_Click");
             Assert.False(File.Exists(file));
             Assert.Empty(Entries());
         }

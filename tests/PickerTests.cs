@@ -1,13 +1,11 @@
 using System;
-using System.Collections.Generic;
-using System.Configuration;
-using System.Diagnostics;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Ldap;
+using static Tests.Reflect;
 
 namespace Tests {
     /// <summary>
@@ -15,26 +13,14 @@ namespace Tests {
     /// modal dialogs are worked by a timer, as a user would; each test has an OU of its own.
     /// </summary>
     public class PickerTests : IDisposable {
-        readonly string tag = "PickLab" + Guid.NewGuid().ToString("N").Substring(0, 8), ou;
+        readonly string ou = NewOu("Pick"), tag;
 
         public PickerTests() {
-            ou = "OU=" + tag + "," + new Config().RootOu;
-            string users = string.Concat("AB".Select(c => "\ndn: CN=" + tag + c + "," + ou + "\nchangetype: add\nobjectClass: user\nsAMAccountName: " + tag + c + "\n"));
-            Ldap("ldapmodify", "dn: " + ou + "\nchangetype: add\nobjectClass: organizationalUnit\n" + users);
+            tag = ou.Substring(3, ou.IndexOf(',') - 3);
+            Run("ldapmodify", "", string.Concat("AB".Select(c => "dn: CN=" + tag + c + "," + ou + "\nchangetype: add\nobjectClass: user\nsAMAccountName: " + tag + c + "\n\n")));
         }
 
-        public void Dispose() => Ldap("ldapdelete -r \"" + ou + "\"", null);
-
-        static void Ldap(string tool, string input) {
-            Func<string, string> s = key => ConfigurationManager.AppSettings["System.DirectoryServices." + key];
-            var psi = new ProcessStartInfo(tool.Split(' ')[0], "-x -H ldap://" + s("DefaultLdapHost") + ":" + s("DefaultLdapPort") + " -D \"" + s("BindUser")
-                + "\" -w \"" + s("BindPassword") + "\" " + tool.Substring(tool.Split(' ')[0].Length)) {
-                UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
-            using (var p = Process.Start(psi)) { p.StandardInput.Write(input ?? ""); p.StandardInput.Close(); p.WaitForExit(); }
-        }
-
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(o);
-        static void Click(object o, string handler) => o.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty });
+        public void Dispose() => DeleteOu(ou);
 
         /// <summary>Runs act on the next shown form of type T, from within its modal loop.</summary>
         static void WhenShown<T>(Action<T> act) where T : Form {

@@ -1,12 +1,12 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.AdvTree;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests {
     /// <summary>
@@ -33,10 +33,6 @@ namespace Tests {
             Assert.True(policy.save());
             return policy.FullFileName;
         }
-
-        internal static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        internal static void Call(object o, string method, params object[] args) =>
-            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
 
         [Fact]
         public void SavedPoliciesAreListedUnderTheirTypeAndClickingOneShowsIt() {

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using DevComponents.DotNetBar;
 using GUILibrary;
 using Lib;
 using Xunit;
+using static Tests.Reflect;
 
 namespace Tests {
     /// <summary>
@@ -18,7 +18,6 @@ namespace Tests {
         readonly string name = "WizLab" + Guid.NewGuid().ToString("N").Substring(0, 8);
         static readonly ADObject root = new ADObject("organizationalUnit", new Config().RootOu, "root", null, null, null, null, null, false, null);
 
-        static T Get<T>(object o, string field) => (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static Button Button(Control c, string text) =>
             c.Controls.OfType<Button>().FirstOrDefault(b => b.Text == text) ?? c.Controls.Cast<Control>().Select(x => Button(x, text)).FirstOrDefault(b => b != null);
         static void Press(FrmWizard w, string text) => Button(Get<Wizard>(w, "wizardNewPolicy"), text).PerformClick();
