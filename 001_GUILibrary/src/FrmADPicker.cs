@@ -446,6 +446,20 @@ namespace GUILibrary
         }
 
         /// <summary>
+        /// The first picked object becomes the policy's root OU, shown by name and distinguished name.
+        /// </summary>
+        public static void pickRoot(Policy policy, Control name, Control distinguishedName)
+        {
+            List<ADObject> picked = pick();
+            if (picked.Count > 0)
+            {
+                policy.SelectedObjects = picked.GetRange(0, 1);
+                name.Text = picked[0].name;
+                distinguishedName.Text = picked[0].distinguishedName;
+            }
+        }
+
+        /// <summary>
         /// A policy's objects with the ones picked now added after them; an object picked again is
         /// not added twice.
         /// </summary>

@@ -233,14 +233,7 @@ namespace GUILibrary
 
         private void btnADChooseImport_Click(object sender, EventArgs e)
         {
-            // The first picked object becomes the policy's root OU.
-            System.Collections.Generic.List<Lib.ADObject> picked = FrmADPicker.pick();
-            if (picked.Count > 0)
-            {
-                policy.SelectedObjects = picked.GetRange(0, 1);
-                lblImportOUName.Text = picked[0].name;
-                lblImportOUDistinguishedName.Text = picked[0].distinguishedName;
-            }
+            FrmADPicker.pickRoot(policy, lblImportOUName, lblImportOUDistinguishedName);
         }
 
         private void chkCreateOus_CheckedChanged(object sender, EventArgs e)
