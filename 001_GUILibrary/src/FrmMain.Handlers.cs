@@ -7,7 +7,7 @@ using DevComponents.DotNetBar;
 namespace GUILibrary
 {
     /// <summary>
-    /// Event handlers the designer code hooks up; each is empty until its job is built.
+    /// Event handlers the designer code hooks up; those of hidden controls keep an empty body.
     /// </summary>
     public partial class FrmMain
     {
@@ -191,7 +191,7 @@ namespace GUILibrary
 
         #endregion
 
-        #region Main bar buttons hidden by the designer (Visible = false, nothing shows them yet)
+        #region Main bar buttons hidden by the designer (Visible = false, nothing shows them)
 
         private void btnBarMainClone_Click(object sender, EventArgs e)
         {
@@ -484,7 +484,7 @@ namespace GUILibrary
 
         #endregion
 
-        #region Members used by FrmMain but not yet defined
+        #region Constructor, policy list, loading a policy, run view
 
         public FrmMain()
         {

@@ -7,7 +7,7 @@ using DevComponents.DotNetBar;
 namespace GUILibrary
 {
     /// <summary>
-    /// Event handlers the designer code hooks up; each is empty until its job is built.
+    /// Event handlers the designer code hooks up.
     /// </summary>
     public partial class FrmWizard
     {
@@ -310,7 +310,7 @@ namespace GUILibrary
 
         #endregion
 
-        #region Members used by FrmWizard but not yet defined
+        #region Texts and steps
 
         private void setTexte()
         {
