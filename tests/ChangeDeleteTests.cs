@@ -35,7 +35,7 @@ namespace Tests {
             var create = NewPolicy(marker, Policy.PolicyTypes.Create, ou);
             create.CreateOUs = true; create.OUNumber = 3; create.OUDepth = 2;
             create.CreateUser = true; create.UserNumber = 4; create.UserCreateDeep = Policy.CreateDeep.DeepestOus; create.UserAdProperties = "telephoneNumber;description";
-            create.CreateContacts = true; create.ContactNumber = 2;
+            create.CreateContacts = true; create.ContactNumber = 2; create.ContactAdProperties = "description";
             create.CreateGroups = true; create.GroupType = Policy.GroupTypes.Security; create.GroupGlobalNumber = 2;
             create.run();
         }
@@ -91,6 +91,38 @@ namespace Tests {
                 Assert.True(after[user["dn"]].ContainsKey("description"));
             }
             Assert.NotEqual(before.Select(u => u["description"]), before.Select(u => after[u["dn"]]["description"]));
+        }
+
+        /// <summary>An Advanced rule as FrmChangePropertiesDialog writes it.</summary>
+        static ChangePropertyAction DialogRule(string property, string prefix, bool keep, string suffix) {
+            using (var dialog = new FrmChangePropertiesDialog(property)) {
+                Get<CheckBox>(dialog, "chkChangePropDialogAdv").Checked = true;
+                Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewPefix").Text = prefix;
+                Get<CheckBox>(dialog, "chkChangePropertiesDialogAdvKeepValue").Checked = keep;
+                Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewSuffix").Text = suffix;
+                return dialog.PropertyChangeSettings;
+            }
+        }
+
+        [Fact]
+        public void AdvancedRulesSetAMultiValuedAttributeAndOneWithoutTheOriginalValue() {
+            CreateObjects();
+            const string filter = "(|(objectClass=user)(objectClass=contact))";
+            var before = Objects(filter, "description");
+            var change = NewPolicy(marker + "Change", Policy.PolicyTypes.Change, ou);
+            change.ChangeSecPropertyValue = marker; change.ChangeUsersNumber = change.ChangeContactsNumber = 100;
+            change.ChangeUsersAbsolute = change.ChangeContactsAbsolute = false;
+            change.ChangePropertiesList = new List<ChangePropertyAction> {
+                DialogRule("description", "PRE-", true, "-SUF"), DialogRule("extensionAttribute1", "C-FIX", false, "") };
+
+            Assert.Equal("0", RunFromFrmMain(change));
+
+            var after = Objects(filter, "description extensionAttribute1").ToDictionary(o => o["dn"]);
+            Assert.Equal(4 + 2, before.Count);
+            foreach (var o in before) {
+                Assert.Equal("PRE-" + o["description"] + "-SUF", after[o["dn"]]["description"]);
+                Assert.Equal("C-FIX", after[o["dn"]]["extensionAttribute1"]);
+            }
         }
 
         [Fact]
@@ -198,14 +230,14 @@ namespace Tests {
                 Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewSuffix").Text = "-Y;";
                 Assert.Equal("X-;[original Value];-Y,", rule.AdvancedValue);
                 Get<CheckBox>(dialog, "chkChangePropertiesDialogAdvKeepValue").Checked = false;
-                Assert.Equal("X-;-Y,", rule.AdvancedValue);
+                Assert.Equal("X-;;-Y,", rule.AdvancedValue);
             }
             // two fields, both empty: prefix and suffix empty without the original value
             using (var dialog = new FrmChangePropertiesDialog(Rule("sn", ChangePropertyAction.ChangePropertyActionMode.AdvancedValue, ";"))) {
                 Assert.True(Get<CheckBox>(dialog, "chkChangePropDialogAdv").Checked);
                 Assert.False(Get<CheckBox>(dialog, "chkChangePropertiesDialogAdvKeepValue").Checked);
                 Assert.Equal("", Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewPefix").Text + Get<TextBox>(dialog, "txtChangePropertiesDialogAdvNewSuffix").Text);
-                Assert.Equal(";", dialog.PropertyChangeSettings.AdvancedValue);
+                Assert.Equal(";;", dialog.PropertyChangeSettings.AdvancedValue);
             }
         }
     }

@@ -113,7 +113,8 @@ namespace GUILibrary
                 string[] tmpSettings = PropertySettings.AdvancedValue.Split(';');
                 txtChangePropertiesDialogAdvNewPefix.Text = tmpSettings[0].ToString();
                 
-                // Three fields mean "prefix;[original Value];suffix" and two mean "prefix;suffix".
+                // Three fields mean "prefix;[original Value];suffix", or "prefix;;suffix" without
+                // the original value, as txtupdatePreview writes them; two mean "prefix;suffix".
                 // For example, "ab;[original Value];x" restores prefix "ab", a checked keep box
                 // and suffix "x".
                 if (tmpSettings.Length > 2)
@@ -183,16 +184,16 @@ namespace GUILibrary
 
                 this.txtChangePropertiesDialogAdvPreview.Text += this.txtChangePropertiesDialogAdvNewSuffix.Text.Replace(';', ',').Replace('|', ',');
 
-                // The stored form uses ';' between fields, unlike the preview. For example, prefix
-                // "pre", keep checked and suffix "suf" give "pre;[original Value];suf", and with
-                // keep unchecked they give "pre;suf". The constructor tells the two forms apart by
-                // counting fields.
+                // The stored form uses ';' between its three fields, unlike the preview. For
+                // example, prefix "pre", keep checked and suffix "suf" give
+                // "pre;[original Value];suf", and with keep unchecked they give "pre;;suf": an
+                // empty middle field means the original value is not kept.
                 PropertyChangeSettings.AdvancedValue = this.txtChangePropertiesDialogAdvNewPefix.Text.Replace(';', ',').Replace('|', ',') + ";";
                 if (this.chkChangePropertiesDialogAdvKeepValue.Checked)
                 {
-                    PropertyChangeSettings.AdvancedValue += "[original Value];";
+                    PropertyChangeSettings.AdvancedValue += "[original Value]";
                 }
-                PropertyChangeSettings.AdvancedValue += this.txtChangePropertiesDialogAdvNewSuffix.Text.Replace(';', ',').Replace('|', ',');
+                PropertyChangeSettings.AdvancedValue += ";" + this.txtChangePropertiesDialogAdvNewSuffix.Text.Replace(';', ',').Replace('|', ',');
             }
             catch (Exception ex)
             {

@@ -329,8 +329,10 @@ namespace Lib
                                 try
                                 {
                                     // The advanced values are read back after the call so the log
-                                    // shows what the entry now holds.
-                                    this.changePropAdvValue(dirObject, strAdvanced, strNewValuesAdv, false);
+                                    // shows what the entry now holds. They replace the old values,
+                                    // as the rule's preview shows them (a user's description takes
+                                    // one value only).
+                                    this.changePropAdvValue(dirObject, strAdvanced, strNewValuesAdv, true);
                                     string[] allpropertiesAdv = strAdvanced.Split(';');
                                     strChangedValuesAdv = "";
                                     foreach (string thispropertyAdv in allpropertiesAdv)

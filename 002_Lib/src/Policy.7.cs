@@ -53,15 +53,14 @@ namespace Lib
                             for (int iNameTemp = 0; iNameTemp < ADSettings.ObjOldValue.Count; iNameTemp++)
                             {
                                 DirEntryObject.Properties[ADSettings.StrPropertyName].Add(
-                                Convert.ChangeType(ADSettings.ObjOldValue[iNameTemp], conversionType: System.Type.GetType(ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
+                                Convert.ChangeType(ADSettings.ObjOldValue[iNameTemp], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
                             }
                         }
-                        // The bound is ObjValueToSet.Count, so the last pass reaches the trailing
-                        // type marker as well.
-                        for (int iNameTemp = 0; iNameTemp < ObjValueToSet.Count; iNameTemp++)
+                        // The loop stops before the trailing type marker, which is not a value.
+                        for (int iNameTemp = 0; iNameTemp < ObjValueToSet.Count - 1; iNameTemp++)
                         {
                             DirEntryObject.Properties[ADSettings.StrPropertyName].Add(
-                                Convert.ChangeType(ObjValueToSet[iNameTemp], conversionType: System.Type.GetType(ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
+                                Convert.ChangeType(ObjValueToSet[iNameTemp], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
                         }
                     }
                 }
