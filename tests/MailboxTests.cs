@@ -33,9 +33,17 @@ namespace Tests {
 
         [Fact]
         public void RunButtonGivesTheUsersMailboxesOnTheDatabase() {
+            string[] labels = { "lblCreatedUserCounter", "lblCreatedmailboxesCounter", "lblErrorCounter", "lblMessage" };
             using (var form = CreateRunTests.RunFromFrmMain(MailboxPolicy("MbxTestCreate", "DB01"))) {
-                Assert.Equal(new[] { "3/3", "3/3", "0", "Finished" },
-                    CreateRunTests.Texts(form, "lblCreatedUserCounter", "lblCreatedmailboxesCounter", "lblErrorCounter", "lblMessage"));
+                Assert.Equal(new[] { "3/3", "3/3", "0", "Finished" }, CreateRunTests.Texts(form, labels));
+
+                // a second run in the same window, on a database Exchange lacks, counts only its own events
+                Click(form, "btnBarMainClose_Click");
+                var second = MailboxPolicy("MbxTestBadDb", "DB99");
+                second.UserNumber = 2; second.Saved = true;
+                Set(form, "policy", second);
+                Click(form, "btnBarMainRun_Click");
+                Assert.Equal(new[] { "2/2", "0/2", "3", "Finished" }, CreateRunTests.Texts(form, labels));
             }
             Assert.Equal(3, MailboxDns("DB01").Count(dn => dn.EndsWith(ou)));
         }

@@ -546,9 +546,11 @@ namespace Lib {
                 System.Windows.Forms.Application.DoEvents();
             }
             // The PowerShell session is closed only when mailboxes were requested. Mail-enabled or
-            // plain runs do not close it.
+            // plain runs do not close it. The run's handler leaves the static event, so a later
+            // run of another Policy object does not reach this one.
             if (CreateUserMailSettings == MailSettings.MailBoxEnabled) {
                 PowerShellHandler.Close();
+                PowerShellHandler.guiEventPowershell -= PowerShellHandler_guiEventPowershell;
             }
             this.SubMessage = "";
             endTime = DateTime.Now;

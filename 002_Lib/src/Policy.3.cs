@@ -444,7 +444,8 @@ namespace Lib
                         PowerShellHandler.ExchangeVersionId = this.ExchangeVersion;
                         PowerShellHandler.UsingExchangeManagementShell = true;
                         // The handler is removed before it is added so that repeated runs never
-                        // subscribe it twice and double the counts.
+                        // subscribe it twice and double the counts; run() removes it at the end,
+                        // so the Policy objects of earlier runs are not subscribed either.
                         PowerShellHandler.guiEventPowershell -= PowerShellHandler_guiEventPowershell;
                         PowerShellHandler.guiEventPowershell += PowerShellHandler_guiEventPowershell;
 
