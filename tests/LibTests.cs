@@ -47,7 +47,7 @@ namespace Tests {
 
                 Assert.Equal("info", loaded.SecurityProperty);
                 Assert.Equal(7, loaded.LogFilesDays);
-                Assert.Equal(2, loaded.LoggingLevel);
+                Assert.Equal(3, loaded.LoggingLevel);
                 Assert.True(loaded.Saved);
             } finally {
                 File.Delete(Policy.configfolder + "\\config.xml");

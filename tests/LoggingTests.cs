@@ -22,14 +22,19 @@ namespace Tests {
                     var save = Get<ButtonX>(frm, "btnHeaderSave");
                     Assert.False(save.Enabled);
                     Get<TextBoxX>(settings, "txtSettingsLogfileDirectory").Text = folder;
-                    Get<ComboBoxEx>(settings, "cmbLogLevel").SelectedValue = 0;
+                    Get<ComboBoxEx>(settings, "cmbLogLevel").SelectedValue = 3;
                     Assert.True(save.Enabled);
                     Click(frm, "btnHeaderSave_Click");
                     Assert.False(save.Enabled);
+                    // no "save this settings?" question after the save: checkPolicy keeps the config saved
+                    Call(frm, "checkPolicy");
+                    Assert.True(Get<Config>(frm, "config").Saved);
                 }
                 Config saved = new Config().load();
                 Assert.Equal(folder, saved.StatusDirectory);
-                Assert.Equal(0, saved.LoggingLevel);
+                Assert.Equal(3, saved.LoggingLevel);
+                using (var frm = new FrmMain())
+                    Assert.Equal(3, Get<ComboBoxEx>(Get<usrConLoggerSettings>(frm, "usrConLoggerSettings1"), "cmbLogLevel").SelectedValue);
 
                 Logger.LoggerInit("LoggingTests");
                 Logger.Log(LogEintragTyp.Information, 4712, marker, null, null, 0);

@@ -166,10 +166,11 @@ namespace GUILibrary
                     loadPolicy(policy.FullFileName);
                 }
                 // Configuration is saved independently of the policy, so a single Save click can
-                // write both.
+                // write both. The logger settings control then compares against the saved values.
                 if(!Config.Saved)
                 {
                     Config.save();
+                    usrConLoggerSettings1.InitConfig(Config);
                 }
             }
             catch (Exception)

@@ -170,10 +170,10 @@ namespace Lib
             }
             set
             {
-                // Out-of-range values are clamped: 5 becomes 2, -1 becomes 0.
-                if (value > 2)
+                // Out-of-range values are clamped to Logger's levels 0-3: 5 becomes 3, -1 becomes 0.
+                if (value > 3)
                 {
-                    loggingLevel = 2;
+                    loggingLevel = 3;
                 }
                 else if (value < 0)
                 {
