@@ -46,7 +46,8 @@ namespace Tests {
         }
 
         void Edit(int users, string description) {
-            Get<usrCtrCreateUser>(form, "usrCtrCreateUser1").UserNumber = users;
+            // typed into the field's text box, as a user types it
+            Get<Control>(Get<usrCtrCreateUser>(form, "usrCtrCreateUser1"), "iinputUserNumber").Controls.OfType<TextBox>().Single().Text = users.ToString();
             Get<TextBox>(form, "txtGeneralDescription").Text = description;
         }
 

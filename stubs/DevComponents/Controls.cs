@@ -102,6 +102,14 @@ namespace DevComponents.DotNetBar.Controls
 
         private bool IsRadio => checkBoxStyle == eCheckBoxStyle.RadioButton;
 
+        /// <summary>The whole text shows on one line, as in DotNetBar: a box narrower than its text in
+        /// this font grows to fit it.</summary>
+        protected override void OnCreateControl()
+        {
+            base.OnCreateControl();
+            if (!AutoSize && Dock == DockStyle.None) Width = Math.Max(Width, PreferredSize.Width);
+        }
+
         protected override void OnClick(EventArgs e)
         {
             if (IsRadio) Checked = true;
@@ -214,6 +222,14 @@ namespace DevComponents.Editors
         {
             valueChanging = true;
             try { base.OnValueChanged(e); } finally { valueChanging = false; }
+        }
+        /// <summary>Typed text that is a number in range becomes the Value at each keystroke and raises
+        /// ValueChanged, as in DotNetBar.</summary>
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            if (!valueChanging && int.TryParse(Text, out int typed) && typed >= Minimum && typed <= Maximum && typed != base.Value)
+                base.Value = typed;
         }
     }
 }
