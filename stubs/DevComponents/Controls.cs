@@ -103,11 +103,16 @@ namespace DevComponents.DotNetBar.Controls
         private bool IsRadio => checkBoxStyle == eCheckBoxStyle.RadioButton;
 
         /// <summary>The whole text shows on one line, as in DotNetBar: a box narrower than its text in
-        /// this font grows to fit it.</summary>
+        /// this font grows to fit it (Mono gives the one-line width only while AutoSize is on).</summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
-            if (!AutoSize && Dock == DockStyle.None) Width = Math.Max(Width, PreferredSize.Width);
+            if (AutoSize || Dock != DockStyle.None) return;
+            Size designed = Size;
+            AutoSize = true;
+            int oneLine = PreferredSize.Width;
+            AutoSize = false;
+            Size = new Size(Math.Max(designed.Width, oneLine), designed.Height);
         }
 
         protected override void OnClick(EventArgs e)
