@@ -30,7 +30,11 @@ namespace Tests {
             return form;
         }
 
-        internal static string[] Texts(FrmMain form, params string[] labels) => labels.Select(l => Get<LabelX>(form, l).Text).ToArray();
+        /// <summary>The labels' texts once the updates that other threads posted (BeginInvoke) have run.</summary>
+        internal static string[] Texts(FrmMain form, params string[] labels) {
+            System.Windows.Forms.Application.DoEvents();
+            return labels.Select(l => Get<LabelX>(form, l).Text).ToArray();
+        }
 
         [Fact]
         public void RunButtonCreatesOusUsersWithManagersContactsAndFilledGroupsAndShowsTheCounts() {
