@@ -426,8 +426,10 @@ namespace GUILibrary
                     btnCheckName_Click(null, null);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                loading(false);
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 
             }
         }
