@@ -207,7 +207,7 @@ namespace GUILibrary
             StreamReader sr = null;
             try
             {
-                filestream = new FileStream(strFilename, System.IO.FileMode.Open);
+                filestream = new FileStream(strFilename, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 sr = new StreamReader(filestream);
                 for (int i = 0; i < 6; i++)
                 {
