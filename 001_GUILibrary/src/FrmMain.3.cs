@@ -161,20 +161,27 @@ namespace GUILibrary
                 if (policy != null)
                 {
                     // The policy is saved and then reloaded from its file, so the form shows
-                    // exactly what was written.
-                    policy.save();
+                    // exactly what was written. A failed save keeps the edits and ends in the
+                    // message below.
+                    if (!policy.save())
+                        throw new IOException(policy.FullFileName);
                     loadPolicy(policy.FullFileName);
                 }
                 // Configuration is saved independently of the policy, so a single Save click can
                 // write both. The logger settings control then compares against the saved values.
                 if(!Config.Saved)
                 {
-                    Config.save();
+                    if (!Config.save())
+                        throw new IOException("config.xml");
                     usrConLoggerSettings1.InitConfig(Config);
                 }
             }
-            catch (Exception)
-            {}
+            catch (Exception ex)
+            {
+                System.Windows.Forms.MessageBox.Show("Changes could not be saved: " + ex.Message, System.Windows.Forms.Application.ProductName,
+                    System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Exclamation
+                    );
+            }
         }
 
         private void btnHeaderCancel_Click(object sender, EventArgs e)
