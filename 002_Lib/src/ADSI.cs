@@ -371,9 +371,9 @@ namespace Lib
 									break;
 								default:
                                     // Other class names are looked up live. An unknown name gives
-                                    // a null class, the call throws, and the catch returns true.
+                                    // a null class and returns false.
                                     ActiveDirectorySchemaClass activeDirectorySchemaClass = this.getSchemaClass(SchemaClass);
-									if (activeDirectorySchemaProperty != null && activeDirectorySchemaClass.GetAllProperties().Contains(activeDirectorySchemaProperty))
+									if (activeDirectorySchemaProperty != null && activeDirectorySchemaClass != null && activeDirectorySchemaClass.GetAllProperties().Contains(activeDirectorySchemaProperty))
 										isWinAdvancedSecurity = true;
 									break;
 							}
