@@ -104,8 +104,8 @@ namespace Lib
         /// </summary>
         private void cancelRunningTasks()
         {
-            // Does nothing when the token source was never created; the queue is then not cleared
-            // either.
+            // When the token source was never created only the queue is cleared.
+            lock (_tasks) { this._tasks.Clear(); }
             if (tokenSrc != null)
             {
                 try
