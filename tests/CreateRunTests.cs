@@ -64,6 +64,17 @@ namespace Tests {
         }
 
         [Fact]
+        public void ADeepOuTreeIsCreatedAsCounted() {
+            // levels where a parent OU gets no new OUs while deeper levels are still to come
+            var policy = NewPolicy("CrtTestDeep", Policy.PolicyTypes.Create, ou);
+            policy.CreateOUs = true; policy.OUNumber = 40; policy.OUDepth = 8;
+
+            using (var form = RunFromFrmMain(policy))
+                Assert.Equal(new[] { "40/40", "0" }, Texts(form, "lblCreatedOusCounter", "lblErrorCounter"));
+            Assert.Equal(40, Values(ou, "(wWWHomePage=CrtTestDeep)", "dn").Count);
+        }
+
+        [Fact]
         public void RunUnderARootOuThatDoesNotExistEndsWithAnErrorMessage() {
             var policy = NewPolicy("CrtTestNoRoot", Policy.PolicyTypes.Create, "OU=Missing," + ou);
             policy.CreateOUs = true; policy.OUNumber = 2; policy.OUDepth = 1;

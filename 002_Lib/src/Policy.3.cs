@@ -300,9 +300,9 @@ namespace Lib
 
 
                 // If the coin flips picked no parent and deeper levels are still wanted, the last
-                // entry handled is used so the descent can go on. This entry may be the blank
-                // placeholder if nothing was created.
-                if ((ledNewSubDirectories.Count == 0) && (iSubOUDepth > 0))
+                // entry handled is used so the descent can go on. Nothing is added if no entry
+                // was created.
+                if ((ledNewSubDirectories.Count == 0) && (iSubOUDepth > 0) && (liExistsFasterList.Count > 0))
                 {
                     ledNewSubDirectories.Add(deNewSubEntry);
                 }
