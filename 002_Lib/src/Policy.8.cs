@@ -256,14 +256,13 @@ namespace Lib
 											Logger.Log(LogEintragTyp.Error, 20632, "Error while updating GuiEvent...", ex, new CallingMethod(), Logger.iThreadID);
 										}
 
-										// Each sub-OU removal gets 60 seconds. After that the loop
-										// moves on without waiting for the worker.
+										// Each sub-OU removal gets 60 seconds. After that the worker
+										// is asked to cancel and the loop waits until it stops.
 										tempDateTime = DateTime.Now;
 										tempDateTime = tempDateTime.AddSeconds(60);
-										// RunWorkerAsync throws if the worker is still busy from a
-										// timed-out removal. That exception is outside this try,
-										// so it is caught by the per-object handler and the object
-										// is counted as an error.
+										// RunWorkerAsync throws if the worker is still busy. That
+										// exception is outside this try, so it is caught by the
+										// per-object handler and the object is counted as an error.
 										deleteBackgroundWorker.RunWorkerAsync(new DirectoryEntry(tempStrforOU));
 										try
 										{
@@ -272,6 +271,11 @@ namespace Lib
 											while ((deleteBackgroundWorker.IsBusy == true) && tempDateTime > DateTime.Now)
 											{
 												Application.DoEvents();
+											}
+											if (deleteBackgroundWorker.IsBusy == true)
+											{
+												deleteBackgroundWorker.CancelAsync();
+												while (deleteBackgroundWorker.IsBusy == true) { Application.DoEvents(); }
 											}
 										}
 										catch
