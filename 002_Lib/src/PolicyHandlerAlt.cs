@@ -812,10 +812,13 @@ namespace Lib
                     {
                         try
                         {
-                            // Every policy file on disk is loaded to collect its name in lower
+                            // Every other policy file on disk is loaded to collect its name in lower
                             // case, so the cost of a rename grows with the number of files, and
                             // unreadable files are skipped.
-                            listPolicyFiles.Add(new PolicyHandlerAlt(fi.FullName).PolicyName.ToString().ToLower());
+                            if (!string.Equals(fi.FullName, xmlFileName, StringComparison.OrdinalIgnoreCase))
+                            {
+                                listPolicyFiles.Add(new PolicyHandlerAlt(fi.FullName).PolicyName.ToString().ToLower());
+                            }
                         }
                         catch (Exception ex)
                         {
