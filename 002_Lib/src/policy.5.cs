@@ -213,6 +213,9 @@ namespace Lib
                                     catch (Exception q)
                                     {
                                         Logger.Log(LogEintragTyp.Error, 20316, "FillGroupWithObjects -> Add Members", q, new CallingMethod(),Logger.iThreadID);
+                                        TempIndex = -1;
+                                        if (++LoopCount > 100)
+                                            break;
                                     }
                                 }
                         }
@@ -377,6 +380,8 @@ namespace Lib
                             catch (Exception q)
                             {
                                 Logger.Log(LogEintragTyp.Error, 20322, "FillGroupWithObjects -> Add New Members to Group", q, new CallingMethod(),Logger.iThreadID);
+                                FoundObjects++;
+                                numFactor++;
                                 continue;
                             }
                         }
