@@ -95,6 +95,8 @@ namespace WelleNix.ExchangeCommunications
                 {
                     // dispose managed resources
                     psCore.Dispose();
+                    // The static event would otherwise keep this instance and forward every later completion.
+                    PowerShellCore.PerformPSCommandCoreDone -= new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
                 }
                 disposed = true;
             }
@@ -579,6 +581,7 @@ namespace WelleNix.ExchangeCommunications
                 this.loglist.AddRange(tempLogList);
 
                 psCore.createRemotePowershellSession(pcom);
+                result = true;
             }
             catch (Exception)
             {
@@ -1092,7 +1095,7 @@ namespace WelleNix.ExchangeCommunications
                         {
                             Application.DoEvents();
                         }
-                        this.loglist.AddRange(this.PowerShellLogList);
+                        this.loglist.AddRange(this.PowerShellCoreLogList);
                         this.loglist.AddRange(this.writePowerShell2Log());
                         this.clearPowerShell();
                     }
@@ -1126,7 +1129,7 @@ namespace WelleNix.ExchangeCommunications
                         Application.DoEvents();
                     }
 
-                    this.loglist.AddRange(this.PowerShellLogList);
+                    this.loglist.AddRange(this.PowerShellCoreLogList);
                     this.loglist.AddRange(this.writePowerShell2Log());
 
                     if ((PowerShellResults != null) && (PowerShellResults.Count > 0))
@@ -1179,7 +1182,7 @@ namespace WelleNix.ExchangeCommunications
                         {
                             Application.DoEvents();
                         }
-                        this.loglist.AddRange(this.PowerShellLogList);
+                        this.loglist.AddRange(this.PowerShellCoreLogList);
                         this.loglist.AddRange(this.writePowerShell2Log());
                     }
                     catch (Exception ex)
@@ -1231,7 +1234,7 @@ namespace WelleNix.ExchangeCommunications
                         {
                             Application.DoEvents();
                         }
-                        this.loglist.AddRange(this.PowerShellLogList);
+                        this.loglist.AddRange(this.PowerShellCoreLogList);
                         this.loglist.AddRange(this.writePowerShell2Log());
                         this.clearPowerShell();
 
@@ -1267,7 +1270,7 @@ namespace WelleNix.ExchangeCommunications
                         {
                             Application.DoEvents();
                         }
-                        this.loglist.AddRange(this.PowerShellLogList);
+                        this.loglist.AddRange(this.PowerShellCoreLogList);
                         this.loglist.AddRange(this.writePowerShell2Log());
 
                         if ((PowerShellResults != null) && (PowerShellResults.Count > 0))
@@ -1324,7 +1327,7 @@ namespace WelleNix.ExchangeCommunications
                     {
                         Application.DoEvents();
                     }
-                    this.loglist.AddRange(this.PowerShellLogList);
+                    this.loglist.AddRange(this.PowerShellCoreLogList);
                     this.loglist.AddRange(this.writePowerShell2Log());
                     this.clearPowerShell();
                 }
@@ -1365,11 +1368,17 @@ namespace WelleNix.ExchangeCommunications
                 PSCommand psCom = new PSCommand();
                 var cmd = string.Empty;
 
-                cmd = distinguishedName + " | Get-Mailbox" + "\n";
+                cmd = quoteForPS(distinguishedName) + " | Get-Mailbox" + "\n";
                 psCom.AddScript(cmd);
 
+                PowerShellCore.PerformPSCommandCoreDone -= new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
                 PowerShellCore.PerformPSCommandCoreDone += new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
                 psCore.performPSCommand2(psCom);
+                while (this.PowershellPerforming)
+                {
+                    Application.DoEvents();
+                }
+                result = (PowerShellResults != null) && (PowerShellResults.Count > 0);
             }
             catch (Exception)
             {
@@ -1429,9 +1438,10 @@ namespace WelleNix.ExchangeCommunications
                 var test = ExchangeCommunication.getCanonicalName(distinguishedName);
                 PSCommand psCom = new PSCommand();
                 String cmd = String.Empty;
-                cmd = distinguishedName + " | Disable-Mailbox -Confirm:$False";
+                cmd = quoteForPS(distinguishedName) + " | Disable-Mailbox -Confirm:$False";
                 psCom.AddScript(cmd);
 
+                PowerShellCore.PerformPSCommandCoreDone -= new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
                 PowerShellCore.PerformPSCommandCoreDone += new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
                 psCore.performPSCommand2(psCom);
 
@@ -1472,6 +1482,17 @@ namespace WelleNix.ExchangeCommunications
             {
             }
             return result;
+        }
+
+        private static String quoteForPS(String value)
+        {
+            System.Text.StringBuilder sb = new System.Text.StringBuilder("'");
+            foreach (char c in value)
+            {
+                if (c == '\'' || c == '\u2018' || c == '\u2019' || c == '\u201A' || c == '\u201B') sb.Append(c);
+                sb.Append(c);
+            }
+            return sb.Append('\'').ToString();
         }
 
         public static String getCanonicalName(String distinguishedName)
