@@ -74,13 +74,13 @@ namespace WelleNix.PSCommunicationElements {
         }
 
         /// <summary>
-        /// Wraps the text in double quotes and prefixes inner quotes and dollar signs with a
-        /// backtick, so "a$b" becomes "\"a`$b\"".
+        /// Wraps the text in double quotes and prefixes backticks, inner quotes and dollar signs
+        /// with a backtick, so "a$b" becomes "\"a`$b\"".
         /// </summary>
         private object escapeString(object inputString) {
             object outputString = inputString;
             
-            outputString = "\"" + ((string)outputString).Replace("\"", "`\"") + "\"";
+            outputString = "\"" + ((string)outputString).Replace("`", "``").Replace("\"", "`\"") + "\"";
             // This runs after the quotes are added, which is fine because the added quotes contain
             // no dollar sign.
             outputString = ((string)outputString).Replace("$", "`$");
