@@ -39,7 +39,7 @@ namespace WelleNix.PSCommunicationElements {
                     command.AddParameter(parameter.ParameterName, parameter.ParameterValue);
                 }
 
-                loglist.Add(new PowerShellLogEntry(LogEntryTyp.Error, 99999, "Constructing PowerShell command: " + command.ToString(), null, new CallingMethod(), Thread.CurrentThread.ManagedThreadId));
+                loglist.Add(new PowerShellLogEntry(LogEntryTyp.ProcessData, 99999, "Constructing PowerShell command: " + command.ToString(), null, new CallingMethod(), Thread.CurrentThread.ManagedThreadId));
             } catch (Exception ex) {
                 loglist.Add(new PowerShellLogEntry(LogEntryTyp.Error, 99999, "Constructing PowerShell command failed.", ex, new CallingMethod(), Thread.CurrentThread.ManagedThreadId));
             }
