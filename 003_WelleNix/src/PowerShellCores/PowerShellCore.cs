@@ -522,6 +522,7 @@ namespace WelleNix.PowerShellCores
             {
                     threadedCreatePSCredentials(out result, myCommand);
                 }, ref perfPowershellDirectThread);
+            perfPowershellDirectThread.Join();
             return result;
         }
 
@@ -741,7 +742,11 @@ namespace WelleNix.PowerShellCores
                 // The event is static and raised with a null sender, so subscribers receive
                 // completions from every instance. It fires on the callback thread, not the UI
                 // thread.
-                PerformPSCommandCoreDone(null, new PowerShellCoreEventArgs(result));
+                EventHandler<PowerShellCoreEventArgs> handler = PerformPSCommandCoreDone;
+                if (handler != null)
+                {
+                    handler(null, new PowerShellCoreEventArgs(result));
+                }
             }
         }
         #endregion
