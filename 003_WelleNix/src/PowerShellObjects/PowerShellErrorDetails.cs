@@ -8,8 +8,8 @@ using WelleNix.ExchangeCommunications;
 
 namespace WelleNix.PowerShellObjects {
     /// <summary>
-    /// String view of ErrorDetails; the getters throw if the details are null, which an error
-    /// record may carry.
+    /// String view of ErrorDetails; the getters return null if the details are null, which an
+    /// error record may carry.
     /// </summary>
     public class PowerShellErrorDetails {
         internal ErrorDetails ErrorDetails { get; set; }
@@ -19,10 +19,10 @@ namespace WelleNix.PowerShellObjects {
         }
 
         public string Message {
-            get { return (this.ErrorDetails as ErrorDetails).Message; }
+            get { return this.ErrorDetails == null ? null : (this.ErrorDetails as ErrorDetails).Message; }
         }
         public string RecommendedAction {
-            get { return (this.ErrorDetails as ErrorDetails).RecommendedAction; }
+            get { return this.ErrorDetails == null ? null : (this.ErrorDetails as ErrorDetails).RecommendedAction; }
         }
     }
 }
