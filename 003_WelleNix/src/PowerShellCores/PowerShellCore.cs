@@ -450,18 +450,18 @@ namespace WelleNix.PowerShellCores
         {
             get
             {
-                bool perfDirect = false;
+                bool performing = false;
                 // True while either worker thread is alive; callers poll this to know when results
                 // and PowerShellScriptSuccess are final.
                 if (perfPowershellDirectThread != null)
                 {
-                    perfDirect = perfPowershellDirectThread.IsAlive;
+                    performing = perfPowershellDirectThread.IsAlive;
                 }
-                if (perfPowershellInvokeThread != null && perfDirect == false)
+                if (perfPowershellInvokeThread != null && performing == false)
                 {
-                    perfDirect = perfPowershellInvokeThread.IsAlive;
+                    performing = perfPowershellInvokeThread.IsAlive;
                 }
-                return perfDirect;
+                return performing;
             }
         }
 
@@ -570,13 +570,10 @@ namespace WelleNix.PowerShellCores
                     //Clear Logs from removePowerShellSession.
                     PowerShellLogList logListRemote = new PowerShellLogList();
                     PSCommand psRemoteCommand = null;
-                    logListRemote = new PowerShellLogList();
                     #region Writing PS Script
                     try
                     {
                         psRemoteCommand = new PSCommand();
-                        string remoteScript = string.Empty;
-                        string localScript = string.Empty;
 
                         // Remote Execution Script
                         psRemoteCommand.AddCommand("remove-PSSession");
@@ -654,14 +651,13 @@ namespace WelleNix.PowerShellCores
             psResult = new Collection<PSObject>();
             this.invokeSuccess = false;
 
-            int retryCounter = 0;
-            retryCounter = MaxRetries;
+            int retryCounter = MaxRetries;
 
             // Runs MaxRetries + 1 attempts. With MaxRetries = 2, retryCounter goes 2, 1, 0 and the
             // messages read Attempt 1, 2, 3. Running out of attempts leaves retryCounter at -1.
             for (; retryCounter >= 0; retryCounter--)
             {
-                ErrorRecord noerr = null;
+                ErrorRecord errorRecord = null;
                 try
                 {
                     // Reassigned on every attempt because a retry reuses the same PowerShell
@@ -686,9 +682,9 @@ namespace WelleNix.PowerShellCores
                     }
                     else
                     {
-                        noerr = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
+                        errorRecord = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
                         "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                        this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
+                        this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
                         // This pause applies only to attempts that returned with errors in the
                         // error stream.
                         System.Threading.Thread.Sleep(this.PSErrorRetryWaitTime);
@@ -699,11 +695,11 @@ namespace WelleNix.PowerShellCores
                 {
                     // A thrown exception adds two error records, the attempt message and the
                     // exception itself, and the next attempt starts without waiting.
-                    noerr = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
+                    errorRecord = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
                     "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                    this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
-                    noerr = new System.Management.Automation.ErrorRecord(e, "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                    this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
+                    this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
+                    errorRecord = new System.Management.Automation.ErrorRecord(e, "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
+                    this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
                 }
             }
 
@@ -762,11 +758,10 @@ namespace WelleNix.PowerShellCores
             bool result = false;
             try
             {
-                PSCommand internPSCommand = psCommand;
                 // startThread first aborts any command still running on the invoke thread.
                 this.startThread(delegate()
                 {
-                    invokePerformPSCommand(internPSCommand);
+                    invokePerformPSCommand(psCommand);
                 }, ref perfPowershellInvokeThread);
                 result = true;
             }
@@ -790,8 +785,7 @@ namespace WelleNix.PowerShellCores
             Collection<PSObject> psResult = new Collection<PSObject>();
             this.invokeSuccess = false;
 
-            int retryCounter = 0;
-            retryCounter = MaxRetries;
+            int retryCounter = MaxRetries;
 
             for (; retryCounter >= 0; retryCounter--)
             {
@@ -815,20 +809,20 @@ namespace WelleNix.PowerShellCores
                     }
                     else
                     {
-                        System.Management.Automation.ErrorRecord noerr = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
+                        System.Management.Automation.ErrorRecord errorRecord = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
                         "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                        this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
+                        this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
                         System.Threading.Thread.Sleep(this.PSErrorRetryWaitTime);
                     }
 
                 }
                 catch (Exception e)
                 {
-                    System.Management.Automation.ErrorRecord noerr = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
+                    System.Management.Automation.ErrorRecord errorRecord = new System.Management.Automation.ErrorRecord(new Exception("Invoking PSCommand failed. (Attempt: " + (MaxRetries + 1 - retryCounter) + ")"),
                     "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                    this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
-                    noerr = new System.Management.Automation.ErrorRecord(e, "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
-                    this.powerShellErrors.Add(new PowerShellErrorRecord(noerr));
+                    this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
+                    errorRecord = new System.Management.Automation.ErrorRecord(e, "LannoTiaPSComm19999", ErrorCategory.NotSpecified, null);
+                    this.powerShellErrors.Add(new PowerShellErrorRecord(errorRecord));
                 }
             }
 
@@ -854,7 +848,7 @@ namespace WelleNix.PowerShellCores
         /// <returns>PSObject compatible List.</returns>
         private List<System.Management.Automation.PSObject> generatePSObjectList(Collection<System.Management.Automation.PSObject> psObjectCollection)
         {
-            List<System.Management.Automation.PSObject> temp = new List<PSObject>();
+            List<System.Management.Automation.PSObject> psObjectList = new List<PSObject>();
             try
             {
                 // A null collection gives an empty list. A failure gives null, which then becomes
@@ -863,7 +857,7 @@ namespace WelleNix.PowerShellCores
                 {
                     foreach (System.Management.Automation.PSObject item in psObjectCollection)
                     {
-                        temp.Add(item);
+                        psObjectList.Add(item);
                         this.powerShellResults.Add(new PowerShellObject(item));
                         // Set only when at least one object arrived; an empty result leaves the
                         // flag false.
@@ -873,10 +867,10 @@ namespace WelleNix.PowerShellCores
             }
             catch (Exception e)
             {
-                temp = null;
+                psObjectList = null;
                 this.PowerShellCoreLogList.Log(LogEntryTyp.Error, 99999, "Generating PSObject list failed.", e, new CallingMethod(), Thread.CurrentThread.ManagedThreadId);
             }
-            return temp;
+            return psObjectList;
         }
 
         /// <summary>
