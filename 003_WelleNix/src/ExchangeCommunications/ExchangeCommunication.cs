@@ -528,13 +528,11 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
                 PSCommand pcom = new PSCommand();
 
                 String script = "Get-PSSession";
 
                 pcom.AddScript(script);
-                this.loglist.AddRange(tempLogList);
 
                 if (psCore.performPSCommand(pcom))
                 {
@@ -576,9 +574,7 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
                 PSCommand pcom = exchangePSScripts.createRemotePowershellSession(out this.loglist, this.RemoteConfigurationName, this.RemoteComputerName, this.RemoteConnectionUri, this.AuthenticationType, null);
-                this.loglist.AddRange(tempLogList);
 
                 psCore.createRemotePowershellSession(pcom);
                 result = true;
@@ -594,9 +590,7 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
                 exchangePSScripts.createRemotePowershellSession(out this.loglist, this.RemoteConfigurationName, this.RemoteComputerName, this.RemoteConnectionUri, this.AuthenticationType, null);
-                this.loglist.AddRange(tempLogList);
 
                 psCore.removeRemotePowershellSession();
             }
@@ -613,16 +607,13 @@ namespace WelleNix.ExchangeCommunications
                 try
                 {
                     this.clearPowerShell();
-                    PowerShellLogList tempLogList = new PowerShellLogList();
                     PSCommand pcom = new PSCommand();
 
                     String script = "Get-PSSnapin";
 
                     pcom.AddScript(script);
-                    this.loglist.AddRange(tempLogList);
 
-                    bool result = psCore.performPSCommand(pcom);
-                    if (result)
+                    if (psCore.performPSCommand(pcom))
                     {
                         while (this.PowershellPerforming)
                         {
@@ -745,16 +736,13 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
                 PSCommand pcom = new PSCommand();
 
                 String script = "Get-ADServerSettings";
 
                 pcom.AddScript(script);
-                this.loglist.AddRange(tempLogList);
 
-                bool ps = psCore.performPSCommand(pcom);
-                if (ps)
+                if (psCore.performPSCommand(pcom))
                 {
                     while (this.PowershellPerforming)
                     {
@@ -786,16 +774,13 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
                 PSCommand pcom = new PSCommand();
 
                 String script = "get-pssnapin -registered ";
 
                 pcom.AddScript(script);
-                this.loglist.AddRange(tempLogList);
 
-                bool ps = psCore.performPSCommand(pcom);
-                if (ps)
+                if (psCore.performPSCommand(pcom))
                 {
                     while (this.PowershellPerforming)
                     {
@@ -1076,12 +1061,12 @@ namespace WelleNix.ExchangeCommunications
             message = String.Empty;
             stopServiceAfterCheck = false;
             startServiceFailure = false;
-            PSCommand getCommand = new PSCommand();
+            PSCommand winrmCommand = new PSCommand();
             String script = String.Empty;
             try
             {
                 EOServiceController serviceCtl = new EOServiceController();
-                getCommand.Clear();
+                winrmCommand.Clear();
                 if (!serviceCtl.IsServiceRunning("winrm"))
                 {
                     stopServiceAfterCheck = true;
@@ -1089,8 +1074,8 @@ namespace WelleNix.ExchangeCommunications
                     {
                         script = "$winrmCheck = net start winrm\n";
                         script += "$winrmCheck";
-                        getCommand.AddScript(script);
-                        psCore.performPSCommand(getCommand);
+                        winrmCommand.AddScript(script);
+                        psCore.performPSCommand(winrmCommand);
                         while (this.PowershellPerforming)
                         {
                             Application.DoEvents();
@@ -1117,13 +1102,13 @@ namespace WelleNix.ExchangeCommunications
                 }
                 if (!startServiceFailure)
                 {
-                    getCommand.Clear();
+                    winrmCommand.Clear();
                     script = String.Empty;
                     script = "$winrmCheck = winrm get winrm/config/client/auth\n";
                     script += "$winrmCheck";
 
-                    getCommand.AddScript(script);
-                    psCore.performPSCommand(getCommand);
+                    winrmCommand.AddScript(script);
+                    psCore.performPSCommand(winrmCommand);
                     while (this.PowershellPerforming)
                     {
                         Application.DoEvents();
@@ -1173,11 +1158,11 @@ namespace WelleNix.ExchangeCommunications
                 {
                     try
                     {
-                        getCommand.Clear();
+                        winrmCommand.Clear();
                         script = "$winrmCheck = net stop winrm\n";
                         script += "$winrmCheck";
-                        getCommand.AddScript(script);
-                        psCore.performPSCommand(getCommand);
+                        winrmCommand.AddScript(script);
+                        psCore.performPSCommand(winrmCommand);
                         while (this.PowershellPerforming)
                         {
                             Application.DoEvents();
@@ -1215,12 +1200,12 @@ namespace WelleNix.ExchangeCommunications
             message = String.Empty;
             stopServiceAfterCheck = false;
             startServiceFailure = false;
-            PSCommand getCommand = new PSCommand();
+            PSCommand winrmCommand = new PSCommand();
             String script = String.Empty;
             try
             {
                 EOServiceController serviceCtl = new EOServiceController();
-                getCommand.Clear();
+                winrmCommand.Clear();
                 if (!serviceCtl.IsServiceRunning("winrm"))
                 {
                     stopServiceAfterCheck = true;
@@ -1228,8 +1213,8 @@ namespace WelleNix.ExchangeCommunications
                     {
                         script = "$winrmCheck = net start winrm\n";
                         script += "$winrmCheck";
-                        getCommand.AddScript(script);
-                        psCore.performPSCommand(getCommand);
+                        winrmCommand.AddScript(script);
+                        psCore.performPSCommand(winrmCommand);
                         while (this.PowershellPerforming)
                         {
                             Application.DoEvents();
@@ -1259,13 +1244,13 @@ namespace WelleNix.ExchangeCommunications
                 {
                     try
                     {
-                        getCommand.Clear();
+                        winrmCommand.Clear();
                         script = String.Empty;
                         script = "$winrmCheck = winrm set winrm/config/client/auth '@{Basic=\"true\"}'\n";
                         script += "$winrmCheck";
-                        getCommand.AddScript(script);
+                        winrmCommand.AddScript(script);
 
-                        psCore.performPSCommand(getCommand);
+                        psCore.performPSCommand(winrmCommand);
                         while (this.PowershellPerforming)
                         {
                             Application.DoEvents();
@@ -1318,11 +1303,11 @@ namespace WelleNix.ExchangeCommunications
             {
                 if (stopServiceAfterCheck && !startServiceFailure)
                 {
-                    getCommand.Clear();
+                    winrmCommand.Clear();
                     script = "$winrmCheck = net stop winrm\n";
                     script += "$winrmCheck";
-                    getCommand.AddScript(script);
-                    psCore.performPSCommand(getCommand);
+                    winrmCommand.AddScript(script);
+                    psCore.performPSCommand(winrmCommand);
                     while (this.PowershellPerforming)
                     {
                         Application.DoEvents();
@@ -1363,12 +1348,10 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
 
                 PSCommand psCom = new PSCommand();
-                var cmd = string.Empty;
 
-                cmd = quoteForPS(distinguishedName) + " | Get-Mailbox" + "\n";
+                var cmd = quoteForPS(distinguishedName) + " | Get-Mailbox" + "\n";
                 psCom.AddScript(cmd);
 
                 PowerShellCore.PerformPSCommandCoreDone -= new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
@@ -1392,7 +1375,6 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
 
                 PSCommand psCom = new PSCommand();
                 String cmd = String.Empty;
@@ -1433,12 +1415,9 @@ namespace WelleNix.ExchangeCommunications
             try
             {
                 this.clearPowerShell();
-                PowerShellLogList tempLogList = new PowerShellLogList();
 
-                var test = ExchangeCommunication.getCanonicalName(distinguishedName);
                 PSCommand psCom = new PSCommand();
-                String cmd = String.Empty;
-                cmd = quoteForPS(distinguishedName) + " | Disable-Mailbox -Confirm:$False";
+                String cmd = quoteForPS(distinguishedName) + " | Disable-Mailbox -Confirm:$False";
                 psCom.AddScript(cmd);
 
                 PowerShellCore.PerformPSCommandCoreDone -= new EventHandler<PowerShellCoreEventArgs>(onPerformPSCommandCoreDone);
