@@ -458,12 +458,12 @@ namespace WelleNix.ExchangeCommunications
 
                 // This uses a script rather than AddCommand, so Identity reaches the command as a
                 // quoted literal through quotePSString.
-                String Cmdlet = "Get-Mailbox " + quotePSString(Identity);
-                pSCommand.AddScript(Cmdlet);
+                String script = "Get-Mailbox " + quotePSString(Identity);
+                pSCommand.AddScript(script);
                 PowerShellLogList newlist = new PowerShellLogList();
                 String commandString = readPSCommand(out newlist, pSCommand);
                 loglist.AddRange(newlist);
-                loglist.Log(LogEntryTyp.Information, 99999, "Creating PowerShell command: " + commandString + " with script: " + Cmdlet, null, new CallingMethod(), System.Threading.Thread.CurrentThread.ManagedThreadId);
+                loglist.Log(LogEntryTyp.Information, 99999, "Creating PowerShell command: " + commandString + " with script: " + script, null, new CallingMethod(), System.Threading.Thread.CurrentThread.ManagedThreadId);
             }
             catch (Exception exception)
             {

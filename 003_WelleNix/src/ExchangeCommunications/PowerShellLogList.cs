@@ -21,7 +21,7 @@ namespace WelleNix.ExchangeCommunications
 
 		#region Ereignis
 		private delegate void NewLogEntryHandler(object sender, NewLogEntryEventArgs e);     //declare the delegate type
-		private event NewLogEntryHandler OnNewLogEntryHandler;
+		private event NewLogEntryHandler NewLogEntry;
 
 		/// <summary>
 		/// Diese Methode lößt das eigentliche Ereignis aus
@@ -29,9 +29,9 @@ namespace WelleNix.ExchangeCommunications
 		/// <param name="e"></param>
 		protected void OnNewLogEntry(NewLogEntryEventArgs e)
 		{
-			if (OnNewLogEntryHandler != null)
+			if (NewLogEntry != null)
 			{
-				OnNewLogEntryHandler(this, e);
+				NewLogEntry(this, e);
 			}
 		}
 		#endregion
@@ -108,15 +108,15 @@ namespace WelleNix.ExchangeCommunications
 			get
 			{
 				// Stays 0 when the list is null, so callers never get an exception from Count.
-				int myreturn = 0;
+				int count = 0;
 				try
 				{
-					myreturn = loglist.Count;
+					count = loglist.Count;
 				}
 				catch (Exception)
 				{
 				}
-				return myreturn;
+				return count;
 			}
 		}
 

@@ -19,10 +19,10 @@ namespace WelleNix.PowerShellObjects {
         }
 
         public string Message {
-            get { return this.ErrorDetails == null ? null : (this.ErrorDetails as ErrorDetails).Message; }
+            get { return this.ErrorDetails == null ? null : this.ErrorDetails.Message; }
         }
         public string RecommendedAction {
-            get { return this.ErrorDetails == null ? null : (this.ErrorDetails as ErrorDetails).RecommendedAction; }
+            get { return this.ErrorDetails == null ? null : this.ErrorDetails.RecommendedAction; }
         }
     }
 }
