@@ -172,7 +172,7 @@ namespace GUILibrary
             // thread.
             Application.DoEvents();
 
-            List<ADObject> objects = PolicyHandlerAlt.ADPicker(txtName.Text.ToString(), chkUser.Checked, chkContact.Checked, chkGroup.Checked, chkQueryBasedGroup.Checked, chkContainer.Checked, chkOU.Checked, chkPublicFolder.Checked);                       
+            List<ADObject> objects = PolicyHandlerAlt.ADPicker(txtName.Text, chkUser.Checked, chkContact.Checked, chkGroup.Checked, chkQueryBasedGroup.Checked, chkContainer.Checked, chkOU.Checked, chkPublicFolder.Checked);                       
                       
             Application.DoEvents();
 

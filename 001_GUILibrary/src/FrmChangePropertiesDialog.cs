@@ -110,18 +110,18 @@ namespace GUILibrary
                 // The stored rule is split into a local array first, because each control
                 // assignment below fires txtupdatePreview, which rewrites AdvancedValue from the
                 // half-filled controls.
-                string[] tmpSettings = PropertySettings.AdvancedValue.Split(';');
-                txtChangePropertiesDialogAdvNewPefix.Text = tmpSettings[0].ToString();
+                string[] advancedValueFields = PropertySettings.AdvancedValue.Split(';');
+                txtChangePropertiesDialogAdvNewPefix.Text = advancedValueFields[0];
                 
                 // Three fields mean "prefix;[original Value];suffix", or "prefix;;suffix" without
                 // the original value, as txtupdatePreview writes them; two mean "prefix;suffix".
                 // For example, "ab;[original Value];x" restores prefix "ab", a checked keep box
                 // and suffix "x".
-                if (tmpSettings.Length > 2)
+                if (advancedValueFields.Length > 2)
                 {
                     // Any non-empty middle field counts as keeping the original value, whatever
                     // its text.
-                    if(tmpSettings[1] != "")
+                    if(advancedValueFields[1] != "")
                     {
                         chkChangePropertiesDialogAdvKeepValue.Checked = true; 
                     }
@@ -129,13 +129,13 @@ namespace GUILibrary
                     {
                         chkChangePropertiesDialogAdvKeepValue.Checked = false; 
                     }
-                    txtChangePropertiesDialogAdvNewSuffix.Text = tmpSettings[2].ToString();
+                    txtChangePropertiesDialogAdvNewSuffix.Text = advancedValueFields[2];
                 }
                 else
                 {
                     chkChangePropertiesDialogAdvKeepValue.Checked = false;
                     // With a single field there is no suffix, so the suffix box is left empty.
-                    txtChangePropertiesDialogAdvNewSuffix.Text = tmpSettings.Length > 1 ? tmpSettings[1] : "";
+                    txtChangePropertiesDialogAdvNewSuffix.Text = advancedValueFields.Length > 1 ? advancedValueFields[1] : "";
                 }
 
                 // The preview is rebuilt once all three advanced controls hold the stored values,

@@ -24,7 +24,7 @@ namespace GUILibrary
             int iDeepLevel = 0;
             int iMaxGroups=0;
 
-            int iNetemallsMaxMembership=iinputGroupMemberGroups.Value;
+            int iMemberGroupsPerGroup=iinputGroupMemberGroups.Value;
             
 
             
@@ -44,9 +44,9 @@ namespace GUILibrary
                 
                 // main calculation
                
-                if (iNetemallsMaxMembership!=0&&iMaxGroups!=0) {
+                if (iMemberGroupsPerGroup!=0&&iMaxGroups!=0) {
                     while (bContinue){
-                    iMemberCount+=System.Convert.ToInt32(System.Math.Pow(iNetemallsMaxMembership,iDeepLevel));
+                    iMemberCount+=System.Convert.ToInt32(System.Math.Pow(iMemberGroupsPerGroup,iDeepLevel));
                     if (iMemberCount>iMaxGroups) {
                         iDeepLevel--;
                         bContinue=false;
@@ -292,7 +292,7 @@ namespace GUILibrary
         {
             try
             {
-                policy.ChangeSecPropertyName = txtChangeSecurityProperty.Text.ToString();
+                policy.ChangeSecPropertyName = txtChangeSecurityProperty.Text;
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20415, "Error while saving Security Property (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
@@ -302,7 +302,7 @@ namespace GUILibrary
         {
             try
             {
-                policy.ChangeSecPropertyValue = txtChangeSecurityName.Text.ToString();
+                policy.ChangeSecPropertyValue = txtChangeSecurityName.Text;
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20416, "Error while saving Security Value (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
@@ -323,10 +323,8 @@ namespace GUILibrary
 
         private void lvChangeProperties_DoubleClick(object sender, EventArgs e)
         {
-            ListView DataView = lvChangeProperties;
-
             try {
-                ChangePropRules(DataView);
+                ChangePropRules(lvChangeProperties);
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20419, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
@@ -334,9 +332,8 @@ namespace GUILibrary
 
         private void butChangePropAddProperty_Click(object sender, EventArgs e)
         {
-            ListView DataView = lvChangePropertyList;
             try {
-                  ChangePropRules(DataView);
+                  ChangePropRules(lvChangePropertyList);
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20420, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
@@ -344,16 +341,14 @@ namespace GUILibrary
 
         private void lvChangePropertyList_DoubleClick(object sender, EventArgs e)
         {
-            ListView DataView = lvChangePropertyList;
-
             try {
-                ChangePropRules(DataView);
+                ChangePropRules(lvChangePropertyList);
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20421, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
         }
 
-        private void ChangePropRules(ListView DataView)
+        private void ChangePropRules(ListView sourceList)
         {
             bool bContains = false;
             int iNumber = 0;
@@ -361,11 +356,11 @@ namespace GUILibrary
             try {
                 addProperties = true;
                 // only if a entry is selected
-                if (DataView.SelectedIndices.Count == 1) {
+                if (sourceList.SelectedIndices.Count == 1) {
 
                     // look for an existing entry in "lvChangeProperties"
                     for (int i = 0; i < lvChangeProperties.Items.Count; i++) {
-                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
+                        if (sourceList.Items[sourceList.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
                             iNumber = i;
                             bContains = true;
                             break;
@@ -385,7 +380,7 @@ namespace GUILibrary
                         else 
                         {
                             //else get Attribute name
-                            dialog = new FrmChangePropertiesDialog(DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text.ToString());
+                            dialog = new FrmChangePropertiesDialog(sourceList.Items[sourceList.SelectedIndices[0]].SubItems[1].Text);
                         } 
 
                         
@@ -412,8 +407,7 @@ namespace GUILibrary
                     // fill list new with change action, sorted
                     try {
                         // sort 
-                        IComparer<Lib.ChangePropertyAction> compProp = new Lib.ChangePropertyActionCompare();
-                        policy.ChangePropertiesList.Sort(compProp);
+                        policy.ChangePropertiesList.Sort(new Lib.ChangePropertyActionCompare());
                         lvChangeProperties.Items.Clear();
                         
                         //fill list new with Changelist now
@@ -458,10 +452,8 @@ namespace GUILibrary
 
         private void butChangePropModProperty_Click(object sender, EventArgs e)
         {
-            ListView DataView = lvChangeProperties;
-
             try {
-                ChangePropRules(DataView);
+                ChangePropRules(lvChangeProperties);
             } catch (Exception ex) {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 20419, "Error opening change dialogue (Change Policy)...", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
@@ -472,7 +464,7 @@ namespace GUILibrary
             DeletePropRules(lvChangeProperties);
         }
 
-        private void DeletePropRules(ListView DataView)
+        private void DeletePropRules(ListView sourceList)
         {
             bool bContains = false;
             int iNumber = 0;
@@ -480,10 +472,10 @@ namespace GUILibrary
             try {
                 addProperties = true;
                 // only if a Item is selected
-                if (DataView.SelectedIndices.Count == 1) {
+                if (sourceList.SelectedIndices.Count == 1) {
                     // get number (and contains)
                     for (int i = 0; i < lvChangeProperties.Items.Count; i++) {
-                        if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
+                        if (sourceList.Items[sourceList.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[i].SubItems[1].Text) {
                             iNumber = i;
                             bContains = true;
                             break;
@@ -504,8 +496,7 @@ namespace GUILibrary
                     // fill new list with changeActions
                     try {
                         // sort + fill in list
-                        IComparer<Lib.ChangePropertyAction> compProp = new Lib.ChangePropertyActionCompare();
-                        policy.ChangePropertiesList.Sort(compProp);
+                        policy.ChangePropertiesList.Sort(new Lib.ChangePropertyActionCompare());
                         lvChangeProperties.Items.Clear();
                         foreach (Lib.ChangePropertyAction changeAction in policy.ChangePropertiesList) {
                             // create item

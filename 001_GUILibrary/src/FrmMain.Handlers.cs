@@ -141,13 +141,13 @@ namespace GUILibrary
 
         /// <summary>
         /// Loads the selected entry's policy (its file in sub-item 2) unless it is loaded already or
-        /// the list is being filled (nodeclickevent).
+        /// the list is being filled (fillingPolicyList).
         /// </summary>
         private void lvPolicies_SelectedIndexChanged(object sender, EventArgs e)
         {
             try
             {
-                if (nodeclickevent || lvPolicies.SelectedItems.Count != 1)
+                if (fillingPolicyList || lvPolicies.SelectedItems.Count != 1)
                     return;
                 string fileName = lvPolicies.SelectedItems[0].SubItems[2].Text;
                 if (policy == null || policy.FullFileName != fileName)
@@ -511,7 +511,7 @@ namespace GUILibrary
         /// </summary>
         private void getPolicies()
         {
-            nodeclickevent = true;
+            fillingPolicyList = true;
             try
             {
                 lvPolicies.Items.Clear();
@@ -543,7 +543,7 @@ namespace GUILibrary
             {
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 10210, "FrmGUIsync -> getPolicies -> Error: Read policies... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
-            nodeclickevent = false;
+            fillingPolicyList = false;
         }
 
         /// <summary>

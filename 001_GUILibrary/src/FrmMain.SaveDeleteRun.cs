@@ -551,10 +551,9 @@ namespace GUILibrary
                         {
                             // The group total is the sum of the local, global and universal
                             // counts, for example 2 + 3 + 5 gives "0/10". Filled groups use the
-                            // same total. A non-numeric count makes Convert.ToInt32 throw, which
-                            // is logged as 10079, and the run is not started.
-                            this.lblCreatedGroupCounter.Text = "0/" + Convert.ToString(Convert.ToInt32(policy.GroupLocalNumber) + Convert.ToInt32(policy.GroupGlobalNumber) + Convert.ToInt32(policy.GroupUniversalNumber));
-                            this.lblFilledGroupCounter.Text = "0/" + Convert.ToString(Convert.ToInt32(policy.GroupLocalNumber) + Convert.ToInt32(policy.GroupGlobalNumber) + Convert.ToInt32(policy.GroupUniversalNumber));
+                            // same total.
+                            this.lblCreatedGroupCounter.Text = "0/" + (policy.GroupLocalNumber + policy.GroupGlobalNumber + policy.GroupUniversalNumber);
+                            this.lblFilledGroupCounter.Text = "0/" + (policy.GroupLocalNumber + policy.GroupGlobalNumber + policy.GroupUniversalNumber);
                         }
                         policy.run();
                     }

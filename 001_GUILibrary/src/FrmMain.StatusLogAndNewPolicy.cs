@@ -199,15 +199,14 @@ namespace GUILibrary
         /// direction in slot 1. A slot stays null when its line is not found within those six
         /// lines.
         /// </summary>
-        private string[] readMessageLine(string ppstrFilename)
+        private string[] readMessageLine(string fileName)
         {
             String[] AstrResult = new String[2];
-            string strFilename = ppstrFilename;
             FileStream filestream = null;
             StreamReader sr = null;
             try
             {
-                filestream = new FileStream(strFilename, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
+                filestream = new FileStream(fileName, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
                 sr = new StreamReader(filestream);
                 for (int i = 0; i < 6; i++)
                 {
@@ -245,7 +244,7 @@ namespace GUILibrary
             {
                 // If opening the file fails, slot 0 holds the error text instead of a policy name,
                 // so callers will show it where the name would go.
-                AstrResult[0] = "Error: " + (ex.InnerException ?? ex).Message.ToString();
+                AstrResult[0] = "Error: " + (ex.InnerException ?? ex).Message;
                 Lib.Logger.Log(Lib.LogEintragTyp.Error, 10057, "FrmGUIsync -> readMessageLine -> Error: Initialize Function ... ", ex, new CallingMethod(), Lib.Logger.iThreadID);
             }
             finally

@@ -20,7 +20,7 @@ namespace GUILibrary
     public partial class FrmMain : DevComponents.DotNetBar.Office2007Form
     {
 
-        private bool nodeclickevent = false;
+        private bool fillingPolicyList = false;
 
 
         // definition of variables

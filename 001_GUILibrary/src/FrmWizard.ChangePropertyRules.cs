@@ -12,10 +12,9 @@ namespace GUILibrary
     {
         private void lvChangeProperties_DoubleClick(object sender, EventArgs e)
         {
-            var dataView = lvChangeProperties;
             try
             {
-                ChangePropRules(dataView);
+                ChangePropRules(lvChangeProperties);
             }
             catch (Exception ex) { Lib.Logger.Log(Lib.LogEintragTyp.Error,
                 20441,
@@ -27,10 +26,9 @@ namespace GUILibrary
 
         private void butChangePropAddProperty_Click(object sender, EventArgs e)
         {
-            var dataView = lvChangePropertyList;
             try
             {
-                ChangePropRules(dataView);
+                ChangePropRules(lvChangePropertyList);
             }
             catch (Exception ex) { Lib.Logger.Log(Lib.LogEintragTyp.Error,
                 20442,
@@ -42,10 +40,9 @@ namespace GUILibrary
 
         private void lvChangePropertyList_DoubleClick(object sender, EventArgs e)
         {
-            var dataView = lvChangePropertyList;
             try
             {
-                ChangePropRules(dataView);
+                ChangePropRules(lvChangePropertyList);
             }
             catch (Exception ex) { Lib.Logger.Log(Lib.LogEintragTyp.Error,
                 20443,
@@ -57,10 +54,9 @@ namespace GUILibrary
 
         private void butChangePropModProperty_Click(object sender, EventArgs e)
         {
-            var dataView = lvChangeProperties;
             try
             {
-                ChangePropRules(dataView);
+                ChangePropRules(lvChangeProperties);
             }
                         catch (Exception ex) { Lib.Logger.Log(Lib.LogEintragTyp.Error,
                 20443,
@@ -70,10 +66,10 @@ namespace GUILibrary
                 Lib.Logger.iThreadID); }
         }
 
-        private void ChangePropRules(ListView DataView)
+        private void ChangePropRules(ListView sourceList)
         {
-            var Active = false;
-            var iCount = 0;
+            var bContains = false;
+            var iNumber = 0;
 
             try
             {
@@ -81,17 +77,17 @@ namespace GUILibrary
                 // ChangePropertiesList while the list view is rebuilt below, because setting
                 // Checked raises that event.
                 addProperties = true;
-                if (DataView.SelectedIndices.Count != 1) return;
+                if (sourceList.SelectedIndices.Count != 1) return;
                 
                 for (var I = 0; I < lvChangeProperties.Items.Count; I++)
                 {
                     // A rule counts as existing when its property name in column 1 matches a row
                     // in lvChangeProperties. That row's index is then used as the index into
                     // ChangePropertiesList.
-                    if (DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[I].SubItems[1].Text)
+                    if (sourceList.Items[sourceList.SelectedIndices[0]].SubItems[1].Text == lvChangeProperties.Items[I].SubItems[1].Text)
                     {
-                        iCount = I;
-                        Active = true;
+                        iNumber = I;
+                        bContains = true;
                         break;
                     }
                 }
@@ -100,22 +96,22 @@ namespace GUILibrary
                 try
                 {
                     FrmChangePropertiesDialog FrmChangePropSelection;
-                    if (Active)
+                    if (bContains)
                     {
                         // An existing rule opens pre-filled. A new property opens with only its
                         // name.
-                        FrmChangePropSelection = new FrmChangePropertiesDialog(ChangePropertiesList[iCount]);
+                        FrmChangePropSelection = new FrmChangePropertiesDialog(ChangePropertiesList[iNumber]);
                     }
                     else
                     {
-                        FrmChangePropSelection = new FrmChangePropertiesDialog(DataView.Items[DataView.SelectedIndices[0]].SubItems[1].Text.ToString());
+                        FrmChangePropSelection = new FrmChangePropertiesDialog(sourceList.Items[sourceList.SelectedIndices[0]].SubItems[1].Text);
                     }
                     FrmChangePropSelection.ShowDialog();
                     if (FrmChangePropSelection.BApply)
                     {
                         // item exists remove it
-                        if (Active)
-                            ChangePropertiesList.RemoveAt(iCount);
+                        if (bContains)
+                            ChangePropertiesList.RemoveAt(iNumber);
                         // Add item (again)
                         ChangePropertiesList.Add(FrmChangePropSelection.PropertyChangeSettings);
                     }
@@ -132,12 +128,9 @@ namespace GUILibrary
                 // list wird neu erstellt - alle properties aus der collection
                 try
                 {
-                    IComparer<Lib.ChangePropertyAction> Comparer =
-                        new Lib.ChangePropertyActionCompare();
-
                     // The list is sorted before the list view is refilled in the same order, so
                     // row index i stays equal to list index i. ItemChecked depends on that.
-                    ChangePropertiesList.Sort(Comparer);
+                    ChangePropertiesList.Sort(new Lib.ChangePropertyActionCompare());
 
                     lvChangeProperties.Items.Clear();
 
@@ -273,14 +266,14 @@ namespace GUILibrary
         {
             try
             {
-                var ADProperties = new FrmADProperties(policy.ContactAdProperties);
+                var frmADProperties = new FrmADProperties(policy.ContactAdProperties);
                 // Only OK writes the chosen contact properties back into the policy. Cancel leaves
                 // them unchanged.
-                if (ADProperties.ShowDialog() == DialogResult.OK)
+                if (frmADProperties.ShowDialog() == DialogResult.OK)
                 {
-                    policy.ContactAdProperties = ADProperties.strProperties;
+                    policy.ContactAdProperties = frmADProperties.strProperties;
                 }
-                ADProperties.Dispose();
+                frmADProperties.Dispose();
             }
             catch (Exception ex) { Lib.Logger.Log(Lib.LogEintragTyp.Error,
                 30114,
@@ -295,7 +288,7 @@ namespace GUILibrary
             var bRepeat = true;
             var iNumberOfGroups = 0;
             var iGroupDeep = 0;
-            var iNumberOfUsers = 0;
+            var iSmallestGroupCount = 0;
             // The depth cap is the largest depth d for which a full tree with this many member
             // groups per level, 1 + b + b² + … + b^d, still fits into the smallest group count
             // that is not zero.
@@ -303,29 +296,29 @@ namespace GUILibrary
 
             try
             {
-                // Ausgangswert liegt in iNumberOfUsers
+                // Ausgangswert liegt in iSmallestGroupCount
                 // 1. Unterscheide Lokale - Globale Gruppen
                 //    Max Anzahl Gruppen nehmen
-                iNumberOfUsers = iInputGroupsNumberGlobal.Value;
+                iSmallestGroupCount = iInputGroupsNumberGlobal.Value;
                 // A group type set to 0 is ignored. Otherwise the smallest count wins, and a 0
                 // already held is replaced by the next count that is not zero.
                 if (iInputGroupsNumberLocal.Value != 0)
                 {
-                    if (iNumberOfUsers > iInputGroupsNumberLocal.Value || iNumberOfUsers == 0)
+                    if (iSmallestGroupCount > iInputGroupsNumberLocal.Value || iSmallestGroupCount == 0)
                     {
-                        iNumberOfUsers = iInputGroupsNumberLocal.Value;
+                        iSmallestGroupCount = iInputGroupsNumberLocal.Value;
                     }
                 }
                 if (iInputGroupsNumberUniversal.Value != 0)
                 {
-                    if (iNumberOfUsers > iInputGroupsNumberUniversal.Value || iNumberOfUsers == 0)
+                    if (iSmallestGroupCount > iInputGroupsNumberUniversal.Value || iSmallestGroupCount == 0)
                     {
-                        iNumberOfUsers = iInputGroupsNumberUniversal.Value;
+                        iSmallestGroupCount = iInputGroupsNumberUniversal.Value;
                     }
                 }
                 // With no member groups per level, or no groups of any type, no nesting is
                 // possible, so the cap stays 0 and the loop is skipped.
-                if (iBaseValueTreeDeep == 0 || iNumberOfUsers == 0)
+                if (iBaseValueTreeDeep == 0 || iSmallestGroupCount == 0)
                 {
                     iGroupDeep = 0;
                     bRepeat = false;
@@ -338,7 +331,7 @@ namespace GUILibrary
                     // Anzahl der Gruppen für den Aktuellen Grad berechnen
                     iNumberOfGroups += Convert.ToInt32(Math.Pow(iBaseValueTreeDeep, iGroupDeep));
                     // Tiefe vergrößern?
-                    if (iNumberOfGroups > iNumberOfUsers)
+                    if (iNumberOfGroups > iSmallestGroupCount)
                     {
                         iGroupDeep = iGroupDeep - 1;
                         bRepeat = false;

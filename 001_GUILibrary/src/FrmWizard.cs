@@ -10,7 +10,7 @@ namespace GUILibrary
         public FrmWizard()
         {
             this.InitializeComponent();
-            // Only this constructor forces TopLevel; the constructor that takes strDirection
+            // Only this constructor forces TopLevel; the constructor that takes policyType
             // leaves it as the designer set it.
             base.TopLevel = true;
             try
@@ -86,7 +86,7 @@ namespace GUILibrary
         /// container labels, but it enables lblStep01 and sets the page title to "New Policy". The
         /// log codes 30004 to 30006 mark entries from this constructor.
         /// </summary>
-        public FrmWizard(string strDirection)
+        public FrmWizard(string policyType)
         {
             this.InitializeComponent();
             // Same image order as in the parameterless constructor: index 0 ok, 1 error, 2

@@ -53,12 +53,12 @@ namespace GUILibrary
             this.lblStep01.Text = "create policy";
         }
 
-        public void setTreeToPolicyType(Policy.PolicyTypes CreatePolicyType)
+        public void setTreeToPolicyType(Policy.PolicyTypes policyType)
         {
             // Re-enables every label first, so labels disabled for a previous policy type do not
             // stay disabled after switching type.
             this.resetEnableLabel();
-            switch (CreatePolicyType)
+            switch (policyType)
             {
                 case Policy.PolicyTypes.Create:
                     this.setTreeToCreatePolicy();
@@ -233,24 +233,24 @@ namespace GUILibrary
             // walks the ten step labels. Substring(7) drops the "lblStep" prefix, e.g. "lblStep06"
             // gives 6. Any child whose name is 8 or more characters must have digits from position
             // 7 on, or Convert.ToInt32 throws.
-            foreach (object xobject in this.Controls[0].Controls)
+            foreach (object child in this.Controls[0].Controls)
             {
-                Control control = xobject as Control;
+                Control control = child as Control;
                 // Names shorter than 8 characters have no step number and keep their icon.
-                if (Convert.ToInt32(control.Name.Length) < 8)
+                if (control.Name.Length < 8)
                     continue;
                 // Numbers above the current step get the grey icon and the equal number gets
                 // yellow. Hidden labels are updated too, so they are already correct when a policy
                 // type makes them visible.
                 if (Convert.ToInt32(control.Name.Substring(7)) > this.wizzardStep)
                 {
-                    ((LabelX)(object)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_grey_16x16;
+                    ((LabelX)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_grey_16x16;
                 }
                 else
                 {
                     if (Convert.ToInt32(control.Name.Substring(7)) == this.wizzardStep)
                     {
-                        ((LabelX)(object)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_yellow_16x16;
+                        ((LabelX)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_yellow_16x16;
                     }
                     else
                     {
@@ -263,7 +263,7 @@ namespace GUILibrary
                             {
                                 if (control.Name == "lblStep" + (x < 10 ? "0" + x.ToString() : x.ToString()))
                                 {
-                                    ((LabelX)(object)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_green_16x16;
+                                    ((LabelX)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_green_16x16;
                                     break;
                                 }
                             }
@@ -281,9 +281,9 @@ namespace GUILibrary
         {
             foreach (Control control in this.Controls[0].Controls)
             {
-                if (Convert.ToInt32(control.Name.Length) >= 8 && Convert.ToInt32(control.Name.Substring(7)) == StepIndex)
+                if (control.Name.Length >= 8 && Convert.ToInt32(control.Name.Substring(7)) == StepIndex)
                 {
-                    ((LabelX)(object)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_yellow_16x16;
+                    ((LabelX)control).Image = GUILibrary.Properties.Resources.bullet_square_glass_yellow_16x16;
                     break;
                 }
             }

@@ -62,9 +62,9 @@ namespace GUILibrary
                 // One of the three spread options is expected to be checked. The checks run in
                 // this order, and DeepestOU is returned when neither of the first two is checked,
                 // so it is the fallback. The designer starts with "Only this OU" checked.
-                if ((bool)this.chkUserOUAndSubOus.Checked == true)
+                if (this.chkUserOUAndSubOus.Checked == true)
                     return Lib.Policy.CreateDeep.ThisOuAndSubOus;
-                else if ((bool)this.chkUserthisOU.Checked == true)
+                else if (this.chkUserthisOU.Checked == true)
                     return Lib.Policy.CreateDeep.ThisOU;
                 else
                     return Lib.Policy.CreateDeep.DeepestOus;
@@ -243,7 +243,7 @@ namespace GUILibrary
             // With no subscriber, nothing happens. The argument is always true, so receivers learn
             // only that something changed, not what.
             if (valueChanged != null)
-                valueChanged(this, new usrCtrEventArgs((bool)true));
+                valueChanged(this, new usrCtrEventArgs(true));
         }
 
         /// <summary>
