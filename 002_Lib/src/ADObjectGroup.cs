@@ -21,7 +21,7 @@ namespace Lib
         /// <summary>
         /// Store all the values of the member attribute.
         /// </summary>
-        private List<string> memberemaillist = new List<string>();
+        private List<string> memberValues = new List<string>();
 
         /// <summary>
         /// Default constructor
@@ -63,7 +63,7 @@ namespace Lib
                 // A null node throws here. Setting objectnode replaces any list set earlier
                 // through memberemails.
                 adobjectnode = value;
-                memberemaillist = adobjectnode.PropertiesValue("member");
+                memberValues = adobjectnode.PropertiesValue("member");
             }
         }
 
@@ -73,8 +73,8 @@ namespace Lib
         public List<string> memberemails
         {
             // Returns the list itself, not a copy, so changes made by callers show in this group.
-            get { return memberemaillist; }
-            set { memberemaillist = value; }
+            get { return memberValues; }
+            set { memberValues = value; }
         }
     }
 }

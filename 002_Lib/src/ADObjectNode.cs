@@ -45,7 +45,7 @@ namespace Lib
             try
             {
                 // A null node yields an empty string instead of an exception.
-                strReturn = node.OuterXml.ToString();
+                strReturn = node.OuterXml;
             }
             catch (Exception ex)
             { }
@@ -166,7 +166,6 @@ namespace Lib
             try
             {
                 bool bObjectGroupType = false;
-                string groupName = string.Empty;
 
                 foreach (string s in this.PropertiesValue("objectClass"))
                 {
@@ -202,7 +201,6 @@ namespace Lib
 
             try
             {
-                string groupName = string.Empty;
 
                 foreach (string s in this.PropertiesValue("objectClass"))
                 {
@@ -296,22 +294,22 @@ namespace Lib
                     switch (s)
                     {
                         case "user":
-                            strObjectClass = "user".ToString();
+                            strObjectClass = "user";
                             break;
 
                         case "group":
-                            strObjectClass = "group".ToString();
+                            strObjectClass = "group";
                             break;
 
                         case "contact":
-                            strObjectClass = "contact".ToString();
+                            strObjectClass = "contact";
                             break;
                     }
                 }
 
                 // Only contacts take targetAddress first. It is returned as stored, with no prefix
                 // added, and the last value wins.
-                if (strObjectClass.Equals("contact".ToString()))
+                if (strObjectClass.Equals("contact"))
                 {
                     foreach (string eml in this.PropertiesValue("targetAddress"))
                     {

@@ -321,7 +321,7 @@ namespace Lib
 			// Returns false for a null or empty argument and for a property the schema does not
 			// know. Once the schema is flagged unavailable, any known property returns true
 			// without checking the class.
-			bool isWinAdvancedSecurity = false;
+			bool isAvailable = false;
 			try
 			{
 				if (!String.IsNullOrEmpty(SchemaClass) && !String.IsNullOrEmpty(SchemaProperty))
@@ -346,41 +346,41 @@ namespace Lib
 									// failed, Contains throws and the catch below returns true.
 									if (this.adspcUser.Contains(activeDirectorySchemaProperty) || this.adspcGroup.Contains(activeDirectorySchemaProperty) || this.adspcContact.Contains(activeDirectorySchemaProperty) || this.adspcMsExchDynamicDistributionList.Contains(activeDirectorySchemaProperty) || this.adspcPublicFolder.Contains(activeDirectorySchemaProperty))
 									{
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									}
 									break;
 								case "user":
 									if (this.adspcUser.Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 								case "group":
 									if (this.adspcGroup.Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 								case "contact":
 									if (this.adspcContact.Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 								case "msExchDynamicDistributionList":
 									if (this.adspcMsExchDynamicDistributionList.Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 								case "publicFolder":
 									if (this.adspcPublicFolder.Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 								default:
                                     // Other class names are looked up live. An unknown name gives
                                     // a null class and returns false.
                                     ActiveDirectorySchemaClass activeDirectorySchemaClass = this.getSchemaClass(SchemaClass);
 									if (activeDirectorySchemaProperty != null && activeDirectorySchemaClass != null && activeDirectorySchemaClass.GetAllProperties().Contains(activeDirectorySchemaProperty))
-										isWinAdvancedSecurity = true;
+										isAvailable = true;
 									break;
 							}
 						}
 						else
 						{
-							isWinAdvancedSecurity = true;
+							isAvailable = true;
 						}
 					}
 				}
@@ -390,9 +390,9 @@ namespace Lib
 				// This stays false for the life of this instance, so every later call for a known
 				// property returns true.
 				this.bActiveDirectorySchemaAvailable = false;
-				isWinAdvancedSecurity = true;
+				isAvailable = true;
 			}
-			return isWinAdvancedSecurity;
+			return isAvailable;
 		}
 
         /// <summary>
@@ -405,7 +405,7 @@ namespace Lib
 		{
 			// The result only tells whether the class contains the property. The property's own
 			// IsSingleValued is not read here.
-			bool isSingleValued = false;
+			bool classHasProperty = false;
 			try
 			{
 				if (!String.IsNullOrEmpty(SchemaClass) && !String.IsNullOrEmpty(SchemaProperty))
@@ -421,28 +421,28 @@ namespace Lib
 						{
 							case "user":
 								if (this.adspcUser.Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 							case "group":
 								if (this.adspcGroup.Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 							case "contact":
 								if (this.adspcContact.Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 							case "msExchDynamicDistributionList":
 								if (this.adspcMsExchDynamicDistributionList.Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 							case "publicFolder":
 								if (this.adspcPublicFolder.Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 							default:
                                 ActiveDirectorySchemaClass activeDirectorySchemaClass = this.getSchemaClass(SchemaClass);
 								if ((activeDirectorySchemaProperty != null) && activeDirectorySchemaClass.GetAllProperties().Contains(activeDirectorySchemaProperty))
-									isSingleValued = true;
+									classHasProperty = true;
 								break;
 						}
 					}
@@ -454,7 +454,7 @@ namespace Lib
 			    // Failures here return false and do not change bActiveDirectorySchemaAvailable.
 			    DataFileHandler.iErrors++;
 			}
-			return isSingleValued;
+			return classHasProperty;
 		}
 	}
 }

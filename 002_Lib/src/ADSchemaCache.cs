@@ -80,17 +80,17 @@ namespace Lib
         /// </summary>
         public static ReadOnlyActiveDirectorySchemaPropertyCollection getSchemaProperties()
         {
-            ReadOnlyActiveDirectorySchemaPropertyCollection schemaProperty = null;
+            ReadOnlyActiveDirectorySchemaPropertyCollection schemaProperties = null;
 
             try
             {
-                schemaProperty = ActiveDirectorySchema.GetCurrentSchema().FindAllProperties();
+                schemaProperties = ActiveDirectorySchema.GetCurrentSchema().FindAllProperties();
             }
             catch (Exception ex)
             {
             }
 
-            return schemaProperty;
+            return schemaProperties;
         }
     }
 }

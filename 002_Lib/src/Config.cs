@@ -20,7 +20,7 @@ namespace Lib
 
         private string password = "098oiuLKJ";
         /// <summary>
-        /// The setter keeps this in 0–2; values read from the file pass through it too.
+        /// The setter keeps this in 0–3; values read from the file pass through it too.
         /// </summary>
         private int loggingLevel = 1;
         /// <summary>
@@ -229,7 +229,7 @@ namespace Lib
         {
             // Returns this when no file exists, null when reading fails, and otherwise a new
             // instance. Callers must handle all three.
-            Config cfgNull = null;
+            Config loadedConfig = null;
             try
             {
                 if (File.Exists(configDirectory + Path.DirectorySeparatorChar + configName))
@@ -239,10 +239,10 @@ namespace Lib
                     // constructor, not from the file.
                     XmlSerializer reader = new XmlSerializer(typeof(Config));
                     StreamReader file = new StreamReader(configDirectory + Path.DirectorySeparatorChar + configName);
-                    cfgNull = (Config)reader.Deserialize(file);
+                    loadedConfig = (Config)reader.Deserialize(file);
                     // Setters run during deserializing mark the instance unsaved, so saved is
                     // reset here. The new instance has no SavedEvent subscribers of its own.
-                    cfgNull.Saved = true;
+                    loadedConfig.Saved = true;
                     file.Close();
                     file.Dispose();
                     GC.Collect();
@@ -258,7 +258,7 @@ namespace Lib
                 Logger.Log(LogEintragTyp.Error, 40003, "Error loading Config...", ex, new CallingMethod(), Logger.iThreadID);
                 DataFileHandler.iErrors++;
             }
-            return cfgNull;
+            return loadedConfig;
         }
     }
 }

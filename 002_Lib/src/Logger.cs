@@ -131,7 +131,7 @@ namespace Lib
                             {
                                 // If the declaration cannot be built, an empty line is written in
                                 // its place and logging carries on.
-                                strInitXml = new XmlDocument().CreateXmlDeclaration("1.0", Encoding.Unicode.WebName, "yes").OuterXml.ToString();
+                                strInitXml = new XmlDocument().CreateXmlDeclaration("1.0", Encoding.Unicode.WebName, "yes").OuterXml;
                             }
                             catch (Exception) { }
                             twt.WriteLine(strInitXml);
@@ -398,13 +398,13 @@ namespace Lib
 
                     try
                     {
-                        strXmlEx += "<exsource>" + HttpUtility.HtmlEncode(exception.Source.ToString()) + "</exsource>";
+                        strXmlEx += "<exsource>" + HttpUtility.HtmlEncode(exception.Source) + "</exsource>";
                     }
                     catch (Exception) { strXmlEx += "<exsource></exsource>"; }
 
                     try
                     {
-                        strXmlEx += "<exstacktrace>" + HttpUtility.HtmlEncode(exception.StackTrace.ToString()) + "</exstacktrace>";
+                        strXmlEx += "<exstacktrace>" + HttpUtility.HtmlEncode(exception.StackTrace) + "</exstacktrace>";
                     }
                     catch (Exception) { strXmlEx += "<exstacktrace></exstacktrace>"; }
                 }

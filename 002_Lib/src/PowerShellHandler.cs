@@ -175,13 +175,12 @@ namespace Lib
             {
                 try
                 {
-                    int iNoOfTasks = value;
 
                     // Zero or negative sizes are ignored and the previous size stays; the batch
                     // loop in CreateMailboxes needs a positive step or it would never advance.
-                    if (iNoOfTasks > 0)
+                    if (value > 0)
                     {
-                        iPackageSize = iNoOfTasks;
+                        iPackageSize = value;
                     }
                 }
                 catch (Exception)
@@ -415,12 +414,10 @@ namespace Lib
         /// <returns></returns>
         public static String loadExchangeManagementshell()
         {
-            String returnCode;
 
             // Uses the field directly, so this throws if init has not run.
-            returnCode = excom.loadExchangeManagementshell();
+            return excom.loadExchangeManagementshell();
 
-            return returnCode;
         }
 
         /// <summary>
@@ -472,7 +469,6 @@ namespace Lib
                             Application.DoEvents();
                         }
 
-                        bool powerShellScriptSuccess = Excom.PowerShellScriptSuccess;
 
                         Log(Excom.PowerShellLogList);
                         Log(Excom.writePowerShell2Log());
@@ -579,7 +575,6 @@ namespace Lib
                                 Application.DoEvents();
                             }
 
-                            bool powerShellScriptSuccess = Excom.PowerShellScriptSuccess;
                             Log(Excom.PowerShellLogList);
                             Log(Excom.writePowerShell2Log());
 
@@ -672,7 +667,6 @@ namespace Lib
                         Application.DoEvents();
                     }
 
-                    bool powerShellScriptSuccess = Excom.PowerShellScriptSuccess;
                     Log(Excom.PowerShellLogList);
                     Log(Excom.writePowerShell2Log());
 
@@ -683,8 +677,7 @@ namespace Lib
                         {
                             // Each database Identity becomes one entry, in the order PowerShell
                             // returns them.
-                            string temp = Excom.PowerShellResults[i].Properties["Identity"].ToString();
-                            exchangeDatabaseList.Add(temp);
+                            exchangeDatabaseList.Add(Excom.PowerShellResults[i].Properties["Identity"].ToString());
                         }
                     }
 
@@ -829,7 +822,7 @@ namespace Lib
                 }
             }
 
-            return returnCode.ToString();
+            return returnCode;
 
         }
 
@@ -1029,7 +1022,6 @@ namespace Lib
             {
                 try
                 {
-                    bool powerShellScriptSuccess = Excom.PowerShellScriptSuccess;
                     Log(Excom.PowerShellLogList);
                     Log(Excom.writePowerShell2Log());
 
@@ -1266,7 +1258,7 @@ namespace Lib
         #region delete
         //////////////////// Erzeugen Delete Mailbox
 
-        private static IAsyncResult delteMDResult = null;
+        private static IAsyncResult deleteMDResult = null;
         private static DeleteMailboxDelegate deleteMailboxDelegate = null;
         private static Object deleteMDLock = new object();
 
