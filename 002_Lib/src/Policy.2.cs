@@ -54,12 +54,12 @@ namespace Lib {
                     // That user therefore needs a LegacyExchangeDN value, or the call fails.
                     System.DirectoryServices.DirectoryEntry root = new System.DirectoryServices.DirectoryEntry(@"LDAP://<sid=" + curUser.User.ToString() + ">");
 
-                    String te = root.Properties["LegacyExchangeDN"].Value.ToString();
+                    String legacyExchangeDN = root.Properties["LegacyExchangeDN"].Value.ToString();
                     // Everything before "/cn=Recipients/cn=" is kept. For example,
                     // "/o=Org/ou=AG/cn=Recipients/cn=admin" gives "/o=Org/ou=AG". If the marker is
                     // missing, Substring throws, and the outer catch then skips all create, change
                     // and delete work.
-                    legacyExchangeDNAdministrativeGroup = te.Substring(0, te.LastIndexOf(@"/cn=Recipients/cn="));
+                    legacyExchangeDNAdministrativeGroup = legacyExchangeDN.Substring(0, legacyExchangeDN.LastIndexOf(@"/cn=Recipients/cn="));
 
                 }
 
@@ -536,13 +536,11 @@ namespace Lib {
             } // end try
 
            
-            int ic = 0;
             // The run waits here until no mailbox work is pending, pumping UI messages every 250
             // ms so the form stays responsive. The PowerShell session below must not be closed
             // while mailbox creation is still using it.
             while (mailboxPerforming) { // For end need a wait for perfectly answer => if needed...
                 System.Threading.Thread.Sleep(250);
-                ic++;
                 System.Windows.Forms.Application.DoEvents();
             }
             // The PowerShell session is closed only when mailboxes were requested. Mail-enabled or
@@ -589,7 +587,7 @@ namespace Lib {
             try {
                 DirectoryEntry dr;
                 List<DirectoryEntry> subDIs = new List<DirectoryEntry>();
-                String[] oun;
+                String[] ouNames;
                 // This needs at least one selected object. The first one is the root under which
                 // all OUs are created.
                 String argument = "LDAP://" + this.selectedObjects[0].distinguishedName;
@@ -602,9 +600,8 @@ namespace Lib {
                     return blnReturn;
                 }
 
-                oun = Data.OuNames.ToArray();
+                ouNames = Data.OuNames.ToArray();
 
-                argument = "LDAP://" + this.selectedObjects[0].distinguishedName;
                 try {
                     dr = new DirectoryEntry(argument);
 
@@ -620,8 +617,8 @@ namespace Lib {
                     if (available > 0) {
                         // Each level takes 1 plus half of a random draw from 0 to available. With
                         // 7 left, a draw of 6 gives 1 + 3 = 4 OUs and uses up 3 of the spare
-                        // count. Integer division already rounds down before Convert.ToInt32.
-                        OUNeededNumbers.Add(1 + Convert.ToInt32((rndObject.Next(0, available + 1)) / 2));
+                        // count. Integer division rounds down.
+                        OUNeededNumbers.Add(1 + rndObject.Next(0, available + 1) / 2);
                         available = available - (OUNeededNumbers[OUNeededNumbers.Count - 1] - 1);
                     } else {
                         OUNeededNumbers.Add(1);
@@ -645,7 +642,7 @@ namespace Lib {
                         }
                         // When there are deeper levels, the first-level OUs are collected so that
                         // the next levels can be created beneath them.
-                        subDIs.AddRange(listCreateDirectSubObjects(dr, OUNeededNumbers[0], oun, OUDepth, "OU", "organizationalUnit", null));
+                        subDIs.AddRange(listCreateDirectSubObjects(dr, OUNeededNumbers[0], ouNames, OUDepth, "OU", "organizationalUnit", null));
                         Logger.Log(LogEintragTyp.FullDetailed, 20018, "OUs Level 1 created...", null, new CallingMethod(), Logger.iThreadID);
                     } else {
                         // if OUDepth = 0:
@@ -654,7 +651,7 @@ namespace Lib {
                         }
                         // With OUDepth 0 all OUNumber OUs are created flat under the root, and
                         // none of them are collected.
-                        listCreateDirectSubObjects(dr, OUNumber, oun, OUDepth, "OU", "organizationalUnit", null);
+                        listCreateDirectSubObjects(dr, OUNumber, ouNames, OUDepth, "OU", "organizationalUnit", null);
                         Logger.Log(LogEintragTyp.FullDetailed, 20017, "OUs Level One created...", null, new CallingMethod(), Logger.iThreadID);
                     }
 
@@ -670,7 +667,7 @@ namespace Lib {
 
                     // Levels below the first are created starting at level 1 with the remaining
                     // depth, using the per-level counts from OUNeededNumbers.
-                    if (this.vCreateSubObjectStructure(OUNeededNumbers, OUDepth - 1, oun, 1, subDIs)) {
+                    if (this.vCreateSubObjectStructure(OUNeededNumbers, OUDepth - 1, ouNames, 1, subDIs)) {
                         try {
                             vlogTaskDuration(startTaskTime, "Create OUs", CreatedOus);
                         } catch (Exception e) {

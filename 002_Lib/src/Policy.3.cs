@@ -46,7 +46,7 @@ namespace Lib
                     if (iThisFloorSum > 1)
                     {
                         //Build the List
-                        liNewOusToApplyByDir.Add(Convert.ToInt32(oRandom.Next(0, iThisFloorSum + 1) / 2));
+                        liNewOusToApplyByDir.Add(oRandom.Next(0, iThisFloorSum + 1) / 2);
                         //Update Sum
                         iThisFloorSum -= liNewOusToApplyByDir[liNewOusToApplyByDir.Count - 1];
                     }
@@ -127,7 +127,7 @@ namespace Lib
         {
             try
             {
-                string strNewObjectName = "";
+                string info = "";
                 string strObjectName = "";
                 bool bexists = false;
                 int iDigit = 0;
@@ -245,20 +245,20 @@ namespace Lib
 
                             // The new entry is committed only when the parent has a non-empty
                             // path.
-                            if (deRootDirectory.Path.ToString() != "")
+                            if (deRootDirectory.Path != "")
                             {
                                 deNewSubEntry.CommitChanges();
                             }
 
-                            liExistsFasterList.Add(Data.replaceChars(deNewSubEntry.Path.ToString(), "^LDAP://"));
+                            liExistsFasterList.Add(Data.replaceChars(deNewSubEntry.Path, "^LDAP://"));
 
                             try
                             {
                                 if (GuiEvent != null)
                                 {
-                                    strNewObjectName = "Create OUs -> OU \"" + strObjectName + "\" sucessfully created";
+                                    info = "Create OUs -> OU \"" + strObjectName + "\" sucessfully created";
                                     this.CreatedOus++;
-                                    GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.OU, true, strNewObjectName));
+                                    GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.OU, true, info));
                                     Logger.Log(LogEintragTyp.FullDetailed, 20043, "Create OUs -> OU \"" + strObjectName + "\" sucessfully created", null, new CallingMethod(), Logger.iThreadID);
                                 }
                             }
@@ -283,8 +283,8 @@ namespace Lib
                             {
                                 if (GuiEvent != null)
                                 {
-                                    strNewObjectName = "Create OUs -> Creation of OU \"" + strObjectName + "\" failed!";
-                                    GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.Group, true, strNewObjectName));
+                                    info = "Create OUs -> Creation of OU \"" + strObjectName + "\" failed!";
+                                    GuiEvent(this, new GuiEventArgs(Policy.ObjectTypes.Group, true, info));
                                 }
                             }
                             catch { }
@@ -332,7 +332,7 @@ namespace Lib
             bool bOk = false;
 
             Logger.Log(LogEintragTyp.Information, 20100, "Create_Users started...", null, new CallingMethod(), Logger.iThreadID);
-            List<string> CreatedUser = new List<string>();
+            List<string> createdSamNames = new List<string>();
             List<string> userDistinguishedNames = new List<string>();
             try
             {
@@ -354,7 +354,7 @@ namespace Lib
                             }
                             else
                             {
-                                CreateObjectUser(deOU, CreatedUser, userDistinguishedNames);
+                                CreateObjectUser(deOU, createdSamNames, userDistinguishedNames);
                             }
                         }
 
@@ -389,7 +389,7 @@ namespace Lib
                             // Random.Next's upper bound is exclusive, so every OU in the list can
                             // be picked. This throws if the search returned no OUs, and the outer
                             // catch logs the error.
-                            CreateObjectUser(this.DrEntryList[r.Next(0, this.DrEntryList.Count)], CreatedUser, userDistinguishedNames);
+                            CreateObjectUser(this.DrEntryList[r.Next(0, this.DrEntryList.Count)], createdSamNames, userDistinguishedNames);
                         }
                     }
                     bOk = true;
@@ -510,10 +510,10 @@ namespace Lib
         /// <summary>
         /// Creates a Active Directory Object user
         /// </summary>
-        private bool CreateObjectUser(DirectoryEntry target, List<string> CreatedUser, List<string> CreatedUserDNs = null)
+        private bool CreateObjectUser(DirectoryEntry target, List<string> createdSamNames, List<string> CreatedUserDNs = null)
         {
             bool result = false;
-            string temp = "";
+            string info = "";
             try
             {
                 Random r = new Random();
@@ -523,7 +523,6 @@ namespace Lib
                 string surName = Data.SurNames[r.Next(0, Data.SurNames.Count - 1)];
 
                 string sAMName = "";
-                string tmp = surName;
 
                 int z = 0;
 
@@ -546,7 +545,7 @@ namespace Lib
                     // The sAMAccountName value goes into the filter unescaped. It is safe here
                     // only because replaceChars has already removed everything except letters,
                     // digits and underscore.
-                    if (!checkIfObjectExists(CreatedUser, sam, root, filter, SearchScope.Subtree))
+                    if (!checkIfObjectExists(createdSamNames, sam, root, filter, SearchScope.Subtree))
                     {
                         sAMName = sam;
                         break;
@@ -564,11 +563,10 @@ namespace Lib
 
 
                 //rdn
-                string objName = getUniqueCn(givenName, tmp, target, CreatedUserDNs);
+                string objName = getUniqueCn(givenName, surName, target, CreatedUserDNs);
 
-                DirectoryEntry dEntry = target;
 
-                DirectoryEntry user = ChildrenAddWithSecurityAttribute(dEntry, "CN=" + objName, "user", "wWWHomePage", "");
+                DirectoryEntry user = ChildrenAddWithSecurityAttribute(target, "CN=" + objName, "user", "wWWHomePage", "");
 
                 user.Properties["samAccountName"].Add(sAMName);
 
@@ -587,9 +585,9 @@ namespace Lib
                     {
                         user.CommitChanges();
                         this.setObjectPassword(user);
-                        CreatedUser.Add(sAMName);
+                        createdSamNames.Add(sAMName);
                         CreatedUserDNs.Add(user.Properties["distinguishedName"].Value.ToString());
-                        temp = "Created User: " + objName;
+                        info = "Created User: " + objName;
                         createdUser++;
                         retry = false;
                         result = true;
@@ -598,7 +596,7 @@ namespace Lib
                     {
                         Logger.Log(LogEintragTyp.Error, 20103, "Error: CreateObjectUser...", ex, new CallingMethod(), Logger.iThreadID);
                         attempt++;
-                        temp = "Policy->CreateObjectUser: " + ex.Message;
+                        info = "Policy->CreateObjectUser: " + ex.Message;
                     }
                 } while (retry && attempt < 10);
 
@@ -687,10 +685,10 @@ namespace Lib
             catch (Exception ex)
             {
                 Logger.Log(LogEintragTyp.Error, 20105, "Error: CreateObjectUser - could not apply user to AD...", ex, new CallingMethod(), Logger.iThreadID);
-                temp = "Policy->CreateObjectUser: " + ex.Message;
+                info = "Policy->CreateObjectUser: " + ex.Message;
             }
 
-            onGUIEvent(new GuiEventArgs(ObjectTypes.User, result, temp));
+            onGUIEvent(new GuiEventArgs(ObjectTypes.User, result, info));
 
             return result;
         }
@@ -737,7 +735,7 @@ namespace Lib
             ArrayList proxyAddresses = new ArrayList();
 
             string[] mailsplit = mail.Split('@');
-            string LegacyExchangeDN = this.legacyExchangeDNAdministrativeGroup;
+            string administrativeGroup = this.legacyExchangeDNAdministrativeGroup;
 
             try
             {
@@ -745,7 +743,7 @@ namespace Lib
                 {
                     for (int j = 0; j < proxyAddresses.Count; j++)
                     {
-                        if (mail.ToString().Equals(proxyAddresses[j]))
+                        if (mail.Equals(proxyAddresses[j]))
                         {
                             count++;
                             mail = mailsplit[0] + count.ToString() + "@" + mailsplit[1];
@@ -773,7 +771,7 @@ namespace Lib
                             {
                                 for (int j = 0; j < proxyAddresses.Count; j++)
                                 {
-                                    if (mail.ToString().Equals(proxyAddresses[j]))
+                                    if (mail.Equals(proxyAddresses[j]))
                                     {
                                         count++;
                                         mail = mailsplit[0] + count.ToString() + "@" + mailsplit[1];
@@ -795,54 +793,50 @@ namespace Lib
 
                 try
                 {
-                    bool exsits = false;
+                    bool exists = false;
                     try
                     {
                         if (obj.Properties["LegacyExchangeDN"].Value != null)
                         {
                             if (!string.IsNullOrEmpty(obj.Properties["LegancyExchangeDN"].Value.ToString()))
                             {
-                                exsits = true;
+                                exists = true;
                             }
                             else
                             {
-                                exsits = false;
+                                exists = false;
                             }
                         }
                         else
                         {
-                            exsits = false;
+                            exists = false;
                         }
                     }
                     catch (Exception) { }
 
                     try
                     {
-                        if (exsits == false)
+                        if (exists == false)
                         {
-                            string temp1 = string.Empty;
-                            string temp2 = string.Empty;
+                            string objectLegacyExchangeDN = string.Empty;
 
                             if (obj.Properties["LegacyExchangeDN"].Value != null)
                             {
-                                temp1 = obj.Properties["LegacyExchangeDN"].Value.ToString();
+                                objectLegacyExchangeDN = obj.Properties["LegacyExchangeDN"].Value.ToString();
                             }
 
-                            if (string.IsNullOrEmpty(temp1))
+                            if (string.IsNullOrEmpty(objectLegacyExchangeDN))
                             {
-                                temp2 = string.Empty;
 
-                                temp2 = LegacyExchangeDN;
-
-                                if (!string.IsNullOrEmpty(temp2))
+                                if (!string.IsNullOrEmpty(administrativeGroup))
                                 {
                                     if (!string.IsNullOrEmpty(obj.Properties["cn"].Value.ToString()))
                                     {                //Recipient
                                         // The legacy DN is set only when none exists and an
                                         // administrative group is configured. Its form is
                                         // "<group>/cn=Recipient/cn=<cn>".
-                                        temp1 = temp2 + "/cn=Recipient/cn=" + obj.Properties["cn"].Value.ToString();
-                                        obj.Properties["LegacyExchangeDN"].Value = temp1;
+                                        objectLegacyExchangeDN = administrativeGroup + "/cn=Recipient/cn=" + obj.Properties["cn"].Value.ToString();
+                                        obj.Properties["LegacyExchangeDN"].Value = objectLegacyExchangeDN;
                                     }
                                 }
                             }
@@ -888,13 +882,13 @@ namespace Lib
         {
             bool exists = false;
             List<List<string>> sublists = new List<List<string>>();
-            Int32 i = 1000;
-            Int32 x = 0;
+            Int32 batchSize = 1000;
+            Int32 foundCount = 0;
             onGUIEvent(new GuiEventArgs(ObjectTypes.UserMailbox, true, "Beginn checking if all Objects are Replicated", GuiEventArgs.MessageType.MessageOnly));
             Application.DoEvents();
-            for (Int32 temp = 0; temp < distinguishedNames.Count; temp += i)
+            for (Int32 offset = 0; offset < distinguishedNames.Count; offset += batchSize)
             {
-                sublists.Add(distinguishedNames.GetRange(temp, Math.Min(i, distinguishedNames.Count - temp)));
+                sublists.Add(distinguishedNames.GetRange(offset, Math.Min(batchSize, distinguishedNames.Count - offset)));
             }
 
             DirectoryEntry ent = new DirectoryEntry(this.GCPath);
@@ -917,14 +911,14 @@ namespace Lib
 
                     using (SearchResultCollection src = ds.FindAll())
                     {
-                        x += src.Count;
+                        foundCount += src.Count;
                     }
 
-                    onGUIEvent(new GuiEventArgs(ObjectTypes.UserMailbox, true, "Allready Checked " + x + " of " + distinguishedNames.Count, GuiEventArgs.MessageType.MessageOnly));
+                    onGUIEvent(new GuiEventArgs(ObjectTypes.UserMailbox, true, "Allready Checked " + foundCount + " of " + distinguishedNames.Count, GuiEventArgs.MessageType.MessageOnly));
                     Application.DoEvents();
                 }
             }
-            if (x == distinguishedNames.Count) { exists = true; }
+            if (foundCount == distinguishedNames.Count) { exists = true; }
 
             return exists;
         }
@@ -943,7 +937,7 @@ namespace Lib
                 {
                     ActiveDirectorySite CurrentSite = ActiveDirectorySite.GetComputerSite();
 
-                    Logger.Log(LogEintragTyp.Information, 20051, "Computer Site: " + CurrentSite.Name.ToString(), null, new CallingMethod(), Logger.iThreadID);
+                    Logger.Log(LogEintragTyp.Information, 20051, "Computer Site: " + CurrentSite.Name, null, new CallingMethod(), Logger.iThreadID);
                     path = GlobalCatalog.FindOne(context, CurrentSite.ToString(), LocatorOptions.WriteableRequired).GetDirectorySearcher().SearchRoot.Path;
                     found = true;
                 }
@@ -973,15 +967,15 @@ namespace Lib
                     {
                         path = "GC://" + Domain.GetCurrentDomain().Name;
                         Logger.Log(LogEintragTyp.System, 20054, "Trying " + path, null, new CallingMethod(), Logger.iThreadID);
-                        DirectoryEntry rootdse = new DirectoryEntry(path);
-                        DirectorySearcher search = new DirectorySearcher(rootdse, "(objectclass=computer)");
+                        DirectoryEntry gcEntry = new DirectoryEntry(path);
+                        DirectorySearcher search = new DirectorySearcher(gcEntry, "(objectclass=computer)");
                         // FindAll makes the bind actually happen, so an unreachable fallback path
                         // throws here instead of being returned.
                         foreach (SearchResult result in search.FindAll())
                         {
-                            Console.WriteLine(result.Path.ToString());
+                            Console.WriteLine(result.Path);
                         }
-                        path = rootdse.Path;
+                        path = gcEntry.Path;
                         found = true;
                     }
                 }

@@ -16,11 +16,11 @@ namespace Lib
     public partial class Policy
     {
         /// <summary>
-        /// Creates one contact with a random name under target and adds its DN to CreatedContacts.
+        /// Creates one contact with a random name under target and adds its DN to createdContactDns.
         /// It reports to the GUI once and returns whether the first commit succeeded. Errors are
         /// logged, never thrown.
         /// </summary>
-        private bool CreateObjectContact(DirectoryEntry target, List<string> CreatedContacts)
+        private bool CreateObjectContact(DirectoryEntry target, List<string> createdContactDns)
         {
             bool bCreated = false;
             string info = "";
@@ -33,13 +33,11 @@ namespace Lib
                 string surName = Data.SurNames[rng.Next(0, Data.SurNames.Count - 1)];
                 // Only the surname goes into the CN and sn; the given name is passed separately to
                 // getUniqueCn and stored only in givenName.
-                string fullName = surName;
 
-                string uniqueCN = getUniqueCn(firstName, fullName, target, CreatedContacts);
+                string uniqueCN = getUniqueCn(firstName, surName, target, createdContactDns);
 
-                DirectoryEntry dirEntry = target;
-                DirectoryEntry newContact = ChildrenAddWithSecurityAttribute(dirEntry, "CN=" + uniqueCN, "Contact", "wWWHomePage", "");
-                bool bCommitted = true;
+                DirectoryEntry newContact = ChildrenAddWithSecurityAttribute(target, "CN=" + uniqueCN, "Contact", "wWWHomePage", "");
+                bool retry = true;
                 int error = 0;
                 // Up to 10 commit attempts. The policy exclusion value is written before each
                 // attempt, so every try commits it together with the new object.
@@ -49,11 +47,11 @@ namespace Lib
                     {
                         newContact.Properties["msExchPoliciesExcluded"].Value = "{26491CFC-9E50-4857-861B-0CB8DF22B5D7}";
                         newContact.CommitChanges();
-                        CreatedContacts.Add(newContact.Properties["distinguishedName"].Value.ToString());
+                        createdContactDns.Add(newContact.Properties["distinguishedName"].Value.ToString());
                         info = "Created Contact: " + uniqueCN;
                         createdContacts++;
                         bCreated = true;
-                        bCommitted = false;
+                        retry = false;
                     }
                     catch (Exception ex)
                     {
@@ -61,7 +59,7 @@ namespace Lib
                         info = "policy->CreateObjectContact: " + ex.Message;
                         Logger.Log(LogEintragTyp.Error, 20204, "Error: CreateObjectContacts...", ex, new CallingMethod(), Logger.iThreadID);
                     }
-                } while (bCommitted && error < 10);
+                } while (retry && error < 10);
                 // After 10 failures the code carries on. The later property writes and the final
                 // CommitChanges then throw into the outer catch, and bCreated stays false.
                 if (error >= 10)
@@ -72,7 +70,7 @@ namespace Lib
                 // the object exists. They reach the directory with the final CommitChanges.
                 if (!string.IsNullOrEmpty(surName))
                 {
-                    newContact.Properties["sn"].Add(fullName);
+                    newContact.Properties["sn"].Add(surName);
                 }
                 if (!string.IsNullOrEmpty(firstName))
                 {
@@ -102,19 +100,19 @@ namespace Lib
                     catch (Exception ex) { Logger.Log(LogEintragTyp.Error, 20213, "MsExchRecipientTypeDetails cannot set to MailContact object.", ex, new CallingMethod(), Logger.iThreadID); }
                     try
                     {
-                        int recipientDetailsType = 6; //MailContact
+                        int recipientDisplayType = 6; //MailContact
                         if (newContact.Properties["msExchRecipientDisplayType"].Value == null)
-                            newContact.Properties["msExchRecipientDisplayType"].Add(recipientDetailsType);
-                        else if (newContact.Properties["msExchRecipientDisplayType"].Value.ToString().ToLower() != recipientDetailsType.ToString())
-                            newContact.Properties["msExchRecipientDisplayType"].Value = recipientDetailsType;
+                            newContact.Properties["msExchRecipientDisplayType"].Add(recipientDisplayType);
+                        else if (newContact.Properties["msExchRecipientDisplayType"].Value.ToString().ToLower() != recipientDisplayType.ToString())
+                            newContact.Properties["msExchRecipientDisplayType"].Value = recipientDisplayType;
                     }
                     catch (OperationCanceledException o) { throw o; }
                     catch (Exception ex) { Logger.Log(LogEintragTyp.Error, 20214, "RecipientDisplayType cannot set to MailContact object.", ex, new CallingMethod(), Logger.iThreadID); }
                 }
                 newContact.CommitChanges();
-                // dirEntry is the caller's target entry, so the caller's object is closed here.
+                // target is the caller's entry, so the caller's object is closed here.
                 // The same happens in CreateObjectGroup.
-                dirEntry.Close();
+                target.Close();
                 newContact.Close();
             }
             catch (Exception ex)
@@ -148,18 +146,18 @@ namespace Lib
                 List<string> createdLocalGroups = new List<string>();
                 List<string> createdGlobalGroups = new List<string>();
                 List<string> createdUniversalGroups = new List<string>();
-                List<string> filledGroups = new List<string>();
-                List<string> createdUsers = new List<string>();
-                List<string> createdContacts = new List<string>();
+                List<string> userMemberPool = new List<string>();
+                List<string> contactMemberPool = new List<string>();
+                List<string> groupMemberPool = new List<string>();
                 List<string> sumOfcreatedGroups = new List<string>();
-                List<string> groupMembers = new List<string>();
-                List<GroupMemberCheck> alreadyContains = new List<GroupMemberCheck>();
+                List<string> userMemberSamAccountNames = new List<string>();
+                List<GroupMemberCheck> groupToGroupMemberships = new List<GroupMemberCheck>();
                 List<GroupMemberCheck> localGroupMemberships = null;
                 List<GroupMemberCheck> globalGroupMemberships = null;
                 List<GroupMemberCheck> universalGroupMemberships = null;
-                List<GroupMemberCheck> localGroupMemberships2 = null;
-                List<GroupMemberCheck> globalGroupMemberships2 = null;
-                List<GroupMemberCheck> universalGroupMemberships2 = null;
+                List<GroupMemberCheck> localUserMemberships = null;
+                List<GroupMemberCheck> globalUserMemberships = null;
+                List<GroupMemberCheck> universalUserMemberships = null;
                 List<GroupMemberCheck> localContactMemberships = null;
                 List<GroupMemberCheck> globalContactMemberships = null;
                 List<GroupMemberCheck> universalContactMemberships = null;
@@ -259,9 +257,9 @@ namespace Lib
                 {
                     try
                     {
-                        localGroupMemberships2 = CalculateObjectMemberships(createdLocalGroups, GroupUserMemberNumber, listMemberUsersList);
-                        globalGroupMemberships2 = CalculateObjectMemberships(createdGlobalGroups, GroupUserMemberNumber, listMemberUsersList);
-                        universalGroupMemberships2 = CalculateObjectMemberships(createdUniversalGroups, GroupUserMemberNumber, listMemberUsersList);
+                        localUserMemberships = CalculateObjectMemberships(createdLocalGroups, GroupUserMemberNumber, listMemberUsersList);
+                        globalUserMemberships = CalculateObjectMemberships(createdGlobalGroups, GroupUserMemberNumber, listMemberUsersList);
+                        universalUserMemberships = CalculateObjectMemberships(createdUniversalGroups, GroupUserMemberNumber, listMemberUsersList);
                     }
                     catch (Exception ex)
                     {
@@ -303,34 +301,34 @@ namespace Lib
                     {
                         if (Cancel)
                             return returner;
-                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, filledGroups, createdUsers, createdContacts, alreadyContains, groupMembers, "(|(groupType=" + (int)dLocal + ")(groupType=" + (int)gGlobal + ")(groupType=" + (int)uUniversal + ")(groupType=" + (int)sDomainLocal + ")(groupType=" + (int)sGlobal + ")(groupType=" + (int)sUniversal + "))", sumOfcreatedGroups, localGroupMemberships, localGroupMemberships2, localContactMemberships)) FilledGroups++;
+                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, userMemberPool, contactMemberPool, groupMemberPool, groupToGroupMemberships, userMemberSamAccountNames, "(|(groupType=" + (int)dLocal + ")(groupType=" + (int)gGlobal + ")(groupType=" + (int)uUniversal + ")(groupType=" + (int)sDomainLocal + ")(groupType=" + (int)sGlobal + ")(groupType=" + (int)sUniversal + "))", sumOfcreatedGroups, localGroupMemberships, localUserMemberships, localContactMemberships)) FilledGroups++;
                     }
                     // These lists are reset between scopes so that tracking from one scope does
-                    // not limit the next. groupMembers and sumOfcreatedGroups are kept for the
+                    // not limit the next. userMemberSamAccountNames and sumOfcreatedGroups are kept for the
                     // whole run.
-                    filledGroups.Clear();
-                    createdUsers.Clear();
-                    createdContacts.Clear();
-                    alreadyContains.Clear();
+                    userMemberPool.Clear();
+                    contactMemberPool.Clear();
+                    groupMemberPool.Clear();
+                    groupToGroupMemberships.Clear();
 
                     //all global groups have global members
                     foreach (string itm in createdGlobalGroups)
                     {
                         if (Cancel)
                             return returner;
-                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, filledGroups, createdUsers, createdContacts, alreadyContains, groupMembers, "(|(groupType=" + (int)gGlobal + ")(groupType=" + (int)sGlobal + "))", sumOfcreatedGroups, globalGroupMemberships, globalGroupMemberships2, globalContactMemberships)) FilledGroups++;
+                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, userMemberPool, contactMemberPool, groupMemberPool, groupToGroupMemberships, userMemberSamAccountNames, "(|(groupType=" + (int)gGlobal + ")(groupType=" + (int)sGlobal + "))", sumOfcreatedGroups, globalGroupMemberships, globalUserMemberships, globalContactMemberships)) FilledGroups++;
                     }
-                    filledGroups.Clear();
-                    createdUsers.Clear();
-                    createdContacts.Clear();
-                    alreadyContains.Clear();
+                    userMemberPool.Clear();
+                    contactMemberPool.Clear();
+                    groupMemberPool.Clear();
+                    groupToGroupMemberships.Clear();
 
                     //all universal groups get universal and global members
                     foreach (string itm in createdUniversalGroups)
                     {
                         if (Cancel)
                             return returner;
-                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, filledGroups, createdUsers, createdContacts, alreadyContains, groupMembers, "(|(groupType=" + (int)uUniversal + ")(groupType=" + (int)gGlobal + ")(groupType=" + (int)sGlobal + ")(groupType=" + (int)sUniversal + "))", sumOfcreatedGroups, universalGroupMemberships, universalGroupMemberships2, universalContactMemberships)) FilledGroups++;
+                        if (FillGroupWithObjectsBatch(rootLDAPEntry, itm, userMemberPool, contactMemberPool, groupMemberPool, groupToGroupMemberships, userMemberSamAccountNames, "(|(groupType=" + (int)uUniversal + ")(groupType=" + (int)gGlobal + ")(groupType=" + (int)sGlobal + ")(groupType=" + (int)sUniversal + "))", sumOfcreatedGroups, universalGroupMemberships, universalUserMemberships, universalContactMemberships)) FilledGroups++;
                     }
                     onGUIEvent(new GuiEventArgs(ObjectTypes.Group, true, "finished filling Groups"));
                 }
@@ -354,10 +352,10 @@ namespace Lib
         /// Creates an new Group object in a specific OU
         /// </summary>
         /// <param name="target">target OU</param>
-        /// <param name="CreatedGroups">List of created Groups</param>
+        /// <param name="createdGroupDns">List of created Groups</param>
         /// <param name="GroupType">security or distribution</param>
         /// <param name="GroupScope">local, global or universal</param>
-        private void CreateObjectGroup(DirectoryEntry target, List<string> CreatedGroups, GroupTypes GroupType, GroupScopes GroupScope, List<string> SumOfCreatedGroups)
+        private void CreateObjectGroup(DirectoryEntry target, List<string> createdGroupDns, GroupTypes GroupType, GroupScopes GroupScope, List<string> SumOfCreatedGroups)
         {
             string info = "";
             bool bCreated = false;
@@ -468,8 +466,7 @@ namespace Lib
                     tempGroupName = prefGroupName + groupInc.ToString();
                 }
                 //Create DirectoryEntry Object
-                DirectoryEntry dirEntry = target;
-                DirectoryEntry newGroup = ChildrenAddWithSecurityAttribute(dirEntry, "CN=" + prefGroupName, "Group", "wWWHomePage", "");
+                DirectoryEntry newGroup = ChildrenAddWithSecurityAttribute(target, "CN=" + prefGroupName, "Group", "wWWHomePage", "");
                 //set group type
                 if (secType == ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED)
                     newGroup.Properties["groupType"].Value = (int)(gType | secType); // for security
@@ -479,21 +476,21 @@ namespace Lib
                 //mailEnabled?
                 if (createGroupMailSettings == MailSettings.MailEnabled)
                 {
-                    int gType1 = 0;
-                    int gTypeType = 0;
+                    int groupTypeValue = 0;
+                    int groupKind = 0;
                     try
                     {
                         // groupType was just set on the uncommitted entry, so it is read back from
-                        // the property cache here. Any parse failure leaves gTypeType at 0, and
+                        // the property cache here. Any parse failure leaves groupKind at 0, and
                         // then no recipient attributes are written.
-                        gType1 = System.Convert.ToInt32(newGroup.Properties["groupType"].Value.ToString());
-                        gTypeType = analyseGroupType(gType1);
+                        groupTypeValue = System.Convert.ToInt32(newGroup.Properties["groupType"].Value.ToString());
+                        groupKind = analyseGroupType(groupTypeValue);
                     }
                     catch (OperationCanceledException o) { throw o; }
                     catch (Exception) { }
 
                     //gruppe ist eine distributionsgruppe
-                    if (gTypeType == 3)
+                    if (groupKind == 3)
                     {
                         try
                         {
@@ -516,7 +513,7 @@ namespace Lib
                         catch (OperationCanceledException o) { throw o; }
                         catch (Exception ex) { Logger.Log(LogEintragTyp.Error, 20350, "RecipientDisplayType cannot set to DistributionGroup object.", ex, new CallingMethod(), Logger.iThreadID); }
                     }
-                    else if (gTypeType == 7) //Group g type is Mailenabled Security Group
+                    else if (groupKind == 7) //Group g type is Mailenabled Security Group
                     {
                         try
                         {
@@ -543,25 +540,25 @@ namespace Lib
                     }
                 }
 
-                bool bCommited = true; ;
+                bool retry = true; ;
                 int error = 0;
                 // Retries the commit up to 10 times. If all attempts fail, nothing is added to
-                // CreatedGroups, and the index at CreatedGroups.Count - 1 below then either throws
+                // createdGroupDns, and the index at createdGroupDns.Count - 1 below then either throws
                 // into the outer catch or picks an earlier group.
                 do
                 {
                     try
                     {
                         newGroup.CommitChanges();
-                        CreatedGroups.Add(newGroup.Properties["distinguishedName"].Value.ToString());
-                        bCommited = false;
+                        createdGroupDns.Add(newGroup.Properties["distinguishedName"].Value.ToString());
+                        retry = false;
                     }
                     catch (Exception ex)
                     {
                         Logger.Log(LogEintragTyp.Error, 20308, "Error: CreateObjectGroup...", ex, new CallingMethod(), Logger.iThreadID);
                         error++;
                     }
-                } while (bCommited && error < 10);
+                } while (retry && error < 10);
 
                 //mail enabled?
                 if (CreateGroupMailSettings == MailSettings.MailEnabled)
@@ -570,11 +567,11 @@ namespace Lib
                     newGroup.CommitChanges();
                 }
 
-                dirEntry.Close();
+                target.Close();
                 newGroup.Close();
-                // Takes the DN this call just appended, which relies on CreatedGroups growing only
+                // Takes the DN this call just appended, which relies on createdGroupDns growing only
                 // by the commit above.
-                SumOfCreatedGroups.Add(CreatedGroups[CreatedGroups.Count - 1]);
+                SumOfCreatedGroups.Add(createdGroupDns[createdGroupDns.Count - 1]);
                 bCreated = true;
                 info = "Create Groups -> Group: \"" + groupName + "\" successfully created!";
                 this.CreatedGroups++;
@@ -611,13 +608,13 @@ namespace Lib
                 // security-enabled universal group gives 3 + 4 = 7 and a plain universal
                 // distribution group gives 3; the mail settings in CreateObjectGroup test exactly
                 // these two values.
-                if ((groupType & 2L) != 0) returner = returner + 1; //Global Group
-                else if ((groupType & 4L) != 0) returner = returner + 2; //Domain Local Group
-                else if ((groupType & 8L) != 0) returner = returner + 3; //Universal Group
+                if ((groupType & (long)ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_GLOBAL_GROUP) != 0) returner = returner + 1; //Global Group
+                else if ((groupType & (long)ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_DOMAIN_LOCAL_GROUP) != 0) returner = returner + 2; //Domain Local Group
+                else if ((groupType & (long)ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_UNIVERSAL_GROUP) != 0) returner = returner + 3; //Universal Group
                 // The security flag is bit 31, so a security group's groupType is negative as an
-                // int. The constant is written as a long so the mask is the unsigned bit value;
+                // int. The enum value is cast to long so the mask is the unsigned bit value;
                 // the int is sign-extended before the AND, so the test still sees bit 31.
-                if ((groupType & 2147483648L) != 0) returner = returner + 4; //Security Group
+                if ((groupType & (long)ADS_GROUP_TYPE_ENUM.ADS_GROUP_TYPE_SECURITY_ENABLED) != 0) returner = returner + 4; //Security Group
             }
             catch (OperationCanceledException o) { throw o; }
             catch (Exception ex) { }

@@ -46,7 +46,7 @@ namespace Lib
                         {
                             return;
                         }
-                        listMemberUsersList.Add(Data.replaceChars(r.Path.ToString(), "^LDAP://"));
+                        listMemberUsersList.Add(Data.replaceChars(r.Path, "^LDAP://"));
                         // The size is checked after the add, so the loop ends once the list holds
                         // one entry more than intUserCount. Smaller subtrees simply end with fewer
                         // entries.
@@ -97,15 +97,15 @@ namespace Lib
                 bool bExistent = false;
                 try
                 {
-                    ReadOnlyActiveDirectorySchemaPropertyCollection currsearchschema = ActiveDirectorySchema.GetCurrentSchema().FindClass(ObjectClass).GetAllProperties();
+                    ReadOnlyActiveDirectorySchemaPropertyCollection classProperties = ActiveDirectorySchema.GetCurrentSchema().FindClass(ObjectClass).GetAllProperties();
                     foreach (ChangePropertyAction propaction in this.ChangePropertiesList)
                     {
                         if (propaction.BChangeActionActive)
                         {
-                            for (int i = 0; i < currsearchschema.Count; i++)
+                            for (int i = 0; i < classProperties.Count; i++)
                             {
 
-                                if (propaction.PropertyName.ToString() == currsearchschema[i].Name.ToString())
+                                if (propaction.PropertyName.ToString() == classProperties[i].Name)
                                 {
                                     changepropertieslist.Add(propaction);
                                     bExistent = true;
@@ -140,10 +140,10 @@ namespace Lib
 
             /// <summary>
             /// Applies ObjectPropertyList to every path in Objectlist and counts each object as
-            /// changed or failed. changeCounter picks the counter: 0 users, 1 contacts, 2 groups.
+            /// changed or failed. objectKind picks the counter: 0 users, 1 contacts, 2 groups.
             /// Any other value still updates the GUI but raises no success counter.
             /// </summary>
-            private bool changeObjectsMethod(List<string> Objectlist, List<ChangePropertyAction> ObjectPropertyList, int changeCounter)
+            private bool changeObjectsMethod(List<string> Objectlist, List<ChangePropertyAction> ObjectPropertyList, int objectKind)
             {
                 bool bResult = false;
                 bool bCommittable = false;
@@ -190,9 +190,9 @@ namespace Lib
                             {
                                 // The marker property is never changed through the normal action
                                 // list. It is only set by the replace step above.
-                                if (propertyAction.PropertyName.ToString().Trim() == this.conf.SecurityProperty.Trim())
+                                if (propertyAction.PropertyName.Trim() == this.conf.SecurityProperty.Trim())
                                 {
-                                    Logger.Log(LogEintragTyp.Warning, 20493, "Didn't set " + propertyAction.PropertyName.ToString().Trim() + " as it is declared as SecurityProperty", null, new CallingMethod(), Logger.iThreadID);
+                                    Logger.Log(LogEintragTyp.Warning, 20493, "Didn't set " + propertyAction.PropertyName.Trim() + " as it is declared as SecurityProperty", null, new CallingMethod(), Logger.iThreadID);
                                     continue;
                                 }
                                 if (propertyAction.BChangeActionActive)
@@ -345,9 +345,9 @@ namespace Lib
                                     }
                                     Logger.Log(LogEintragTyp.FullDetailed, 20407, "Changing Properties to Advanced: " + strAdvanced + " on Object: " + dirObject.Path + " - Original Values: " + strOldValuesAdv + ", New Values: " + strChangedValuesAdv, null, new CallingMethod(), Logger.iThreadID);
                                 }
-                                catch (Exception Advanceddor)
+                                catch (Exception advEx)
                                 {
-                                    Logger.Log(LogEintragTyp.Error, 20408, "Error Changing Properties to Advanced: " + strAdvanced + " on Object: " + dirObject.Path + " - Original Values: " + strOldValuesAdv + ", New Values: " + strChangedValuesAdv, Advanceddor, new CallingMethod(), Logger.iThreadID);
+                                    Logger.Log(LogEintragTyp.Error, 20408, "Error Changing Properties to Advanced: " + strAdvanced + " on Object: " + dirObject.Path + " - Original Values: " + strOldValuesAdv + ", New Values: " + strChangedValuesAdv, advEx, new CallingMethod(), Logger.iThreadID);
                                     bCommittable = false;
                                 }
                                 try
@@ -372,7 +372,7 @@ namespace Lib
                             // once as changed or as an error, even after an exception.
                             if (bCommittable)
                             {
-                                switch (changeCounter)
+                                switch (objectKind)
                                 {
                                     case 0:
                                         ChangedUsers++;
@@ -388,7 +388,7 @@ namespace Lib
                                 {
                                     if (GuiEvent != null)
                                     {
-                                        GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Change Properties -> AD-Object: " + dirObject.Name.ToString() + " modified..."));
+                                        GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Change Properties -> AD-Object: " + dirObject.Name + " modified..."));
                                     }
                                 }
                                 catch (Exception GUIex)
@@ -403,7 +403,7 @@ namespace Lib
                                 {
                                     if (GuiEvent != null)
                                     {
-                                        GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, false, "Change Properties -> AD-Object: " + dirObject.Name.ToString() + " modifying Error, please read the logfile!"));
+                                        GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, false, "Change Properties -> AD-Object: " + dirObject.Name + " modifying Error, please read the logfile!"));
                                     }
                                 }
                                 catch (Exception GUIex)
@@ -431,10 +431,10 @@ namespace Lib
             /// </summary>
             private int deleteCountForRelative(string strRootPath, string SecurityName, string SecurityValue, string ObjectType)
             {
-                DateTime asyncDelCountREc = DateTime.Now;
+                DateTime countStartTime = DateTime.Now;
                 int Count = 0;
-                DirectorySearcher ansd;
-                SearchResultCollection fgh;
+                DirectorySearcher searcher;
+                SearchResultCollection results;
                 if (strRootPath == "LDAP://" + this.selectedObjects[0].distinguishedName)
                 {
                     try
@@ -449,24 +449,24 @@ namespace Lib
                         Logger.Log(LogEintragTyp.Error, 20649, "Error while updating GuiEvent...", GUIex, new CallingMethod(), Logger.iThreadID);
                     }
                 }
-                ansd = new DirectorySearcher();
+                searcher = new DirectorySearcher();
                 try
                 {
-                    ansd.PageSize = 500;
-                    ansd.SizeLimit = 8000;
-                    ansd.PropertiesToLoad.Clear();
-                    ansd.SearchRoot = new DirectoryEntry(strRootPath);
-                    ansd.SearchScope = SearchScope.OneLevel;
+                    searcher.PageSize = 500;
+                    searcher.SizeLimit = 8000;
+                    searcher.PropertiesToLoad.Clear();
+                    searcher.SearchRoot = new DirectoryEntry(strRootPath);
+                    searcher.SearchScope = SearchScope.OneLevel;
                     // SecurityName and SecurityValue go into the filter unescaped, so the filter
                     // grammar applies to them. A value of "*" here means "attribute is present".
-                    ansd.Filter = "(&(objectClass=" + ObjectType + ")(" + SecurityName + "=" + SecurityValue + "))";
-                    fgh = ansd.FindAll();
-                    Count = fgh.Count;
+                    searcher.Filter = "(&(objectClass=" + ObjectType + ")(" + SecurityName + "=" + SecurityValue + "))";
+                    results = searcher.FindAll();
+                    Count = results.Count;
                     // The same searcher is reused for the OUs directly below the root. Each of
                     // them is counted recursively.
-                    ansd.Filter = "(objectClass=organizationalUnit)";
-                    fgh = ansd.FindAll();
-                    foreach (SearchResult result in fgh)
+                    searcher.Filter = "(objectClass=organizationalUnit)";
+                    results = searcher.FindAll();
+                    foreach (SearchResult result in results)
                     {
                         try
                         {
@@ -501,8 +501,8 @@ namespace Lib
                             Logger.Log(LogEintragTyp.Information, 20660, "Backgroundworker (Searching for " + ObjectType + ") Recursive counting error...", ex, new CallingMethod(), Logger.iThreadID);
                         }
                     }
-                    fgh.Dispose();
-                    ansd.Dispose();
+                    results.Dispose();
+                    searcher.Dispose();
                     // Collects and waits for finalizers after disposing the search objects. Each
                     // recursion level does this, which adds time on deep trees.
                     GC.Collect();
@@ -513,7 +513,7 @@ namespace Lib
                     Logger.Log(LogEintragTyp.Information, 20652, "Backgroundworker (Searching for " + ObjectType + ") Recursive counting error...", null, new CallingMethod(), Logger.iThreadID);
                     throw;
                 }
-                vlogTaskDuration(asyncDelCountREc, "Recursive Search - " + ObjectType ?? "", Count);
+                vlogTaskDuration(countStartTime, "Recursive Search - " + ObjectType, Count);
                 return Count;
             }
 
@@ -530,7 +530,7 @@ namespace Lib
                 int deepercount = 0;
                 try
                 {
-                    foreach (DirectoryEntry deeperade in de.Children)
+                    foreach (DirectoryEntry child in de.Children)
                     {
                         if (Cancel == true)
                         {
@@ -542,11 +542,11 @@ namespace Lib
                             // The class check compares SchemaClassName exactly, so ObjectType must
                             // use the same casing as the schema name, for example
                             // "organizationalUnit".
-                            if (deeperade.SchemaClassName.ToString() == ObjectType)
+                            if (child.SchemaClassName == ObjectType)
                             {
-                                if (deeperade.Properties[SecurityName].Value != null)
+                                if (child.Properties[SecurityName].Value != null)
                                 {
-                                    if (deeperade.Properties[SecurityName].Value.ToString() == SecurityValue)
+                                    if (child.Properties[SecurityName].Value.ToString() == SecurityValue)
                                     {
                                         deepercount++;
                                     }
@@ -573,9 +573,9 @@ namespace Lib
                         {
                             // Only organizationalUnit children are descended into. Objects in
                             // other kinds of containers are not counted.
-                            if (deeperade.SchemaClassName == "organizationalUnit")
+                            if (child.SchemaClassName == "organizationalUnit")
                             {
-                                deepercount += deleteCountForRelative(deeperade, SecurityName, SecurityValue, ObjectType, TempResult);
+                                deepercount += deleteCountForRelative(child, SecurityName, SecurityValue, ObjectType, TempResult);
                             }
                         }
                         catch (Exception ex)
@@ -605,7 +605,7 @@ namespace Lib
                     {
                         // The path is cut to 80 characters for the status line. The count is shown
                         // only when it is above zero.
-                        this.SubMessage = "Recursive: " + (de.Path.ToString().Length > 80 ? de.Path.ToString().Substring(0, 80).ToString() : de.Path.ToString()) + (deepercount > 0 ? " " + deepercount + " Objects found." : "");
+                        this.SubMessage = "Recursive: " + (de.Path.Length > 80 ? de.Path.Substring(0, 80) : de.Path) + (deepercount > 0 ? " " + deepercount + " Objects found." : "");
                         GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Backgroundworker (Searching for " + ObjectType + ") has already found " + TempResult + " Objects..."));
                     }
                 }
@@ -613,7 +613,7 @@ namespace Lib
                 {
                     Logger.Log(LogEintragTyp.Error, 20657, "Error while updating GuiEvent...", GUIex, new CallingMethod(), Logger.iThreadID);
                 }
-                Logger.Log(LogEintragTyp.FullDetailed, 20656, "BW (Search " + ObjectType + ") Recursive: " + (de.Path.ToString().Length > 80 ? de.Path.ToString().Substring(0, 80).ToString() : de.Path.ToString())+ " " + deepercount + " Objects found.", null, new CallingMethod(), Logger.iThreadID);
+                Logger.Log(LogEintragTyp.FullDetailed, 20656, "BW (Search " + ObjectType + ") Recursive: " + (de.Path.Length > 80 ? de.Path.Substring(0, 80) : de.Path)+ " " + deepercount + " Objects found.", null, new CallingMethod(), Logger.iThreadID);
                 return deepercount;
             }
 
@@ -626,7 +626,7 @@ namespace Lib
             {
                 List<string> objectList = new List<string>();
                 DirectorySearcher ds = new DirectorySearcher();
-                SearchResultCollection search;
+                SearchResultCollection results;
                 int counter = 0;
                 int total = 0;
                 
@@ -641,7 +641,7 @@ namespace Lib
                     ds.Filter = "(&(objectClass=" + ObjectType + ")(" + SecurityName + "=" + SecurityValue + "))";
                     // The paths come from this subtree search. The recursive count is used only to
                     // turn a percentage into a number.
-                    search = ds.FindAll();
+                    results = ds.FindAll();
                     try
                     {
                         if (AbsoluteNumber != true)
@@ -678,11 +678,11 @@ namespace Lib
                         // Percentage to count, rounded with Math.Round's default banker's
                         // rounding. For example, 250 objects at 10% gives 25, and 25 objects at
                         // 10% gives 2.5, which rounds to 2.
-                        ObjectNumber = Convert.ToInt32(Math.Round((Convert.ToDouble(total) / 100d * Convert.ToDouble(ObjectNumber))));
+                        ObjectNumber = Convert.ToInt32(Math.Round((total / 100d * ObjectNumber)));
                     }
                     
                     
-                    DateTime asyncChangesBW = DateTime.Now;
+                    DateTime searchStartTime = DateTime.Now;
                     // The computed number is stored in the Change or Delete counter that matches
                     // the policy type. Organizational units have only a Delete counter.
                     if (this.PolicyType == PolicyTypes.Change)
@@ -719,7 +719,7 @@ namespace Lib
                         }
                     }
 
-                    foreach (SearchResult res in search)
+                    foreach (SearchResult res in results)
                     {
                         if (Cancel == true)
                         {
@@ -736,7 +736,7 @@ namespace Lib
                         // The progress steps use integer division. For 10 objects they fire at 2,
                         // 5 and 7, plus 10 for the last check. When two steps share a value, only
                         // the first one in this chain fires.
-                        if (counter == Convert.ToInt32(ObjectNumber / 4))
+                        if (counter == ObjectNumber / 4)
                         {
                             Logger.Log(LogEintragTyp.Debug, 20466, "Backgroundworker (Searching for " + ObjectType + ") ~25%, " + counter.ToString() + " Objects done...", null, new CallingMethod(), Logger.iThreadID);
                             try
@@ -751,7 +751,7 @@ namespace Lib
                                 Logger.Log(LogEintragTyp.Error, 20484, "Error while updating GuiEvent...", GUIex, new CallingMethod(), Logger.iThreadID);
                             }
                         }
-                        else if (counter == Convert.ToInt32(ObjectNumber / 2))
+                        else if (counter == ObjectNumber / 2)
                         {
                             Logger.Log(LogEintragTyp.Debug, 20467, "Backgroundworker (Searching for " + ObjectType + ") ~50%, " + counter.ToString() + " Objects done...", null, new CallingMethod(), Logger.iThreadID);
                             try
@@ -766,7 +766,7 @@ namespace Lib
                                 Logger.Log(LogEintragTyp.Error, 20485, "Error while updating GuiEvent...", GUIex, new CallingMethod(), Logger.iThreadID);
                             }
                         }
-                        else if (counter == Convert.ToInt32(ObjectNumber * 3 / 4))
+                        else if (counter == ObjectNumber * 3 / 4)
                         {
                             Logger.Log(LogEintragTyp.Debug, 20468, "Backgroundworker (Searching for " + ObjectType + ") ~75%, " + counter.ToString() + " Objects done...", null, new CallingMethod(), Logger.iThreadID);
                             try
@@ -781,7 +781,7 @@ namespace Lib
                                 Logger.Log(LogEintragTyp.Error, 20486, "Error while updating GuiEvent...", GUIex, new CallingMethod(), Logger.iThreadID);
                             }
                         }
-                        else if (counter == Convert.ToInt32(ObjectNumber))
+                        else if (counter == ObjectNumber)
                         {
                             Logger.Log(LogEintragTyp.Debug, 20469, "Backgroundworker (Searching for " + ObjectType + ") ~100%, " + counter.ToString() + " Objects done...", null, new CallingMethod(), Logger.iThreadID);
                             try
@@ -803,7 +803,7 @@ namespace Lib
                     {
                         total = ObjectNumber;                        
                     }
-                    vlogTaskDuration(asyncChangesBW, "ADObjectSearch - " + ObjectType + ", " + (AbsoluteNumber?"absolute":"relative") + " value.", objectList.Count);
+                    vlogTaskDuration(searchStartTime, "ADObjectSearch - " + ObjectType + ", " + (AbsoluteNumber?"absolute":"relative") + " value.", objectList.Count);
                 }
                 catch (Exception ex)
                 {
@@ -884,8 +884,8 @@ namespace Lib
             {
                 changeOUsPathList.Clear();
                 changeOUsPathList = changeGetADObjects(this.ChangeSecPropertyName, this.ChangeSecPropertyValue, "organizationalUnit", this.DeleteOUsNumber, this.DeleteOUsAbsolute);
-                IComparer<string> comparerefew = new DeleteObjectLengthCompare();
-                changeOUsPathList.Sort(comparerefew);
+                IComparer<string> comparer = new DeleteObjectLengthCompare();
+                changeOUsPathList.Sort(comparer);
             }           
             #endregion
 

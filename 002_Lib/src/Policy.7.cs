@@ -50,17 +50,17 @@ namespace Lib
                         {
                             // Without ReplaceValues the old values are added again before the new
                             // ones, so the result holds both the old and the new values.
-                            for (int iNameTemp = 0; iNameTemp < ADSettings.ObjOldValue.Count; iNameTemp++)
+                            for (int i = 0; i < ADSettings.ObjOldValue.Count; i++)
                             {
                                 DirEntryObject.Properties[ADSettings.StrPropertyName].Add(
-                                Convert.ChangeType(ADSettings.ObjOldValue[iNameTemp], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
+                                Convert.ChangeType(ADSettings.ObjOldValue[i], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
                             }
                         }
                         // The loop stops before the trailing type marker, which is not a value.
-                        for (int iNameTemp = 0; iNameTemp < ObjValueToSet.Count - 1; iNameTemp++)
+                        for (int i = 0; i < ObjValueToSet.Count - 1; i++)
                         {
                             DirEntryObject.Properties[ADSettings.StrPropertyName].Add(
-                                Convert.ChangeType(ObjValueToSet[iNameTemp], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
+                                Convert.ChangeType(ObjValueToSet[i], conversionType: System.Type.GetType("System." + ObjValueToSet[ObjValueToSet.Count - 1].ToString())));
                         }
                     }
                 }
@@ -176,7 +176,7 @@ namespace Lib
 
                 Logger.Log(LogEintragTyp.Information, 20922,
                     TaskName + " (" + ObjectNumber + ") finished in: " + strTaskTime + " - " +
-                    (difference.TotalSeconds != 0 ? Math.Round(Convert.ToDouble(ObjectNumber) / Convert.ToDouble(difference.TotalSeconds), 2).ToString() : "%")
+                    (difference.TotalSeconds != 0 ? Math.Round(ObjectNumber / difference.TotalSeconds, 2).ToString() : "%")
                     + " Objects per second.",
                     null, new CallingMethod(), Logger.iThreadID);
             }
@@ -230,7 +230,7 @@ namespace Lib
                     Logger.Log(LogEintragTyp.Error, 20913, "ChildrenAddWithSecurityAttribute -> Error setting Security Property!", ex, new CallingMethod(), Logger.iThreadID);
                 }
                 createdDirectoryEntry = ParentADObject.Children.Add(strObjectDistinguishedName, strObjectType);
-                Logger.Log(LogEintragTyp.FullDetailed, 20910, "ChildrenAddWithSecurityAttribute -> Create Object (" + strObjectType + "): " + strObjectDistinguishedName + " in " + ParentADObject.Path.ToString(), null, new CallingMethod(), Logger.iThreadID);
+                Logger.Log(LogEintragTyp.FullDetailed, 20910, "ChildrenAddWithSecurityAttribute -> Create Object (" + strObjectType + "): " + strObjectDistinguishedName + " in " + ParentADObject.Path, null, new CallingMethod(), Logger.iThreadID);
                 try
                 {
                     //Write SecurityAttribute to new Object
@@ -242,7 +242,7 @@ namespace Lib
                 catch (Exception ex2)
                 {
                     Logger.Log(LogEintragTyp.Error, 20909, "ChildrenAddWithSecurityAttribute -> Error during appending SecurityAttribute to: "
-                        + strObjectDistinguishedName + " in " + ParentADObject.Path.ToString(), ex2, new CallingMethod(), Logger.iThreadID);
+                        + strObjectDistinguishedName + " in " + ParentADObject.Path, ex2, new CallingMethod(), Logger.iThreadID);
                     // A tag that cannot be written aborts the creation, so an untagged object is
                     // never returned.
                     throw ex2;
@@ -250,7 +250,7 @@ namespace Lib
             }
             catch (Exception e)
             {
-                Logger.Log(LogEintragTyp.Error, 20910, "ChildrenAddWithSecurityAttribute -> Error during creation of: " + strObjectDistinguishedName + " in " + ParentADObject.Path.ToString(),
+                Logger.Log(LogEintragTyp.Error, 20910, "ChildrenAddWithSecurityAttribute -> Error during creation of: " + strObjectDistinguishedName + " in " + ParentADObject.Path,
                     e, new CallingMethod(), Logger.iThreadID);
                 throw e;
             }
@@ -262,10 +262,10 @@ namespace Lib
         /// </summary>
         /// <param name="ListmanagedList"></param>
         /// <param name="iManagerCount"></param>
-        /// <param name="PolicyType"></param>
+        /// <param name="objectType"></param>
         /// <param name="ObjectsToManage"></param>
         /// <returns></returns>
-        private bool user_apply_Managers(List<string> ListmanagedList, int iManagerCount, ObjectTypes PolicyType, int ObjectsToManage)
+        private bool user_apply_Managers(List<string> ListmanagedList, int iManagerCount, ObjectTypes objectType, int ObjectsToManage)
         {
             // Returns false when there is nothing to do, or when the manager count is not smaller
             // than the list. Managers never get a manager themselves.
@@ -277,7 +277,7 @@ namespace Lib
             try
             {
                 if (GuiEvent != null)
-                    GuiEvent(this, new GuiEventArgs(PolicyType, true, "Applying Managers..."));
+                    GuiEvent(this, new GuiEventArgs(objectType, true, "Applying Managers..."));
             }
             catch (Exception ex)
             {
@@ -309,7 +309,7 @@ namespace Lib
                         }) == false)
                         {
                             ListmanagerList.Add(ListmanagedList[randomIndex]);
-                            Logger.Log(LogEintragTyp.FullDetailed, 20911, "New Manager: " + ListmanagerList[ListmanagerList.Count - 1].ToString(), null, new CallingMethod(), Logger.iThreadID);
+                            Logger.Log(LogEintragTyp.FullDetailed, 20911, "New Manager: " + ListmanagerList[ListmanagerList.Count - 1], null, new CallingMethod(), Logger.iThreadID);
                         }
                     }
                 }
@@ -321,7 +321,6 @@ namespace Lib
 
                 #region Adding managers to given Objects
                 DirectoryEntry mAccToManage;
-                int iManagerIndicator = iManagerCount;
                 int iObjCount = 0;
                 foreach (string strObjectToManage in ListmanagedList)
                 {
@@ -341,7 +340,7 @@ namespace Lib
                         // least one object. After that, managers are picked at random.
                         if (iObjCount >= ListmanagerList.Count)
                         {
-                            mAccToManage.Properties["manager"].Value = ListmanagerList[rnd.Next(0, iManagerIndicator)];
+                            mAccToManage.Properties["manager"].Value = ListmanagerList[rnd.Next(0, iManagerCount)];
                         }
                         else
                         {
@@ -354,7 +353,7 @@ namespace Lib
                             {
                                 if (GuiEvent != null)
                                 {
-                                    GuiEvent(this, new GuiEventArgs(PolicyType, true, "manager applyied to: " + strObjectToManage));
+                                    GuiEvent(this, new GuiEventArgs(objectType, true, "manager applyied to: " + strObjectToManage));
                                     Logger.Log(LogEintragTyp.FullDetailed, 20912, "manager applyied to: " + strObjectToManage, null, new CallingMethod(), Logger.iThreadID);
                                 }
                             }
@@ -384,7 +383,7 @@ namespace Lib
                 Logger.Log(LogEintragTyp.Error, 20036, "Manager failed...", ex, new CallingMethod(), Logger.iThreadID);
             }
 
-            vlogTaskDuration(startTaskTime, "Apply Manager (" + PolicyType.ToString() + ")", ListmanagedList.Count);
+            vlogTaskDuration(startTaskTime, "Apply Manager (" + objectType.ToString() + ")", ListmanagedList.Count);
             return retValue;
         }
 
@@ -393,10 +392,10 @@ namespace Lib
         /// added until the name is used neither by objects created in this run nor under target.
         /// For example, "Anna Smith" gives "AnnaSmith", then "AnnaSmith1", then "AnnaSmith2".
         /// </summary>
-        private string getUniqueCn(string GivenName, string TempsurName, DirectoryEntry target, List<string> CreatedObjectDNs)
+        private string getUniqueCn(string GivenName, string surName, DirectoryEntry target, List<string> CreatedObjectDNs)
         {
             // Geht davon aus, dass das CN-Attribut ungleich des givenName + sn Attribut ist...
-            string name = Data.replaceChars(GivenName + TempsurName, @"[^a-zA-Z0-9_]");
+            string name = Data.replaceChars(GivenName + surName, @"[^a-zA-Z0-9_]");
             string orgName = name;
             string ObjLdapPath = "cn=" + orgName + "," + target.Properties["distinguishedName"].Value.ToString();
             string ObjLdapFilter = "(&(cn=" + orgName +"))";
@@ -410,8 +409,6 @@ namespace Lib
                 if (checkIfObjectExists(CreatedObjectDNs, ObjLdapPath, target, ObjLdapFilter, SearchScope.OneLevel) == false)
                 {
                     name = orgName;
-
-                    TempsurName += iCount;
 
                     break;
                 }
@@ -508,8 +505,8 @@ namespace Lib
                 search.PageSize = 500;
                 // With SizeLimit 2500, at most that many containers are taken into account.
                 search.SizeLimit = 2500;
-                DateTime startTime = DateTime.Now;
-                Logger.Log(LogEintragTyp.Debug, 20916, "searchForOus Search started ->" + startTime.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
+                DateTime searchStartTime = DateTime.Now;
+                Logger.Log(LogEintragTyp.Debug, 20916, "searchForOus Search started ->" + searchStartTime.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
 
                 //using direct Entries
                 foreach (SearchResult res in search.FindAll())
@@ -519,20 +516,20 @@ namespace Lib
                         if (Cancel) return new List<DirectoryEntry>();
                         if (deep == Policy.CreateDeep.DeepestOus)
                         {
-                            DirectoryEntry OU = (DirectoryEntry)res.GetDirectoryEntry();
+                            DirectoryEntry OU = res.GetDirectoryEntry();
                             // The same searcher is pointed at each result with OneLevel. A null
                             // FindOne means the container has no sub-container, so it is a leaf.
                             search.SearchRoot = OU;
                             search.SearchScope = SearchScope.OneLevel;
                             if (search.FindOne() == null)
                             {
-                                Logger.Log(LogEintragTyp.FullDetailed, 20917, "searchForOus -> Add OU:" + OU.Path.ToString() + ", " + System.DateTime.Now.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
+                                Logger.Log(LogEintragTyp.FullDetailed, 20917, "searchForOus -> Add OU:" + OU.Path + ", " + System.DateTime.Now.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
                                 adObjects.Add(OU);
                             }
                         }
                         else
                         {
-                            Logger.Log(LogEintragTyp.FullDetailed, 20918, "searchForOus -> Add OU:" + res.Path.ToString() + ", " + System.DateTime.Now.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
+                            Logger.Log(LogEintragTyp.FullDetailed, 20918, "searchForOus -> Add OU:" + res.Path + ", " + System.DateTime.Now.ToString() + "...", null, new CallingMethod(), Logger.iThreadID);
                             // In the other mode only paths are kept here. The entries are built
                             // after the search, in a separate loop.
                             strOUPaths.Add(res.Path);
@@ -563,7 +560,7 @@ namespace Lib
                     }
                     // The whole search stops after 120 seconds, and the results found until then
                     // are kept.
-                    if (startTime.AddSeconds(120) <= System.DateTime.Now)
+                    if (searchStartTime.AddSeconds(120) <= System.DateTime.Now)
                         break;//Exits foreach loop
                 }
 
@@ -571,10 +568,10 @@ namespace Lib
 
                 if (strOUPaths.Count > 0)
                 {
-                    Logger.Log(LogEintragTyp.Debug, 20925, "searchForOus -> Searching for OUs: " + strOUPaths.Count + " Paths found, Start:" + startTime.ToString() + ", End: " + DateTime.Now.ToString(), null, new CallingMethod(), Logger.iThreadID);
+                    Logger.Log(LogEintragTyp.Debug, 20925, "searchForOus -> Searching for OUs: " + strOUPaths.Count + " Paths found, Start:" + searchStartTime.ToString() + ", End: " + DateTime.Now.ToString(), null, new CallingMethod(), Logger.iThreadID);
                     // After this reset, the timeout check below measures only the time spent
                     // building entries from paths.
-                    startTime = DateTime.Now;//Reset start Time
+                    searchStartTime = DateTime.Now;//Reset start Time
                     foreach (string strPath in strOUPaths)
                     {
                         try
@@ -586,10 +583,10 @@ namespace Lib
                             Logger.Log(LogEintragTyp.Error, 20926, "searchForOus -> Error loading strPath: " + strPath + ", " + System.DateTime.Now.ToString(), ex, new CallingMethod(), Logger.iThreadID);
                         }
                     }
-                    Logger.Log(LogEintragTyp.Debug, 20927, "searchForOus -> Searching for OUs, DE written: " + adObjects.Count + " OUs found, Start:" + startTime.ToString() + ", End: " + DateTime.Now.ToString(), null, new CallingMethod(), Logger.iThreadID);
+                    Logger.Log(LogEintragTyp.Debug, 20927, "searchForOus -> Searching for OUs, DE written: " + adObjects.Count + " OUs found, Start:" + searchStartTime.ToString() + ", End: " + DateTime.Now.ToString(), null, new CallingMethod(), Logger.iThreadID);
                 }
 
-                if (startTime.AddSeconds(120) <= System.DateTime.Now)
+                if (searchStartTime.AddSeconds(120) <= System.DateTime.Now)
                 {
                     Logger.Log(LogEintragTyp.Warning, 20920, "searchForOus -> Searching for OUs timed out, not all results have been written, " + adObjects.Count + " Entries found", null, new CallingMethod(), Logger.iThreadID);
                     // An empty result after a timeout is turned into an error, which sets the
@@ -617,19 +614,18 @@ namespace Lib
         /// Builds an ADSI large integer from a long by splitting it into its upper and lower 32
         /// bits. For example, 0x100000002 gives HighPart 1 and LowPart 2. Returns null on failure.
         /// </summary>
-        private static ActiveDs.IADsLargeInteger importInt64(long d)
+        private static ActiveDs.IADsLargeInteger importInt64(long value)
         {
             try
             {
-                long value = d;
-                ActiveDs.IADsLargeInteger lbar =
+                ActiveDs.IADsLargeInteger largeInteger =
                 (ActiveDs.LargeInteger)Activator.CreateInstance(
                 Type.GetTypeFromCLSID(new System.Guid("927971f5-0939-11d1-8be1-00c04fd8d503")));
-                lbar.HighPart = (int)(value >> 32);
+                largeInteger.HighPart = (int)(value >> 32);
                 // The cast keeps the bit pattern, so a low half above int.MaxValue becomes
                 // negative, as the field expects.
-                lbar.LowPart = (int)(value & 0xFFFFFFFF);
-                return lbar;
+                largeInteger.LowPart = (int)(value & 0xFFFFFFFF);
+                return largeInteger;
             }
             catch (Exception ex)
             {
@@ -817,7 +813,7 @@ namespace Lib
                                     foreach (object o in valueList)
                                     {
                                         if (o is string)
-                                            DirEntryObject.Properties[property].Add(o as string);
+                                            DirEntryObject.Properties[property].Add(o);
                                         else
                                             DirEntryObject.Properties[property].Add(o);
                                     }
@@ -899,14 +895,14 @@ namespace Lib
             try
             {
                 deleteObject.DeleteTree();
-                if (deleteObject.Path.ToString() != "")
+                if (deleteObject.Path != "")
                 {
                     deleteObject.CommitChanges();
                 }
             }
             catch (Exception ex)
             {
-                Logger.Log(LogEintragTyp.Error, 20626, "Error deleting Object: " + deleteObject.Path.ToString() + "...", ex, new CallingMethod(), Logger.iThreadID);
+                Logger.Log(LogEintragTyp.Error, 20626, "Error deleting Object: " + deleteObject.Path + "...", ex, new CallingMethod(), Logger.iThreadID);
             }
 
             // Cancels the worker after every attempt, whether it succeeded or failed.

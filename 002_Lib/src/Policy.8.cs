@@ -104,9 +104,9 @@ namespace Lib
 		/// search error.
 		/// </summary>
 		private List<string>
-			deleteGetSubItemsForuOUs(DirectoryEntry rootDir)
+			deleteGetSubOUs(DirectoryEntry rootDir)
 		{
-			List<string> tempGUIDList = new List<string>();
+			List<string> subOuPaths = new List<string>();
 
 			// Pumps the message queue so the interface stays responsive while this runs on the UI
 			// thread.
@@ -138,23 +138,23 @@ namespace Lib
 				{
 					if (Cancel == true)
 					{
-						return tempGUIDList;
+						return subOuPaths;
 					}
 					Application.DoEvents();
-					tempGUIDList.Add(rs.Path);
-					DirectoryEntry tempDir2 = new DirectoryEntry(rs.Path);
+					subOuPaths.Add(rs.Path);
+					DirectoryEntry subOu = new DirectoryEntry(rs.Path);
 					// Only checks whether at least one child is an OU. The break stops after the
 					// first match, so each sub-OU is recursed into at most once.
-					foreach (DirectoryEntry item in tempDir2.Children)
+					foreach (DirectoryEntry item in subOu.Children)
 					{
 						if (Cancel == true)
 						{
-							return tempGUIDList;
+							return subOuPaths;
 						}
 						Application.DoEvents();
 						if (item.SchemaClassName == "organizationalUnit")
 						{
-							tempGUIDList.AddRange(deleteGetSubItemsForuOUs(new DirectoryEntry(rs.Path)));
+							subOuPaths.AddRange(deleteGetSubOUs(new DirectoryEntry(rs.Path)));
 							break;
 						}
 					}
@@ -163,50 +163,50 @@ namespace Lib
 			catch (Exception ex2)
 			{
 				Logger.Log(LogEintragTyp.Error, 20628, "Error getting SubOUs of: " + rootDir + "!", ex2, new CallingMethod(), Logger.iThreadID);
-				return tempGUIDList;
+				return subOuPaths;
 			}
-			return tempGUIDList;
+			return subOuPaths;
 		}
 
 		/// <summary>
-		/// Deletes each path in Objectlist and counts successes by changeCounter: 0 users, 1
+		/// Deletes each path in Objectlist and counts successes by objectKind: 0 users, 1
 		/// contacts, 2 groups, 3 OUs. Other values count nothing. The return value is false on
 		/// every path.
 		/// </summary>
-		private bool deleteObjectsMethod(List<string> Objectlist, int changeCounter)
+		private bool deleteObjectsMethod(List<string> Objectlist, int objectKind)
 		{
 			bool tempBool = false;
-			DateTime tempDateTime = DateTime.Now;
+			DateTime deadline = DateTime.Now;
 
 			bool removeSuccess = false;
 			try
 			{
-				foreach (string destinationOUpath in Objectlist)
+				foreach (string objectPath in Objectlist)
 				{
 					if (Cancel == true) { return tempBool; }
 					// Reset per object. Only an exception from the removal below clears it, so a
 					// timed-out OU removal is still counted as deleted.
 					removeSuccess = true;
 
-					DirectoryEntry objectToRemove = new DirectoryEntry(destinationOUpath);
+					DirectoryEntry objectToRemove = new DirectoryEntry(objectPath);
 					try
 					{
 						// Leaf objects are removed straight from their parent. OUs go through the
 						// background worker with a timeout instead.
 						if (objectToRemove.SchemaClassName != "organizationalUnit")
 						{
-							DirectoryEntry tempObjecToDelete = objectToRemove.Parent;
-							tempObjecToDelete.Children.Remove(objectToRemove);
-							tempObjecToDelete.CommitChanges();
+							DirectoryEntry parent = objectToRemove.Parent;
+							parent.Children.Remove(objectToRemove);
+							parent.CommitChanges();
 						}
 						else
 						{
-							Logger.Log(LogEintragTyp.FullDetailed, 20629, "Remove Objects -> Start to remove OU: " + destinationOUpath + "!", null, new CallingMethod(), Logger.iThreadID);
+							Logger.Log(LogEintragTyp.FullDetailed, 20629, "Remove Objects -> Start to remove OU: " + objectPath + "!", null, new CallingMethod(), Logger.iThreadID);
 							try
 							{
 								if (this.GuiEvent != null)
 								{
-									this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Remove Objects -> Start to remove OU: " + destinationOUpath + "!"));
+									this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Remove Objects -> Start to remove OU: " + objectPath + "!"));
 								}
 							}
 							catch (Exception ex)
@@ -217,7 +217,7 @@ namespace Lib
 							List<string> tempSubOUlist = new List<string>();
 							// Collects every nested OU so that they can be removed before the OU
 							// that holds them.
-							tempSubOUlist = deleteGetSubItemsForuOUs(objectToRemove);
+							tempSubOUlist = deleteGetSubOUs(objectToRemove);
 
 							if (Cancel == true)
 							{
@@ -242,13 +242,13 @@ namespace Lib
 									
 										// Shortens the OU path to 80 characters and the sub-OU
 										// path to 30 to keep log lines short.
-										Logger.Log(LogEintragTyp.FullDetailed, 20631, "SubOUremoval: remove OU: " + (destinationOUpath.ToString().Length > 80 ? destinationOUpath.ToString().Substring(0, 80).ToString() : destinationOUpath.ToString()) + ", Remove SubOU:" + (tempStrforOU.ToString().Length > 30 ? tempStrforOU.ToString().Substring(0, 30).ToString() : tempStrforOU.ToString())+ "!", null, new CallingMethod(), Logger.iThreadID);
+										Logger.Log(LogEintragTyp.FullDetailed, 20631, "SubOUremoval: remove OU: " + (objectPath.Length > 80 ? objectPath.Substring(0, 80) : objectPath) + ", Remove SubOU:" + (tempStrforOU.Length > 30 ? tempStrforOU.Substring(0, 30) : tempStrforOU)+ "!", null, new CallingMethod(), Logger.iThreadID);
 										try
 										{
 											if (this.GuiEvent != null)
 											{
-												this.SubMessage = "Remove SubOU:" + (tempStrforOU.ToString().Length > 80 ? tempStrforOU.ToString().Substring(0, 80).ToString() : tempStrforOU.ToString()) + "!";
-												this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Remove Objects -> " + (destinationOUpath.ToString().Length > 80 ? destinationOUpath.ToString().Substring(0, 80).ToString() : destinationOUpath.ToString()) + "!"));
+												this.SubMessage = "Remove SubOU:" + (tempStrforOU.Length > 80 ? tempStrforOU.Substring(0, 80) : tempStrforOU) + "!";
+												this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Remove Objects -> " + (objectPath.Length > 80 ? objectPath.Substring(0, 80) : objectPath) + "!"));
 											}
 										}
 										catch (Exception ex)
@@ -258,8 +258,8 @@ namespace Lib
 
 										// Each sub-OU removal gets 60 seconds. After that the worker
 										// is asked to cancel and the loop waits until it stops.
-										tempDateTime = DateTime.Now;
-										tempDateTime = tempDateTime.AddSeconds(60);
+										deadline = DateTime.Now;
+										deadline = deadline.AddSeconds(60);
 										// RunWorkerAsync throws if the worker is still busy. That
 										// exception is outside this try, so it is caught by the
 										// per-object handler and the object is counted as an error.
@@ -268,7 +268,7 @@ namespace Lib
 										{
 											// Busy wait that pumps messages, so that the worker's
 											// completion events can be delivered on the UI thread.
-											while ((deleteBackgroundWorker.IsBusy == true) && tempDateTime > DateTime.Now)
+											while ((deleteBackgroundWorker.IsBusy == true) && deadline > DateTime.Now)
 											{
 												Application.DoEvents();
 											}
@@ -280,7 +280,7 @@ namespace Lib
 										}
 										catch
 										{
-											Logger.Log(LogEintragTyp.Warning, 20633, "Removing Sub-OU: " + destinationOUpath + "... delete failed.", null, new CallingMethod(), Logger.iThreadID);
+											Logger.Log(LogEintragTyp.Warning, 20633, "Removing Sub-OU: " + objectPath + "... delete failed.", null, new CallingMethod(), Logger.iThreadID);
 										}
 									
 								}
@@ -289,21 +289,21 @@ namespace Lib
 
 							// The parent OU gets its own 60 second window, started only after its
 							// sub-OUs were handled.
-							tempDateTime = DateTime.Now;
-							tempDateTime = tempDateTime.AddSeconds(60);
+							deadline = DateTime.Now;
+							deadline = deadline.AddSeconds(60);
 							deleteBackgroundWorker.RunWorkerAsync(objectToRemove);
 							try
 							{
-								while ((deleteBackgroundWorker.IsBusy == true) && tempDateTime > DateTime.Now)
+								while ((deleteBackgroundWorker.IsBusy == true) && deadline > DateTime.Now)
 								{
 									Application.DoEvents();
 								}
 								// A timeout here asks the worker to cancel and then waits with no
 								// limit until it stops, so the next RunWorkerAsync does not hit a
 								// busy worker.
-								if (tempDateTime < DateTime.Now)
+								if (deadline < DateTime.Now)
 								{
-									Logger.Log(LogEintragTyp.Warning, 20634, "Removing OU: " + destinationOUpath + "took too long!", null, new CallingMethod(), Logger.iThreadID);
+									Logger.Log(LogEintragTyp.Warning, 20634, "Removing OU: " + objectPath + "took too long!", null, new CallingMethod(), Logger.iThreadID);
 									try
 									{
 										if (this.GuiEvent != null)
@@ -321,20 +321,20 @@ namespace Lib
 							}
 							catch (Exception ex)
 							{
-								Logger.Log(LogEintragTyp.Warning, 20636, "Removing OU: " + destinationOUpath + "took too long!", ex, new CallingMethod(), Logger.iThreadID);
+								Logger.Log(LogEintragTyp.Warning, 20636, "Removing OU: " + objectPath + "took too long!", ex, new CallingMethod(), Logger.iThreadID);
 							}
 						}
 					}
 					catch (Exception ex)
 					{
-						Logger.Log(LogEintragTyp.Error, 20637, "Error running Delete Policy Methods on " + destinationOUpath + " ...", ex, new CallingMethod(), Logger.iThreadID);
+						Logger.Log(LogEintragTyp.Error, 20637, "Error running Delete Policy Methods on " + objectPath + " ...", ex, new CallingMethod(), Logger.iThreadID);
 						removeSuccess = false;
 					}
 					// On success the count for this type goes up; on failure ChangeErrors goes up.
 					// A failure does not stop the remaining objects.
 					if (removeSuccess == true)
 					{
-						switch (changeCounter)
+						switch (objectKind)
 						{
 							case 0:
 								this.DeletedUsers++;
@@ -350,12 +350,12 @@ namespace Lib
 								break;
 
 						}
-						Logger.Log(LogEintragTyp.FullDetailed, 20638, "Remove Objects -> AD-Object: " + destinationOUpath + " deleted!", null, new CallingMethod(), Logger.iThreadID);
+						Logger.Log(LogEintragTyp.FullDetailed, 20638, "Remove Objects -> AD-Object: " + objectPath + " deleted!", null, new CallingMethod(), Logger.iThreadID);
 						try
 						{
 							if (this.GuiEvent != null)
 							{
-								this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Delete Objects -> AD-Object: " + destinationOUpath + " deleted..."));
+								this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Delete Objects -> AD-Object: " + objectPath + " deleted..."));
 							}
 						}
 						catch (Exception ex)
@@ -366,12 +366,12 @@ namespace Lib
 					else
 					{
 						this.ChangeErrors++;
-						Logger.Log(LogEintragTyp.Error, 20640, "Remove Objects -> AD-Object: " + destinationOUpath + " deleting Error, please read the logfile!", null, new CallingMethod(), Logger.iThreadID);
+						Logger.Log(LogEintragTyp.Error, 20640, "Remove Objects -> AD-Object: " + objectPath + " deleting Error, please read the logfile!", null, new CallingMethod(), Logger.iThreadID);
 						try
 						{
 							if (this.GuiEvent != null)
 							{
-								this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, false, "Remove Objects -> AD-Object: " + destinationOUpath + " deleting Error, please read the logfile!"));
+								this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, false, "Remove Objects -> AD-Object: " + objectPath + " deleting Error, please read the logfile!"));
 							}
 						}
 						catch (Exception ex)
@@ -386,12 +386,12 @@ namespace Lib
 				// of this type still runs.
 				if (Objectlist.Count == 0)
 				{
-					Logger.Log(LogEintragTyp.Warning, 20642, "No Objects in removelist (Type:" + changeCounter + ")...", null, new CallingMethod(), Logger.iThreadID);
+					Logger.Log(LogEintragTyp.Warning, 20642, "No Objects in removelist (Type:" + objectKind + ")...", null, new CallingMethod(), Logger.iThreadID);
 					try
 					{
 						if (this.GuiEvent != null)
 						{
-							this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Warning: No Objects in removelist (Type:" + changeCounter + ")..."));
+							this.GuiEvent(this, new GuiEventArgs(ObjectTypes.Change, true, "Warning: No Objects in removelist (Type:" + objectKind + ")..."));
 						}
 					}
 					catch (Exception ex)

@@ -1029,7 +1029,7 @@ namespace Lib
                 {
                     // Errors are shown in a modal box as well as logged, so this method expects to
                     // be called on the UI thread.
-                    System.Windows.Forms.MessageBox.Show(e.Message.ToString(), "Error");
+                    System.Windows.Forms.MessageBox.Show(e.Message, "Error");
                     Logger.Log(LogEintragTyp.Error, 20009, "Error checking Folder...", e, new CallingMethod(), Logger.iThreadID);
                 }
                 try
@@ -1041,20 +1041,20 @@ namespace Lib
                 }
                 catch (Exception e)
                 {
-                    System.Windows.Forms.MessageBox.Show(e.Message.ToString(), "Error");
+                    System.Windows.Forms.MessageBox.Show(e.Message, "Error");
                     Logger.Log(LogEintragTyp.Error, 20010, "Error checking Folder...", e, new CallingMethod(), Logger.iThreadID);
                 }
             }
             catch (Exception e)
             {
 
-                System.Windows.Forms.MessageBox.Show(e.Message.ToString(), "Folders");
+                System.Windows.Forms.MessageBox.Show(e.Message, "Folders");
                 Logger.Log(LogEintragTyp.Error, 20011, "Error checking Folder...", e, new CallingMethod(), Logger.iThreadID);
             }
         }
         public bool save()
         {
-            bool saved = false;
+            bool result = false;
             try
             {
                 // Check ist filename
@@ -1098,9 +1098,9 @@ namespace Lib
                     xms.Serialize(fs, this);
                     fs.Close();
                     fs.Dispose();
-                    saved = true;
+                    result = true;
                     // The property setter is used instead of the local variable so SavedEvent
-                    // fires. The local "saved" shadows the field and only carries the return
+                    // fires. The local "result" only carries the return
                     // value.
                     this.Saved = true;
                 }
@@ -1121,7 +1121,7 @@ namespace Lib
             // This information entry is written even when saving failed or was refused for a
             // missing name. The early return at the name check skips it.
             Logger.Log(LogEintragTyp.Information, 20013, "Policy Saved...", null, new CallingMethod(), Logger.iThreadID);
-            return saved;
+            return result;
         }
 
         public Policy load(String xmlFileName)
@@ -1143,12 +1143,12 @@ namespace Lib
                     // The reader is closed only after a successful deserialize; if Deserialize
                     // throws, control jumps to the catch and the file handle stays open until
                     // finalization.
-                    StreamReader sw = new StreamReader(xmlFileName);
+                    StreamReader reader = new StreamReader(xmlFileName);
 
-                    policy = (Policy)xms.Deserialize(sw);
+                    policy = (Policy)xms.Deserialize(reader);
 
-                    sw.Close();
-                    sw.Dispose();
+                    reader.Close();
+                    reader.Dispose();
                 }
 
             }

@@ -16,7 +16,7 @@ namespace Lib
 
         /// <summary>
         /// Adds members of one object class to targetGroup. CreatedGroupMembers is a shared pool of
-        /// member DNs, filled here and reused across calls. Entries at index tempNR and above were
+        /// member DNs, filled here and reused across calls. Entries at index firstNewIndex and above were
         /// added in this call, and entries below it come from earlier calls. The pool is mutated
         /// and never cleared here. The member changes are committed once at the end. A failure
         /// while adding one member is logged and the loop goes on.
@@ -26,18 +26,18 @@ namespace Lib
             string strNewMemberDN;
             List<DirectoryEntry> OUsforCreation = new List<DirectoryEntry>();
             List<string> AlreadyChosenMembers = new List<string>();
-            DirectorySearcher SearchOK = new DirectorySearcher();
+            DirectorySearcher searcher = new DirectorySearcher();
             SearchResultCollection MemberSearchRes;
             Random r = new Random();
             int FoundObjects = 0, LoopCount = 0;
-            int tempNR = 0;
+            int firstNewIndex = 0;
             int TempIndex = -1;
             int i;
             // Sets how many extra objects to add to a pool that is already full enough, at about
             // 20% of the requested count. For example, 12 gives Math.Round(2.4) = 2, and 2 gives
             // 0, which is then raised to 1.
-            int MinFactorForUse = Convert.ToInt32(Math.Round(Convert.ToDouble(NewMemberObjectCount) * 0.2, 0));
-            int numFactor;
+            int MinFactorForUse = Convert.ToInt32(Math.Round(NewMemberObjectCount * 0.2, 0));
+            int newEntriesUsed;
             try
             {
                 try
@@ -49,15 +49,15 @@ namespace Lib
                     // placed in one of these picked at random. If this search fails,
                     // OUsforCreation stays empty and every later r.Next(0, 0) index throws. Those
                     // throws are caught per object.
-                    SearchOK.PropertiesToLoad.Add("distinguishedName");
-                    SearchOK.SearchRoot = RootForSearch;
-                    SearchOK.SearchScope = SearchScope.Subtree;
-                    SearchOK.Filter = "(|(objectClass=organizationalUnit)(objectClass=container))";
-                    SearchOK.PageSize = 500;
+                    searcher.PropertiesToLoad.Add("distinguishedName");
+                    searcher.SearchRoot = RootForSearch;
+                    searcher.SearchScope = SearchScope.Subtree;
+                    searcher.Filter = "(|(objectClass=organizationalUnit)(objectClass=container))";
+                    searcher.PageSize = 500;
                     // SizeLimit caps the result at 8000 entries whatever the paging. The same
                     // limits also apply to the member search below, which reuses this searcher.
-                    SearchOK.SizeLimit = 8000;
-                    MemberSearchRes = SearchOK.FindAll();
+                    searcher.SizeLimit = 8000;
+                    MemberSearchRes = searcher.FindAll();
 
                     foreach (SearchResult s in MemberSearchRes)
                     {
@@ -81,9 +81,9 @@ namespace Lib
                         // GroupFilterAddition must be a complete LDAP filter term, such as
                         // "(x=y)", because it is placed inside an AND clause.
                         if (GroupFilterAddition == "")
-                            SearchOK.Filter = "(objectClass=" + ObjectClass + ")";
+                            searcher.Filter = "(objectClass=" + ObjectClass + ")";
                         else
-                            SearchOK.Filter = "(&(objectClass=" + ObjectClass + ")" + GroupFilterAddition + ")";
+                            searcher.Filter = "(&(objectClass=" + ObjectClass + ")" + GroupFilterAddition + ")";
                     }
                     catch (Exception q)
                     {
@@ -91,7 +91,7 @@ namespace Lib
                     }
                     try
                     {
-                        MemberSearchRes = SearchOK.FindAll();
+                        MemberSearchRes = searcher.FindAll();
                     }
                     catch (Exception q)
                     {
@@ -183,7 +183,7 @@ namespace Lib
                         {
                             // Records where this call's additions begin. The assignment phase uses
                             // it to prefer the newly added entries.
-                            tempNR = CreatedGroupMembers.Count;
+                            firstNewIndex = CreatedGroupMembers.Count;
                             if (MemberSearchRes.Count > NewMemberObjectCount)
                                 while (FoundObjects < MinFactorForUse)
                                 {
@@ -281,9 +281,9 @@ namespace Lib
                         }
                         else
                         {
-                            // When no new objects are added at all, tempNR stays 0 and the whole
+                            // When no new objects are added at all, firstNewIndex stays 0 and the whole
                             // pool counts as new.
-                            tempNR = CreatedGroupMembers.Count;
+                            firstNewIndex = CreatedGroupMembers.Count;
                             for (; FoundObjects < MinFactorForUse; FoundObjects++)
                             {
                                 try
@@ -324,7 +324,7 @@ namespace Lib
             //vorhandene adden oder mit schon  neu erstellten
             FoundObjects = 0;
 
-            numFactor = 0;
+            newEntriesUsed = 0;
             LoopCount = 0;
 
 
@@ -341,38 +341,38 @@ namespace Lib
                     LoopCount = 0;
                     try
                     {
-                        // Entries from index tempNR upward, meaning the ones added in this call,
+                        // Entries from index firstNewIndex upward, meaning the ones added in this call,
                         // are used in order before any random pick from older entries.
-                        if (tempNR + numFactor < CreatedGroupMembers.Count)
+                        if (firstNewIndex + newEntriesUsed < CreatedGroupMembers.Count)
                         {
                             try
                             {
                                 if (GroupToGroupMembership == null)
                                 {
-                                    // In the branch without nesting, the index is tempNR +
-                                    // FoundObjects. This equals tempNR + numFactor because the two
+                                    // In the branch without nesting, the index is firstNewIndex +
+                                    // FoundObjects. This equals firstNewIndex + newEntriesUsed because the two
                                     // counters are always incremented together.
-                                    AlreadyChosenMembers.Add(AddGroupMemberObject(targetGroup, CreatedGroupMembers[tempNR + FoundObjects]));
+                                    AlreadyChosenMembers.Add(AddGroupMemberObject(targetGroup, CreatedGroupMembers[firstNewIndex + FoundObjects]));
                                     FoundObjects++;
-                                    numFactor++;
+                                    newEntriesUsed++;
                                 }
                                 else
                                 {
                                     // For group members, check the planned membership graph first
                                     // so that adding this group cannot close a cycle. A rejected
-                                    // candidate still advances numFactor, so it is skipped for
+                                    // candidate still advances newEntriesUsed, so it is skipped for
                                     // good.
-                                    if (boolGroupsControlMemberships(CreatedGroupMembers[tempNR + numFactor], targetGroup.Properties["distinguishedName"].Value.ToString(), GroupToGroupMembership))
+                                    if (boolGroupsControlMemberships(CreatedGroupMembers[firstNewIndex + newEntriesUsed], targetGroup.Properties["distinguishedName"].Value.ToString(), GroupToGroupMembership))
                                     {
-                                        AlreadyChosenMembers.Add(CreatedGroupMembers[tempNR + numFactor]);
+                                        AlreadyChosenMembers.Add(CreatedGroupMembers[firstNewIndex + newEntriesUsed]);
                                         // By convention the last GroupMemberCheck entry belongs to
                                         // the group being filled, because the batch caller appends
                                         // it just before this call. It records what was actually
                                         // added, for later cycle checks.
-                                        GroupToGroupMembership[GroupToGroupMembership.Count - 1].MemberDns.Add(AddGroupMemberObject(targetGroup, CreatedGroupMembers[tempNR + numFactor]));
+                                        GroupToGroupMembership[GroupToGroupMembership.Count - 1].MemberDns.Add(AddGroupMemberObject(targetGroup, CreatedGroupMembers[firstNewIndex + newEntriesUsed]));
                                         FoundObjects++;
                                     }
-                                    numFactor++;
+                                    newEntriesUsed++;
                                 }
 
                                 continue;
@@ -381,15 +381,15 @@ namespace Lib
                             {
                                 Logger.Log(LogEintragTyp.Error, 20322, "FillGroupWithObjects -> Add New Members to Group", q, new CallingMethod(),Logger.iThreadID);
                                 FoundObjects++;
-                                numFactor++;
+                                newEntriesUsed++;
                                 continue;
                             }
                         }
 
                         // Once the new entries are used up, pick at random among the older
-                        // entries, from 0 to tempNR - 1. If tempNR is 0, this is Next(0, 0), which
+                        // entries, from 0 to firstNewIndex - 1. If firstNewIndex is 0, this is Next(0, 0), which
                         // returns 0.
-                        TempIndex = r.Next(0, tempNR);
+                        TempIndex = r.Next(0, firstNewIndex);
                         //Wenn keine Gruppen Innerhalb der Gruppen verschachtelt werden b
                         if (GroupToGroupMembership == null)
                         {
@@ -402,7 +402,7 @@ namespace Lib
                                 {
                                     TempIndex++;
 
-                                    if (TempIndex == tempNR)
+                                    if (TempIndex == firstNewIndex)
                                         TempIndex = 0;
                                     LoopCount++;
                                     if (LoopCount > 250)
@@ -433,7 +433,7 @@ namespace Lib
                         }
 
                         // The same probe for nested groups also rejects any candidate that would
-                        // create a circular membership. The cap is the smaller of 1000 and tempNR,
+                        // create a circular membership. The cap is the smaller of 1000 and firstNewIndex,
                         // so each older entry is tried at most about once.
                         while (AlreadyChosenMembers.Exists(delegate(string str) { if (str == CreatedGroupMembers[TempIndex]) return true; else return false; }) || boolGroupsControlMemberships(CreatedGroupMembers[TempIndex], targetGroup.Properties["distinguishedName"].Value.ToString(), GroupToGroupMembership) == false || CreatedGroupMembers[TempIndex] == targetGroup.Properties["distinguishedName"].Value.ToString())
                         {
@@ -441,12 +441,12 @@ namespace Lib
                             {
                                 TempIndex++;
 
-                                if (TempIndex == tempNR)
+                                if (TempIndex == firstNewIndex)
                                     TempIndex = 0;
                                 // The result of this DirectoryEntry is discarded.
                                 new DirectoryEntry("LDAP://" + CreatedGroupMembers[TempIndex]);
                                 LoopCount++;
-                                if (LoopCount > 1000 || LoopCount > tempNR)
+                                if (LoopCount > 1000 || LoopCount > firstNewIndex)
                                 {
                                     LoopCount = 0;
                                     throw new System.Exception("Zu viele Zirkelverweise - keine weiteren Versuche zugunsten der Performance");
@@ -804,31 +804,31 @@ namespace Lib
             List<GroupMemberCheck> gmc = new List<GroupMemberCheck>();
             try
             {
-                int TotalGroupBundles = 0;
+                int groupsPerBundle = 0;
                 for (int g = 0; g <= GroupGroupMemberDeep; g++)
-                    TotalGroupBundles += Convert.ToInt32(Math.Pow(GroupGroupMemberNumber, g));
+                    groupsPerBundle += Convert.ToInt32(Math.Pow(GroupGroupMemberNumber, g));
 
-                // If TotalGroupBundles is 0, this divides by zero. The catch then makes the method
+                // If groupsPerBundle is 0, this divides by zero. The catch then makes the method
                 // return null.
-                int GroupCount = Convert.ToInt32(OriginalGroupList.Count / TotalGroupBundles);
+                int bundleCount = OriginalGroupList.Count / groupsPerBundle;
 
 
                 foreach (string s in OriginalGroupList)
                     gmc.Add(new GroupMemberCheck(s));
 
                 ///Erster FK: jetzt:       Fünförgruppenbildung (bezogen auf MemberProGruppe), zweiter FK: weitere Gruppenbildung 
-                for (int l = 0; l < GroupCount; l++)
+                for (int l = 0; l < bundleCount; l++)
                 {
                     try
                     {
-                        for (int ind = 0; ind < TotalGroupBundles; ind++)
+                        for (int ind = 0; ind < groupsPerBundle; ind++)
                         {
                             //Wenns nit in den letzten MemberFaktor Member reinpasst nit mit buch
-                            if (ind < TotalGroupBundles - Convert.ToInt32(Math.Pow(GroupGroupMemberNumber, GroupGroupMemberDeep)))
+                            if (ind < groupsPerBundle - Convert.ToInt32(Math.Pow(GroupGroupMemberNumber, GroupGroupMemberDeep)))
                             {
                                 for (int s = 1; s <= GroupGroupMemberNumber; s++)
                                 {
-                                    gmc[ind + TotalGroupBundles * l].MemberDns.Add(OriginalGroupList[s + ind * GroupGroupMemberNumber + TotalGroupBundles * l]);
+                                    gmc[ind + groupsPerBundle * l].MemberDns.Add(OriginalGroupList[s + ind * GroupGroupMemberNumber + groupsPerBundle * l]);
                                 }
                             }
                         }
@@ -868,7 +868,6 @@ namespace Lib
                 if (OriginalGroupList != null && OriginalGroupList.Count > 0 && MemberPerGroup > 0 && listObjectList.Count > 1)
                 {
                     Random r = new Random();
-                    int GroupCount = OriginalGroupList.Count;
                     int PosInList;
 
                     foreach (string s in OriginalGroupList)
@@ -912,20 +911,20 @@ namespace Lib
         private void userbwListFillUserManager_DoWork(object sender, DoWorkEventArgs e)
         {
             listMemberUsersList.Clear();
-            DirectorySearcher de = new DirectorySearcher();
+            DirectorySearcher searcher = new DirectorySearcher();
             int counter = UserManagerNumber;
             try
             {
-                de.PropertiesToLoad.Clear();
-                de.PageSize = 500;
-                de.SizeLimit = 8000;
-                de.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
-                de.SearchScope = SearchScope.Subtree;
-                de.Filter = "(|(objectClass=user)(objectClass=contact))";
-                foreach (SearchResult s in de.FindAll())
+                searcher.PropertiesToLoad.Clear();
+                searcher.PageSize = 500;
+                searcher.SizeLimit = 8000;
+                searcher.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
+                searcher.SearchScope = SearchScope.Subtree;
+                searcher.Filter = "(|(objectClass=user)(objectClass=contact))";
+                foreach (SearchResult s in searcher.FindAll())
                 {
 
-                    listMemberUsersList.Add(Data.replaceChars(s.Path.ToString(), "^LDAP://"));
+                    listMemberUsersList.Add(Data.replaceChars(s.Path, "^LDAP://"));
                     if (listMemberUsersList.Count > counter)
                         break;
                 }
@@ -945,20 +944,20 @@ namespace Lib
         private void contactbwListFillUserManager_DoWork(object sender, DoWorkEventArgs e)
         {
             listMemberContactsList.Clear();
-            DirectorySearcher de = new DirectorySearcher();
+            DirectorySearcher searcher = new DirectorySearcher();
             int counter = ContactManagerNumber;
             try
             {
-                de.PropertiesToLoad.Clear();
-                de.PageSize = 500;
-                de.SizeLimit = 8000;
-                de.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
-                de.SearchScope = SearchScope.Subtree;
-                de.Filter = "(|(objectClass=user)(objectClass=contact))";
+                searcher.PropertiesToLoad.Clear();
+                searcher.PageSize = 500;
+                searcher.SizeLimit = 8000;
+                searcher.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
+                searcher.SearchScope = SearchScope.Subtree;
+                searcher.Filter = "(|(objectClass=user)(objectClass=contact))";
 
-                foreach (SearchResult s in de.FindAll())
+                foreach (SearchResult s in searcher.FindAll())
                 {
-                    listMemberContactsList.Add(Data.replaceChars(s.Path.ToString(), "^LDAP://"));
+                    listMemberContactsList.Add(Data.replaceChars(s.Path, "^LDAP://"));
                     if (listMemberContactsList.Count > counter)
                         break;
                 }
@@ -978,21 +977,21 @@ namespace Lib
         private void groupbwListFillContacts_DoWork(object sender, DoWorkEventArgs e)
         {
             listMemberContactsList.Clear();
-            DirectorySearcher de = new DirectorySearcher();
+            DirectorySearcher searcher = new DirectorySearcher();
             int counter = GroupContactMemberNumber * (GroupLocalNumber + GroupGlobalNumber + GroupUniversalNumber);
             try
             {
-                de.PropertiesToLoad.Clear();
-                de.PageSize = 500;
-                de.SizeLimit = 8000;
-                de.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
-                de.SearchScope = SearchScope.Subtree;
-                de.Filter = "(objectClass=contact)";
+                searcher.PropertiesToLoad.Clear();
+                searcher.PageSize = 500;
+                searcher.SizeLimit = 8000;
+                searcher.SearchRoot = new DirectoryEntry("LDAP://" + selectedObjects[0].distinguishedName);
+                searcher.SearchScope = SearchScope.Subtree;
+                searcher.Filter = "(objectClass=contact)";
 
-                foreach (SearchResult s in de.FindAll())
+                foreach (SearchResult s in searcher.FindAll())
                 {
                     if (Cancel) { return; }
-                    listMemberContactsList.Add(Data.replaceChars(s.Path.ToString(), "^LDAP://"));
+                    listMemberContactsList.Add(Data.replaceChars(s.Path, "^LDAP://"));
 
                     if (listMemberContactsList.Count > counter)
                     {
