@@ -177,7 +177,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        sReturn = innerNode.InnerText.ToString();
+                        sReturn = innerNode.InnerText;
                     }
                 }
                 catch (System.Exception)
@@ -206,7 +206,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // The getter returns "" for an empty node, but this comparison
@@ -261,7 +261,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        sReturn = innerNode.InnerText.ToString();
+                        sReturn = innerNode.InnerText;
                     }
                 }
                 catch (System.Exception)
@@ -294,7 +294,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // Matches the getter's fallback, so assigning the default to an
@@ -340,7 +340,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        sReturn = innerNode.InnerText.ToString();
+                        sReturn = innerNode.InnerText;
                     }
                 }
                 catch (System.Exception)
@@ -373,7 +373,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // Matches the getter's default, so assigning extensionAttribute10
@@ -422,7 +422,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        if (innerNode.InnerText.ToString().Equals(bool.TrueString))
+                        if (innerNode.InnerText.Equals(bool.TrueString))
                         {
                             bReturn = true;
                         }
@@ -456,7 +456,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // An empty node counts as "False", matching the getter, so
@@ -500,7 +500,7 @@ namespace Lib
                     if (innerNode != null)
                     {
                         // Ignores case, so a hand-edited "TRUE" or "true" also counts as set.
-                        if (innerNode.InnerText.ToString().ToLower().Equals("true"))
+                        if (innerNode.InnerText.ToLower().Equals("true"))
                         {
                             bReturn = true;
                         }
@@ -535,7 +535,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 strPropertyOld = bool.FalseString;
@@ -579,7 +579,7 @@ namespace Lib
                     if (innerNode != null)
                     {
                         // Ignores case, the same as MarkChange.
-                        if (innerNode.InnerText.ToString().ToLower().Equals("true"))
+                        if (innerNode.InnerText.ToLower().Equals("true"))
                         {
                             bReturn = true;
                         }
@@ -613,7 +613,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 strPropertyOld = bool.FalseString;
@@ -658,7 +658,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        strResult = innerNode.InnerText.ToString();
+                        strResult = innerNode.InnerText;
                     }
                 }
                 catch (System.Exception)
@@ -698,7 +698,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // An empty node is taken as "0" to match the getter, so assigning
@@ -742,7 +742,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        strResult = innerNode.InnerText.ToString();
+                        strResult = innerNode.InnerText;
                     }
                 }
                 catch (System.Exception)
@@ -781,7 +781,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = innerNode.InnerText.ToString();
+                            strPropertyOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // Same default as the getter, so assigning 7 to an empty node is
@@ -825,7 +825,7 @@ namespace Lib
                         // The value is stored HTML-encoded by the setter and decoded here.
                         // InnerText already escapes XML, so a path holding & is encoded twice on
                         // disk.
-                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText);
                     }
                 }
                 catch (System.Exception)
@@ -861,7 +861,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText);
                             if (string.IsNullOrEmpty(strPropertyOld))
                             {
                                 // Same fallback as the getter, so assigning the default path to an
@@ -906,7 +906,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText);
                     }
                 }
                 catch (System.Exception)
@@ -939,7 +939,7 @@ namespace Lib
                         {
                             // There is no default here, so any non-empty value assigned to an
                             // empty node counts as a change.
-                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText);
                         }
                         catch (System.Exception)
                         {
@@ -975,7 +975,7 @@ namespace Lib
                     {
                         // Stored HTML-encoded, the same as the other free-text settings, and
                         // decoded on read.
-                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText);
                     }
 
                 }
@@ -1005,7 +1005,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText);
                         }
                         catch (System.Exception)
                         {
@@ -1044,7 +1044,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        if (innerNode.InnerText.ToString().ToLower().Equals("true") && !string.IsNullOrEmpty(this.GlobalCatalogName))
+                        if (innerNode.InnerText.ToLower().Equals("true") && !string.IsNullOrEmpty(this.GlobalCatalogName))
                         {
                             bReturn = true;
                         }
@@ -1077,7 +1077,7 @@ namespace Lib
                     {
                         try
                         {
-                            strBoolStringOld = innerNode.InnerText.ToString();
+                            strBoolStringOld = innerNode.InnerText;
                             if (string.IsNullOrEmpty(strBoolStringOld))
                             {
                                 strBoolStringOld = bool.FalseString;
@@ -1120,7 +1120,7 @@ namespace Lib
 
                     if (innerNode != null)
                     {
-                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                        sReturn = HttpUtility.HtmlDecode(innerNode.InnerText);
                     }
 
                 }
@@ -1150,7 +1150,7 @@ namespace Lib
                     {
                         try
                         {
-                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText.ToString());
+                            strPropertyOld = HttpUtility.HtmlDecode(innerNode.InnerText);
                         }
                         catch (System.Exception)
                         {

@@ -126,7 +126,7 @@ namespace Lib
             }
             catch (Exception ex)
             {
-                System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler() \n\nException: " + ex.Message.ToString() + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
+                System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler() \n\nException: " + ex.Message + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
             }
         }
 
@@ -151,12 +151,12 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 1\n\nxmlFileName: " + xmlFileName + "  \n\nException: " + ex.Message.ToString() + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
+                    System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 1\n\nxmlFileName: " + xmlFileName + "  \n\nException: " + ex.Message + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
                 }
             }
             catch (Exception ex)
             {
-                System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 2\n\nxmlFileName: " + xmlFileName + "  \n\nException: " + ex.Message.ToString() + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
+                System.Diagnostics.EventLog.WriteEntry("GALsync", "PolicyHandler PolicyHandler.PolicyHandler(string xmlFileName) 2\n\nxmlFileName: " + xmlFileName + "  \n\nException: " + ex.Message + "\n\nStack: " + ex.StackTrace, System.Diagnostics.EventLogEntryType.Error);
             }
         }
 
@@ -179,7 +179,7 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), "Error");
+                    MessageBox.Show(ex.Message, "Error");
                 }
 
                 //data files
@@ -192,7 +192,7 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), "Error");
+                    MessageBox.Show(ex.Message, "Error");
                 }
 
                 //key files
@@ -205,7 +205,7 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), "Error");
+                    MessageBox.Show(ex.Message, "Error");
                 }
 
                 //config files
@@ -218,12 +218,12 @@ namespace Lib
                 }
                 catch (Exception ex)
                 {
-                    MessageBox.Show(ex.Message.ToString(), "Error");
+                    MessageBox.Show(ex.Message, "Error");
                 }
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), "Folders");
+                MessageBox.Show(ex.Message, "Folders");
             }
         }
 
@@ -251,7 +251,7 @@ namespace Lib
                 xmlDoc.AppendChild(rootNode);
                 //attribute to rootnode
                 XmlAttribute attributeRootNode = xmlDoc.CreateAttribute("policyversion");
-                attributeRootNode.Value = version.ToString();
+                attributeRootNode.Value = version;
                 rootNode.Attributes.Append(attributeRootNode);
 
                 //encoding of xml.file
@@ -663,7 +663,6 @@ namespace Lib
                         }
                     }
 
-                    int j = DataFileHandler.listADConfigExchAdminGroup.Count;
                 }
                 catch (Exception ex)
                 {
@@ -784,7 +783,7 @@ namespace Lib
                     XmlNode nodes = xmlDoc.SelectSingleNode(strPath);
                     if (nodes != null)
                     {
-                        retVal = nodes.InnerText.ToString();
+                        retVal = nodes.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -800,7 +799,7 @@ namespace Lib
                 // the value does not change; other settings do this only on a real change.
                 this.Saved = false;
 
-                string a = value.ToString();
+                string newValue = value.ToString();
 
                 string strPath = "/xmlpolicy/policyname";
 
@@ -817,7 +816,7 @@ namespace Lib
                             // unreadable files are skipped.
                             if (!string.Equals(fi.FullName, xmlFileName, StringComparison.OrdinalIgnoreCase))
                             {
-                                listPolicyFiles.Add(new PolicyHandlerAlt(fi.FullName).PolicyName.ToString().ToLower());
+                                listPolicyFiles.Add(new PolicyHandlerAlt(fi.FullName).PolicyName.ToLower());
                             }
                         }
                         catch (Exception ex)
@@ -842,7 +841,7 @@ namespace Lib
 
                     if (nodes != null)
                     {
-                        string strNewPolicyName = a;
+                        string strNewPolicyName = newValue;
 
                         try
                         {
@@ -852,7 +851,7 @@ namespace Lib
                             while (listPolicyFiles.Contains(strNewPolicyName.ToLower()))
                             {
                                 j++;
-                                strNewPolicyName = a + " (" + j.ToString() + ")";
+                                strNewPolicyName = newValue + " (" + j.ToString() + ")";
                             }
                         }
                         catch (Exception ex)
@@ -882,7 +881,7 @@ namespace Lib
                     XmlNode nodes = xmlDoc.SelectSingleNode(strPath);
                     if (nodes != null)
                     {
-                        retVal = nodes.InnerText.ToString();
+                        retVal = nodes.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -895,7 +894,7 @@ namespace Lib
             {
                 this.Saved = false;
 
-                string a = value.ToString();
+                string newValue = value.ToString();
 
                 string strPath = "/xmlpolicy/direction";
 
@@ -909,7 +908,7 @@ namespace Lib
                     }
                     if (nodes != null)
                     {
-                        nodes.InnerText = a;
+                        nodes.InnerText = newValue;
                     }
 
                 }
@@ -932,7 +931,7 @@ namespace Lib
                     XmlNode nodes = xmlDoc.SelectSingleNode(strPath);
                     if (nodes != null)
                     {
-                        retVal = nodes.InnerText.ToString();
+                        retVal = nodes.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -943,8 +942,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 string strPath = "/xmlpolicy/description";
                 try
@@ -959,17 +958,17 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.InnerText.ToString();
+                            oldValue = nodes.InnerText;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
-                            nodes.InnerText = a;
+                            nodes.InnerText = newValue;
                         }
                     }
 
@@ -993,7 +992,7 @@ namespace Lib
                     XmlNode nodes = xmlDoc.SelectSingleNode(strPath);
                     if (nodes != null)
                     {
-                        if (nodes.InnerText.ToString().ToLower().Equals("true"))
+                        if (nodes.InnerText.ToLower().Equals("true"))
                         {
                             retVal = true;
                         }
@@ -1011,8 +1010,8 @@ namespace Lib
             }
             set
             {
-                string a = "";
-                string b = value.ToString();
+                string oldValue = "";
+                string newValue = value.ToString();
 
                 string strPath = "/xmlpolicy/enabled";
                 try
@@ -1027,15 +1026,15 @@ namespace Lib
                     {
                         try
                         {
-                            a = nodes.InnerText.ToString().ToLower();
+                            oldValue = nodes.InnerText.ToLower();
                         }
                         catch
                         { }
 
-                        if (!b.ToLower().Equals(a))
+                        if (!newValue.ToLower().Equals(oldValue))
                         {
                             this.Saved = false;
-                            nodes.InnerText = b;
+                            nodes.InnerText = newValue;
                         }
                     }
                 }
@@ -1088,7 +1087,7 @@ namespace Lib
                     XmlNode nodes = getNodeTransfer();
                     if (nodes != null)
                     {
-                        retVal = nodes.Attributes["type"].Value.ToString();
+                        retVal = nodes.Attributes["type"].Value;
                     }
                 }
                 catch (Exception ex)
@@ -1100,8 +1099,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1111,18 +1110,18 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["type"].Value.ToString();
+                            oldValue = nodes.Attributes["type"].Value;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("type");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             // Appending an attribute with the same name as an existing one
                             // replaces it, so the node never holds two "type" attributes.
                             nodes.Attributes.Append(attribute);
@@ -1151,7 +1150,7 @@ namespace Lib
                     XmlNode nodes = getNodeTransfer();
                     if (nodes != null)
                     {
-                        string str = nodes.Attributes["errors"].Value.ToString();
+                        string str = nodes.Attributes["errors"].Value;
                         try
                         {
                             retVal = Convert.ToInt32(str);
@@ -1173,8 +1172,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1184,18 +1183,18 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["errors"].Value.ToString();
+                            oldValue = nodes.Attributes["errors"].Value;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("errors");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             nodes.Attributes.Append(attribute);
                         }
                     }
@@ -1221,7 +1220,7 @@ namespace Lib
                     XmlNode nodes = getNodeTransfer();
                     if (nodes != null)
                     {
-                        string str = nodes.Attributes["minobj"].Value.ToString();
+                        string str = nodes.Attributes["minobj"].Value;
                         try
                         {
                             retVal = Convert.ToInt32(str);
@@ -1243,8 +1242,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1254,18 +1253,18 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["minobj"].Value.ToString();
+                            oldValue = nodes.Attributes["minobj"].Value;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("minobj");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             nodes.Attributes.Append(attribute);
                         }
                     }
@@ -1331,7 +1330,7 @@ namespace Lib
                             // Setters store bool.ToString(), which is "True" or "False"; the
                             // getter lower-cases before comparing, so "true", "TRUE" and "True"
                             // all mean on.
-                            if (nodes.Attributes["enabled"].Value.ToString().ToLower().Equals("true"))
+                            if (nodes.Attributes["enabled"].Value.ToLower().Equals("true"))
                             {
                                 retVal = true;
                             }
@@ -1351,8 +1350,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1362,7 +1361,7 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["enabled"].Value.ToString();
+                            oldValue = nodes.Attributes["enabled"].Value;
                         }
                         catch (Exception ex)
                         {
@@ -1371,11 +1370,11 @@ namespace Lib
 
                         // The stored text is compared with bool.ToString() exactly, so a
                         // hand-edited "true" counts as different and is rewritten as "True".
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("enabled");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             nodes.Attributes.Append(attribute);
                         }
                     }
@@ -1397,7 +1396,7 @@ namespace Lib
                     XmlNode nodes = getNodeEncryption();
                     if (nodes != null)
                     {
-                        retVal = nodes.Attributes["key"].Value.ToString();
+                        retVal = nodes.Attributes["key"].Value;
                     }
                 }
                 catch (Exception ex)
@@ -1409,8 +1408,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1420,18 +1419,18 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["key"].Value.ToString();
+                            oldValue = nodes.Attributes["key"].Value;
                         }
                         catch
                         {
 
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("key");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             nodes.Attributes.Append(attribute);
                         }
                     }
@@ -1565,7 +1564,7 @@ namespace Lib
                     XmlNode nodes = xmlDoc.SelectSingleNode(strPath);
                     if (nodes != null)
                     {
-                        retVal = nodes.InnerText.ToString();
+                        retVal = nodes.InnerText;
                     }
                 }
                 catch (Exception ex)
@@ -1577,8 +1576,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 string strPath = "/xmlpolicy/transfer/manual";
                 try
@@ -1601,17 +1600,17 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.InnerText.ToString();
+                            oldValue = nodes.InnerText;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
-                            nodes.InnerText = a;
+                            nodes.InnerText = newValue;
                         }
                     }
 
@@ -1644,7 +1643,7 @@ namespace Lib
                             // error, unlike the other transfer attributes.
                             if (nodes.Attributes["compress"] != null)
                             {
-                                if (nodes.Attributes["compress"].Value.ToString().ToLower().Equals("true"))
+                                if (nodes.Attributes["compress"].Value.ToLower().Equals("true"))
                                 {
                                     retVal = true;
                                 }
@@ -1664,8 +1663,8 @@ namespace Lib
             }
             set
             {
-                string a = value.ToString();
-                string b = "";
+                string newValue = value.ToString();
+                string oldValue = "";
 
                 try
                 {
@@ -1675,18 +1674,18 @@ namespace Lib
                     {
                         try
                         {
-                            b = nodes.Attributes["compress"].Value.ToString();
+                            oldValue = nodes.Attributes["compress"].Value;
                         }
                         catch (Exception ex)
                         {
                             DataFileHandler.iErrors++;
                         }
 
-                        if (!a.Equals(b))
+                        if (!newValue.Equals(oldValue))
                         {
                             this.Saved = false;
                             XmlAttribute attribute = xmlDoc.CreateAttribute("compress");
-                            attribute.Value = a.ToString();
+                            attribute.Value = newValue;
                             nodes.Attributes.Append(attribute);
                         }
                     }
@@ -1701,31 +1700,29 @@ namespace Lib
         /// <summary>
         /// Tells plain data XML from encrypted XML by markers near the start of the file.
         /// </summary>
-        private string ckeckFileType(string ppstrFilename)
+        private string checkFileType(string ppstrFilename)
         {
             string retVal = null;
             try
             {
-                string pobjBinaryReader = ppstrFilename;
-                FileStream objBinaryReader = null;
+                FileStream fileStream = null;
 
                 // Only the first 100 bytes are read, so the marker has to appear near the start of
                 // the file.
                 int intFileTypeLength = 100;
                 try
                 {
-                    objBinaryReader = new FileStream(pobjBinaryReader, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
+                    fileStream = new FileStream(ppstrFilename, FileMode.Open, FileAccess.ReadWrite, FileShare.Read);
                     
                     byte[] bytBinaryFirstBytes = new byte[intFileTypeLength];
-                    objBinaryReader.Position = 0;
-                    objBinaryReader.Seek(0, SeekOrigin.Current);
-                    objBinaryReader.Read(bytBinaryFirstBytes, 0, intFileTypeLength);
+                    fileStream.Position = 0;
+                    fileStream.Seek(0, SeekOrigin.Current);
+                    fileStream.Read(bytBinaryFirstBytes, 0, intFileTypeLength);
 
-                    StringBuilder strbFileType = new StringBuilder();
                     ASCIIEncoding ascii = new ASCIIEncoding();
                     // Removing the NUL characters lets UTF-16 text match too: "<" stored as 3C 00
                     // is read back as "<" plus a NUL that is then removed.
-                    string stringifiedBytes = ascii.GetString(bytBinaryFirstBytes).ToString().Replace("\0", "");
+                    string stringifiedBytes = ascii.GetString(bytBinaryFirstBytes).Replace("\0", "");
 
                     if (stringifiedBytes.Contains("<xmlobjects>"))
                     {
@@ -1748,13 +1745,13 @@ namespace Lib
                 {
                     #region cleanup
 
-                    // If opening the stream failed, objBinaryReader is still null; Close then
+                    // If opening the stream failed, fileStream is still null; Close then
                     // throws and that exception is swallowed on purpose.
                     try
                     {
-                        objBinaryReader.Close();
-                        objBinaryReader.Dispose();
-                        objBinaryReader = null;
+                        fileStream.Close();
+                        fileStream.Dispose();
+                        fileStream = null;
                     }
                     catch
                     {
@@ -2230,19 +2227,19 @@ namespace Lib
                     // The property node holds only import elements as children; export and the
                     // create flags are attributes on the node itself, so they do not show up in
                     // this count.
-                    int iLenght = nodes.ChildNodes.Count;
+                    int childCount = nodes.ChildNodes.Count;
 
-                    for (int i = 0; i < iLenght; i++)
+                    for (int i = 0; i < childCount; i++)
                     {
                         // Attributes are read by position, not by name: property, action, find,
                         // replace, order, the order ADPropertyImport.ToString writes them. An
                         // element with fewer than five attributes throws and ends the whole list
                         // at that point.
-                        string strTemp0 = nodes.ChildNodes[i].Attributes[0].Value.ToString();
-                        string strTemp1 = nodes.ChildNodes[i].Attributes[1].Value.ToString();
-                        string strTemp2 = nodes.ChildNodes[i].Attributes[2].Value.ToString();
-                        string strTemp3 = nodes.ChildNodes[i].Attributes[3].Value.ToString();
-                        string strTemp4 = nodes.ChildNodes[i].Attributes[4].Value.ToString();
+                        string strTemp0 = nodes.ChildNodes[i].Attributes[0].Value;
+                        string strTemp1 = nodes.ChildNodes[i].Attributes[1].Value;
+                        string strTemp2 = nodes.ChildNodes[i].Attributes[2].Value;
+                        string strTemp3 = nodes.ChildNodes[i].Attributes[3].Value;
+                        string strTemp4 = nodes.ChildNodes[i].Attributes[4].Value;
 
                         retVal.Add(new ADPropertyImport(strTemp0, strTemp1, strTemp2, strTemp3, strTemp4));
                     }
@@ -2264,7 +2261,7 @@ namespace Lib
 
                     // The old and new lists are compared as serialised XML text, so the same
                     // entries in a different order count as a change.
-                    string strOld = nodes.InnerXml.ToString();
+                    string strOld = nodes.InnerXml;
                     string strNew = string.Empty;
 
                     for (int i = 0; i < newValue.Count; i++)
@@ -2297,7 +2294,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["createsourcedomainou"].Value.ToString();
+                    string str = nodes.Attributes["createsourcedomainou"].Value;
                     // Unlike Enabled and Encryption, these flags compare case-sensitively with
                     // "True"; a stored "true" reads as false.
                     if (str.Equals(true.ToString()))
@@ -2322,7 +2319,7 @@ namespace Lib
 
                 try
                 {
-                    string str = nodes.Attributes["createsourcedomainou"].Value.ToString();
+                    string str = nodes.Attributes["createsourcedomainou"].Value;
 
                     // A missing attribute throws here; the error is counted and the value is
                     // written, so the first write of a flag is never skipped.
@@ -2361,7 +2358,7 @@ namespace Lib
 
                 try
                 {
-                    retVal = getNodeProperty().Attributes["createsourcedomainouattribute"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["createsourcedomainouattribute"].Value;
                 }
                 catch
                 {
@@ -2392,7 +2389,7 @@ namespace Lib
                 string strCurrentValue = string.Empty;
                 try
                 {
-                    strCurrentValue = nodes.Attributes["createsourcedomainouattribute"].Value.ToString();
+                    strCurrentValue = nodes.Attributes["createsourcedomainouattribute"].Value;
                 }
                 catch
                 {
@@ -2428,7 +2425,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["createtargetaddress"].Value.ToString();
+                    string str = nodes.Attributes["createtargetaddress"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2450,7 +2447,7 @@ namespace Lib
                 XmlNode nodes = getNodeProperty();
                 try
                 {
-                    string str = nodes.Attributes["createtargetaddress"].Value.ToString();
+                    string str = nodes.Attributes["createtargetaddress"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2487,7 +2484,7 @@ namespace Lib
 
                 try
                 {
-                    retVal = getNodeProperty().Attributes["createtargetaddressvalue"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["createtargetaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2505,7 +2502,7 @@ namespace Lib
                 string strCurrentValue = string.Empty;
                 try
                 {
-                    strCurrentValue = nodes.Attributes["createtargetaddressvalue"].Value.ToString();
+                    strCurrentValue = nodes.Attributes["createtargetaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2537,7 +2534,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["createsmtpaddress"].Value.ToString();
+                    string str = nodes.Attributes["createsmtpaddress"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2559,7 +2556,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["createsmtpaddress"].Value.ToString();
+                    string str = nodes.Attributes["createsmtpaddress"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2596,7 +2593,7 @@ namespace Lib
 
                 try
                 {
-                    retVal = getNodeProperty().Attributes["createsmtpaddressvalue"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["createsmtpaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2614,7 +2611,7 @@ namespace Lib
                 string strCurrentValue = string.Empty; 
                 try
                 {
-                    strCurrentValue = nodes.Attributes["createsmtpaddressvalue"].Value.ToString();
+                    strCurrentValue = nodes.Attributes["createsmtpaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2647,7 +2644,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["createmailaddress"].Value.ToString();
+                    string str = nodes.Attributes["createmailaddress"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2669,7 +2666,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["createmailaddress"].Value.ToString();
+                    string str = nodes.Attributes["createmailaddress"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2706,7 +2703,7 @@ namespace Lib
 
                 try
                 {
-                    retVal = getNodeProperty().Attributes["createmailaddressvalue"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["createmailaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2724,7 +2721,7 @@ namespace Lib
                 string strCurrentValue = string.Empty; 
                 try
                 {
-                    strCurrentValue = nodes.Attributes["createmailaddressvalue"].Value.ToString();
+                    strCurrentValue = nodes.Attributes["createmailaddressvalue"].Value;
                 }
                 catch
                 {
@@ -2757,7 +2754,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["hidefromgal"].Value.ToString();
+                    string str = nodes.Attributes["hidefromgal"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2778,7 +2775,7 @@ namespace Lib
                 XmlNode nodes = getNodeProperty();
                 try
                 {
-                    string str = nodes.Attributes["hidefromgal"].Value.ToString();
+                    string str = nodes.Attributes["hidefromgal"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2816,7 +2813,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["syncgroup"].Value.ToString();
+                    string str = nodes.Attributes["syncgroup"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2837,7 +2834,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["syncgroup"].Value.ToString();
+                    string str = nodes.Attributes["syncgroup"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2874,7 +2871,7 @@ namespace Lib
 
                 try
                 {
-                    retVal = getNodeProperty().Attributes["syncgrouptype"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["syncgrouptype"].Value;
                 }
                 catch
                 {
@@ -2891,7 +2888,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["syncgrouptype"].Value.ToString();
+                    string str = nodes.Attributes["syncgrouptype"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2929,7 +2926,7 @@ namespace Lib
                 try
                 {
                     XmlNode nodes = getNodeProperty();
-                    string str = nodes.Attributes["usemapirichtextformat"].Value.ToString();
+                    string str = nodes.Attributes["usemapirichtextformat"].Value;
                     if (str.Equals(true.ToString()))
                     {
                         retVal = true;
@@ -2950,7 +2947,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["usemapirichtextformat"].Value.ToString();
+                    string str = nodes.Attributes["usemapirichtextformat"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -2987,7 +2984,7 @@ namespace Lib
 
                 try 
                 {
-                    retVal = getNodeProperty().Attributes["usemapirichtextformatvalue"].Value.ToString();
+                    retVal = getNodeProperty().Attributes["usemapirichtextformatvalue"].Value;
                 }
                 catch
                 {
@@ -3005,7 +3002,7 @@ namespace Lib
                 bool bWriteValue = true;
                 try
                 {
-                    string str = nodes.Attributes["usemapirichtextformatvalue"].Value.ToString();
+                    string str = nodes.Attributes["usemapirichtextformatvalue"].Value;
 
                     if (str.Equals(newValue))
                     {
@@ -3716,7 +3713,7 @@ namespace Lib
 
         public static ADObject ADRoot()
         {
-            ADObject arrEintraege = new ADObject();
+            ADObject rootObject = new ADObject();
 
             try
             {
@@ -3736,14 +3733,14 @@ namespace Lib
 
                 // Name and distinguishedName both get the DNS name of the root domain, not an LDAP
                 // DN.
-                arrEintraege = new ADObject(null, System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest().RootDomain.Name.ToString(), System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest().RootDomain.Name.ToString(), null, null, null, null, null, false, strDomainGUIDL);
+                rootObject = new ADObject(null, System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest().RootDomain.Name, System.DirectoryServices.ActiveDirectory.Forest.GetCurrentForest().RootDomain.Name, null, null, null, null, null, false, strDomainGUIDL);
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString(), Application.ProductName.ToString());
+                MessageBox.Show(ex.Message, Application.ProductName);
             }
 
-            return arrEintraege;
+            return rootObject;
         }
 
         public static List<ADObject> ADForest()
@@ -3756,7 +3753,7 @@ namespace Lib
                 Forest forest0 = Forest.GetForest(new DirectoryContext(DirectoryContextType.Forest));
               
 
-                string strForest = forest0.Name.ToString();
+                string strForest = forest0.Name;
                 // The first entry is the forest itself, with no GUID; each domain follows, using
                 // its DN.
                 arrEintraege.Add(new ADObject(null, strForest, strForest, null, null, null, null, null, false, null));
@@ -3790,7 +3787,7 @@ namespace Lib
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Domain " + strDomain + " not found. " + ex.Message.ToString(), Application.ProductName.ToString());
+                MessageBox.Show("Domain " + strDomain + " not found. " + ex.Message, Application.ProductName);
             }
 
             return arrEintraege;
@@ -3856,10 +3853,10 @@ namespace Lib
 
                         }
 
-                        string strDomainGUIDL = "";
+                        string strObjectGUID = "";
                         try
                         {
-                            strDomainGUIDL = new Guid((byte[])oDE.Properties["objectGUID"].Value).ToString();
+                            strObjectGUID = new Guid((byte[])oDE.Properties["objectGUID"].Value).ToString();
                         }
                         catch (Exception ex)
                         {
@@ -3891,7 +3888,7 @@ namespace Lib
 
                         // Containers are also tagged organizationalUnit here, so the tree does not
                         // tell the two apart.
-                        retVal.Add(new ADObject(ADObjectClass.OrganizationalUnit, distinguishedName, oDE.Properties["name"].Value.ToString(), null, null, null, null, null, hasChildren, strDomainGUIDL));
+                        retVal.Add(new ADObject(ADObjectClass.OrganizationalUnit, distinguishedName, oDE.Properties["name"].Value.ToString(), null, null, null, null, null, hasChildren, strObjectGUID));
                     }
                     catch
                     {
@@ -4023,7 +4020,7 @@ namespace Lib
                 {
                     DirectoryEntry oDe = dom.GetDirectoryEntry();
 
-                    string strIgnorePath = PolicyHandlerAlt.getLDAPconnection() + dom.Name.ToString();
+                    string strIgnorePath = PolicyHandlerAlt.getLDAPconnection() + dom.Name;
 
                     DirectorySearcher oDs = new DirectorySearcher(oDe, strSearchfilter);
                     oDs.PropertiesToLoad.Clear();
