@@ -80,8 +80,8 @@ done
 ldap_up || { echo "samba did not answer on port 389; see $DIR/log.samba" >&2; exit 1; }
 
 # --- Exchange attributes (once, through the running server) -------------------------------------
-# Attributes an Exchange organization brings and the create/change jobs write (Policy.3.cs,
-# Policy.4.cs, ADProperties.cs). Each goes to mayContain of mailRecipient, the auxiliary class of
+# Attributes an Exchange organization brings and the create/change jobs write (Policy.CreateOusUsersContacts.cs,
+# Policy.CreateGroups.cs, ADProperties.cs). Each goes to mayContain of mailRecipient, the auxiliary class of
 # user, contact and group, as Exchange's schema update does. The msRTCSIP-* (Lync) attributes
 # stay absent: the code treats them as optional. OIDs are under 1.3.6.1.4.1.32473 (documentation
 # enterprise number), not Microsoft's.
@@ -144,7 +144,7 @@ msExchExtensionAttribute$i 2.5.5.12 64 TRUE 2048"; done
 fi
 
 # The administrator is an Exchange recipient, as on the customer's domain: a run that mail-enables
-# objects reads the administrative group from its legacyExchangeDN (Policy.2.cs).
+# objects reads the administrative group from its legacyExchangeDN (Policy.Run.cs).
 ADMIN="CN=Administrator,CN=Users,$BASE"
 if ! ldapsearch -LLL -x -H ldap://127.0.0.1:389 -D "Administrator@$REALM" -w "$ADMINPASS" -b "$ADMIN" -s base \
         legacyExchangeDN | grep -q '^legacyExchangeDN:'; then
