@@ -1,6 +1,6 @@
 // Stand-in for DevComponents DotNetBar, a commercial Windows Forms control library that no
 // package registry serves. It was written from this project's own uses (the forms in
-// 001_GUILibrary) and holds only the types and members those forms touch. Each control does its
+// GUILibrary) and holds only the types and members those forms touch. Each control does its
 // work on the matching standard Windows Forms control (ButtonX is a Button, IntegerInput a
 // NumericUpDown, AdvTree a TreeView, ...); look-and-feel settings (colours, borders, corner
 // styles, colour-scheme parts, style managers, licence keys) are plain properties that change
