@@ -37,13 +37,19 @@ namespace Tests {
             using (var form = CreateRunTests.RunFromFrmMain(MailboxPolicy("MbxTestCreate", "DB01"))) {
                 Assert.Equal(new[] { "3/3", "3/3", "0", "Finished" }, CreateRunTests.Texts(form, labels));
 
-                // a second run in the same window, on a database Exchange lacks, counts only its own events
+                // a second run in the same window, on a database Exchange lacks, counts only its own events;
+                // the first run's closed session no longer forwards completions
                 Click(form, "btnBarMainClose_Click");
                 var second = MailboxPolicy("MbxTestBadDb", "DB99");
                 second.UserNumber = 2; second.Saved = true;
                 Set(form, "policy", second);
-                Click(form, "btnBarMainRun_Click");
+                int completions = 0;
+                EventHandler<EventArgs> count = (s, e) => completions++;
+                WelleNix.ExchangeCommunications.ExchangeCommunication.PerformPSCommandDone += count;
+                try { Click(form, "btnBarMainRun_Click"); }
+                finally { WelleNix.ExchangeCommunications.ExchangeCommunication.PerformPSCommandDone -= count; }
                 Assert.Equal(new[] { "2/2", "0/2", "3", "Finished" }, CreateRunTests.Texts(form, labels));
+                Assert.Equal(1, completions);
             }
             Assert.Equal(3, MailboxDns("DB01").Count(dn => dn.EndsWith(ou)));
         }
