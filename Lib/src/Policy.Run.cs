@@ -145,10 +145,10 @@ namespace Lib {
                         // contacts, and this order must match the chained starts below.
                         if (ChangeUsersNumber > 0) {
                             changebwListFillUsers.RunWorkerAsync();
-                        } else if (ChangeContactsNumber > 0) {
-                            changebwListFillContacts.RunWorkerAsync();
                         } else if (ChangeGroupsNumber > 0) {
                             changebwListFillGroups.RunWorkerAsync();
+                        } else if (ChangeContactsNumber > 0) {
+                            changebwListFillContacts.RunWorkerAsync();
                         }
                         if (ChangeUsersNumber > 0 && !Cancel) {
                             try {
@@ -349,10 +349,10 @@ namespace Lib {
                         // contacts, OUs. OUs are handled last, after the objects they may contain.
                         if (DeleteUsersNumber > 0) {
                             changebwListFillUsers.RunWorkerAsync();
-                        } else if (DeleteContactsNumber > 0) {
-                            changebwListFillContacts.RunWorkerAsync();
                         } else if (DeleteGroupsNumber > 0) {
                             changebwListFillGroups.RunWorkerAsync();
+                        } else if (DeleteContactsNumber > 0) {
+                            changebwListFillContacts.RunWorkerAsync();
                         } else if (DeleteOUsNumber > 0) {
                             changebwListFillOUs.RunWorkerAsync();
                         }
