@@ -725,10 +725,13 @@ namespace Lib
                         {
                             return new List<string>();
                         }
+                        // A number, or a percentage, that comes to 0 keeps no path.
+                        if (ObjectNumber < 1)
+                        {
+                            break;
+                        }
                         objectList.Add(res.Path);
                         counter++;
-                        // The limit is checked after the add, so one path is kept even when
-                        // ObjectNumber is 0 or below.
                         if (counter == ObjectNumber || counter > ObjectNumber)
                         {
                             break;
