@@ -96,7 +96,7 @@ namespace Lib
                     {
                         // originalValue must hold at least iValueCount entries whenever the flag
                         // is set.
-                        NewValueStr += (string)originalValue[iEntries];
+                        NewValueStr += Convert.ToString(originalValue[iEntries]);
                     }
                     NewValueStr += values[2];
 
@@ -117,30 +117,29 @@ namespace Lib
                             valueType = TypeCode.String;
                             break;
                         case ActiveDirectorySyntax.Bool:
-                            // These casts unbox NewValueStr, which is always built as a string by
-                            // the steps above. They succeed only when the runtime type matches
-                            // exactly.
-                            retValue.Add((bool)NewValueStr);
+                            // NewValueStr is always built as a string by the steps above, so it is
+                            // parsed into the syntax's type.
+                            retValue.Add(Convert.ToBoolean(NewValueStr));
                             valueType = TypeCode.Boolean;
                             break;
                         case ActiveDirectorySyntax.Int:
-                            retValue.Add((int)NewValueStr);
+                            retValue.Add(Convert.ToInt32(NewValueStr));
                             valueType = TypeCode.Int32;
                             break;
                         case ActiveDirectorySyntax.Int64:
                             // Large integers are written through the ADSI large-integer object and
                             // not as a plain long.
-                            retValue.Add(importInt64((long)NewValueStr));
+                            retValue.Add(importInt64(Convert.ToInt64(NewValueStr)));
                             valueType = TypeCode.Int64;
                             break;
                         case ActiveDirectorySyntax.OctetString:
-                            retValue.Add((Guid)NewValueStr);
+                            retValue.Add(new Guid((string)NewValueStr));
                             // OctetString has no TypeCode, so the type name is stored as text. It
                             // still gives "System.Guid" for the caller.
                             valueType = "Guid";
                             break;
                         case ActiveDirectorySyntax.GeneralizedTime:
-                            retValue.Add((DateTime)NewValueStr);
+                            retValue.Add(Convert.ToDateTime(NewValueStr));
                             valueType = TypeCode.DateTime;
                             break;
                         default:
