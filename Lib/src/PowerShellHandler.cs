@@ -1160,9 +1160,10 @@ namespace Lib
                         String canonicalName = ExchangeCommunication.getCanonicalName(userDN);
                         if (!String.IsNullOrEmpty(canonicalName))
                         {
-                            // Single quotes are doubled so each name stays one PowerShell
+                            // Single quotes, the typographic ones that PowerShell also reads as
+                            // quotes included, are doubled so each name stays one PowerShell
                             // single-quoted string.
-                            canonicalName = canonicalName.Replace("'", "''");
+                            canonicalName = System.Text.RegularExpressions.Regex.Replace(canonicalName, "['\u2018\u2019\u201A\u201B]", "$0$0");
                         }
                         if (mailDatabaseList.Count > 1)
                         {
