@@ -8,6 +8,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Security.AccessControl;
 using System.Security.Principal;
+using System.Runtime.CompilerServices;
 
 namespace Lib
 {
@@ -43,6 +44,7 @@ namespace Lib
         /// Schreibe Header von Logfile; a Config that fails while the logger starts logs through
         /// Log, which must not start the logger again.
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void LoggerInit(string policyName)
         {
             if (initializing) { return; }
@@ -176,6 +178,7 @@ namespace Lib
         /// <summary>
         /// Schließe den Handler
         /// </summary>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Close()
         {
             //Close Log und setze actyion neu
@@ -228,6 +231,7 @@ namespace Lib
         /// <param name="code">Code sollte vordefiniert sein und innerhalb eines Programmes eindeutig reprädosutierbar sein</param>
         /// <param name="meldung">meldung</param>
         /// <param name="exception">Exception Klasse</param>
+        [MethodImpl(MethodImplOptions.Synchronized)]
         public static void Log(LogEintragTyp typ, int code, string meldung, Exception exception, CallingMethod method, int thread)
         {
             try
