@@ -1518,10 +1518,11 @@ namespace Lib
         {
             try
             {
-                // Every file in the user's temp folder with one of these extensions is deleted,
-                // whoever created it, and not only the files named by getDataFileName.
+                // Only the temporary data file that getDataFileName made, and files of the same
+                // name with one of these extensions, are deleted; other programs' files stay.
                 DirectoryInfo oDirInfo = new DirectoryInfo(Path.GetTempPath());
-                FileInfo[] arrFileInfo = oDirInfo.GetFiles();
+                FileInfo[] arrFileInfo = String.IsNullOrEmpty(strDataFile) || Path.GetDirectoryName(strDataFile) != oDirInfo.FullName.TrimEnd(Path.DirectorySeparatorChar)
+                    ? new FileInfo[0] : oDirInfo.GetFiles(Path.GetFileNameWithoutExtension(strDataFile) + ".*");
 
                 for (int i = 0; i < arrFileInfo.Length; i++)
                 {
