@@ -113,15 +113,16 @@ namespace Tests {
             change.ChangeSecPropertyValue = marker; change.ChangeUsersNumber = change.ChangeContactsNumber = 100;
             change.ChangeUsersAbsolute = change.ChangeContactsAbsolute = false;
             change.ChangePropertiesList = new List<ChangePropertyAction> {
-                DialogRule("description", "PRE-", true, "-SUF"), DialogRule("extensionAttribute1", "C-FIX", false, "") };
+                DialogRule("description", "PRE-", true, "-SUF"), DialogRule("extensionAttribute1", "C-FIX", false, ""), DialogRule("countryCode", "4", false, "9") };
 
             Assert.Equal("0", RunFromFrmMain(change));
 
-            var after = Objects(filter, "description extensionAttribute1").ToDictionary(o => o["dn"]);
+            var after = Objects(filter, "description extensionAttribute1 countryCode").ToDictionary(o => o["dn"]);
             Assert.Equal(4 + 2, before.Count);
             foreach (var o in before) {
                 Assert.Equal("PRE-" + o["description"] + "-SUF", after[o["dn"]]["description"]);
                 Assert.Equal("C-FIX", after[o["dn"]]["extensionAttribute1"]);
+                Assert.Equal("49", after[o["dn"]]["countryCode"]);   // an integer attribute
             }
         }
 
@@ -134,10 +135,37 @@ namespace Tests {
             delete.DeleteUsersAbsolute = delete.DeleteContactsAbsolute = delete.DeleteGroupsAbsolute = delete.DeleteOUsAbsolute = false;
             Assert.Equal(4 + 2 + 2 + 3, Objects("").Count);
 
+            // 10% of 4 users, 2 contacts, 2 groups and 3 OUs rounds to 0 each: nothing goes
+            var none = NewPolicy(marker + "Delete", Policy.PolicyTypes.Delete, ou);
+            none.ChangeSecPropertyValue = marker;
+            none.DeleteUsersNumber = none.DeleteContactsNumber = none.DeleteGroupsNumber = none.DeleteOUsNumber = 10;
+            none.DeleteUsersAbsolute = none.DeleteContactsAbsolute = none.DeleteGroupsAbsolute = none.DeleteOUsAbsolute = false;
+            Assert.Equal("0", RunFromFrmMain(none));
+            Assert.Equal(4 + 2 + 2 + 3, Objects("").Count);
+
             Assert.Equal("0", RunFromFrmMain(delete));
 
             Assert.Empty(Objects(""));
             Assert.Equal(new[] { 4, 2, 2, 3 }, new[] { delete.DeletedUsers, delete.DeletedContacts, delete.DeletedGroups, delete.DeletedOUs });
+        }
+
+        [Fact]
+        public void ChangeAndDeleteRunsWithoutUsersReachGroupsAndContacts() {
+            CreateObjects();
+            const string filter = "(|(objectClass=group)(objectClass=contact))";
+            var change = NewPolicy(marker + "Change", Policy.PolicyTypes.Change, ou);
+            change.ChangeSecPropertyValue = marker; change.ChangeGroupsNumber = change.ChangeContactsNumber = 100;
+            change.ChangePropertiesList = new List<ChangePropertyAction> { DialogRule("description", "G-FIX", false, "") };
+
+            Assert.Equal("0", RunFromFrmMain(change));
+            Assert.Equal(Enumerable.Repeat("G-FIX", 2 + 2), Objects(filter, "description").Select(o => o["description"]));
+
+            var delete = NewPolicy(marker + "Delete", Policy.PolicyTypes.Delete, ou);
+            delete.ChangeSecPropertyValue = marker; delete.DeleteGroupsNumber = delete.DeleteContactsNumber = 100;
+
+            Assert.Equal("0", RunFromFrmMain(delete));
+            Assert.Empty(Objects(filter));
+            Assert.Equal(4, Objects("(objectClass=user)").Count);
         }
 
         string Save(Policy policy) {

@@ -67,6 +67,18 @@ namespace Tests {
             Assert.Contains("<typ>Error</typ><code>4711</code><thread>3</thread><source>Void Method()</source><message>entry " + marker + "</message>", entry);
             Assert.Contains("&lt;why&gt;", entry);
             Assert.Contains("<methodText>Tests.Caller.Method</methodText>", entry);
+
+            // threads that log at once, with no log open yet, all find their entry in the files
+            marker = Guid.NewGuid().ToString("N");
+            var start = new System.Threading.Barrier(20);
+            var threads = Enumerable.Range(0, 20).Select(i => new System.Threading.Thread(() => {
+                start.SignalAndWait();
+                Logger.Log(LogEintragTyp.Information, 4712, marker, null, method, i);
+            })).ToList();
+            threads.ForEach(t => t.Start());
+            threads.ForEach(t => t.Join());
+            Logger.Close();
+            Assert.Equal(20, Directory.GetFiles(Logger.logfolder, "log*.txt").Sum(f => File.ReadAllText(f).Split(new[] { marker }, StringSplitOptions.None).Length - 1));
         }
 
         [Fact]

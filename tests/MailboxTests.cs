@@ -14,7 +14,8 @@ namespace Tests {
     /// the System.Management.Automation stand-in (databases DB01 and DB02 from App.config).
     /// </summary>
     public class MailboxTests : IDisposable {
-        readonly string ou = NewOu("MbxTest");
+        // a typographic apostrophe, which PowerShell reads as a quote, in the users' canonical names
+        readonly string ou = NewOu("Mbx\u2019Test");
 
         public void Dispose() => DeleteOu(ou);
 
