@@ -1157,14 +1157,9 @@ namespace Lib
                     int iDBNo = 0;
                     foreach (String userDN in enumeratedCreatedUserDNs)
                     {
-                        String canonicalName = ExchangeCommunication.getCanonicalName(userDN);
-                        if (!String.IsNullOrEmpty(canonicalName))
-                        {
-                            // Single quotes, the typographic ones that PowerShell also reads as
-                            // quotes included, are doubled so each name stays one PowerShell
-                            // single-quoted string.
-                            canonicalName = System.Text.RegularExpressions.Regex.Replace(canonicalName, "['\u2018\u2019\u201A\u201B]", "$0$0");
-                        }
+                        // Each name becomes one PowerShell single-quoted string, its single quotes
+                        // (the typographic ones included) doubled.
+                        String canonicalName = ExchangeCommunication.quoteForPS(ExchangeCommunication.getCanonicalName(userDN) ?? String.Empty);
                         if (mailDatabaseList.Count > 1)
                         {
                             int i = 0;
@@ -1185,7 +1180,7 @@ namespace Lib
                             }
 
                             // A null canonical name is still added, as an empty quoted string ''.
-                            canonicalNames[i] = canonicalNames[i] + "'" + canonicalName + "'";
+                            canonicalNames[i] = canonicalNames[i] + canonicalName;
                         }
                         else
                         {
@@ -1194,7 +1189,7 @@ namespace Lib
                                 canonicalNames[0] = canonicalNames[0] + ", ";
                             }
 
-                            canonicalNames[0] = canonicalNames[0] + "'" + canonicalName + "'";
+                            canonicalNames[0] = canonicalNames[0] + canonicalName;
                         }
                     }
 

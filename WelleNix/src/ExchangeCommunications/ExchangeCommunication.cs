@@ -1463,7 +1463,11 @@ namespace WelleNix.ExchangeCommunications
             return result;
         }
 
-        private static String quoteForPS(String value)
+        /// <summary>
+        /// The value as one PowerShell single-quoted string: every single quote, the typographic
+        /// ones that PowerShell also reads as quotes included, is doubled.
+        /// </summary>
+        public static String quoteForPS(String value)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder("'");
             foreach (char c in value)
